@@ -1,0 +1,71 @@
+using UnityEngine;
+
+/// <summary>
+/// Driving-licence page: five licence buttons, three in a top row and two centred beneath them.
+/// </summary>
+public class GuiLicences : GuiWindow
+{
+    private GuiButton mButtonLicence1;
+    private GuiButton mButtonLicence2;
+    private GuiButton mButtonLicence3;
+    private GuiButton mButtonLicence4;
+    private GuiButton mButtonLicence5;
+
+    public GuiLicences(GuiWindow window)
+    {
+        SetPosition(0, 0, (int)window.mRect.width, (int)window.mRect.height);
+
+        // Career entries 0 to 4 are taken as licences 1 to 5, in order.
+        mButtonLicence1 = Career.CreateButton(Career.mList[0]);
+        mButtonLicence2 = Career.CreateButton(Career.mList[1]);
+        mButtonLicence3 = Career.CreateButton(Career.mList[2]);
+        mButtonLicence4 = Career.CreateButton(Career.mList[3]);
+        mButtonLicence5 = Career.CreateButton(Career.mList[4]);
+
+        // The top row is spaced one button width plus 10 pixels apart.
+        int d0 = mButtonLicence1.GetWidth() + 10;
+        // The bottom pair sits half a spacing either side of centre, so it falls between the top
+        // buttons.
+        int d1 = (int)(mButtonLicence1.GetWidth() * 0.5f) + 10;
+        int d2 = (int)(mButtonLicence1.GetHeight() * 0.5f) + 10;
+        int d3 = (int)(Gui.mBackHeight * 0.5f);
+
+        mButtonLicence1.SetPosition(mRect, -d0, -d2 - d3, EAlign.Center);
+        mButtonLicence2.SetPosition(mRect, 0, -d2 - d3, EAlign.Center);
+        mButtonLicence3.SetPosition(mRect, d0, -d2 - d3, EAlign.Center);
+
+        mButtonLicence4.SetPosition(mRect, -d1, d2 - d3, EAlign.Center);
+        mButtonLicence5.SetPosition(mRect, d1, d2 - d3, EAlign.Center);
+
+        SetWorkshopAvailable(true);
+    }
+
+    public override void Input(Vector2 input)
+    {
+        mButtonLicence1.Input(input);
+        mButtonLicence2.Input(input);
+        mButtonLicence3.Input(input);
+        mButtonLicence4.Input(input);
+        mButtonLicence5.Input(input);
+    }
+
+    public override void Render()
+    {
+        mButtonLicence1.Render();
+        mButtonLicence2.Render();
+        mButtonLicence3.Render();
+        mButtonLicence4.Render();
+        mButtonLicence5.Render();
+    }
+
+    /// <summary>
+    /// Licence 1 is left out, so its button is never changed by Career.SetAvailable.
+    /// </summary>
+    public void SetWorkshopAvailable(bool init)
+    {
+        Career.SetAvailable(init, mButtonLicence2, ECareer.Licence2);
+        Career.SetAvailable(init, mButtonLicence3, ECareer.Licence3);
+        Career.SetAvailable(init, mButtonLicence4, ECareer.Licence4);
+        Career.SetAvailable(init, mButtonLicence5, ECareer.Licence5);
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class PanelOptionsAdvertisement : PanelMain
+{
+    public override void Back()
+    {
+        SelectChildPanelNoHome(Interface.mPanelOptions.mMain);
+    }
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class PanelWorkshopLicenses : PanelMain
+{
+   // Awake
+
+   CareerItem mLicence1;
+   CareerItem mLicence2;
+   CareerItem mLicence3;
+   CareerItem mLicence4;
+   CareerItem mLicence5;
+   CareerItem mLicence6;
+
+   public override void Awake()
+   {
+      // Base
+
+      base.Awake();
+
+      gameObject.SetActive(true);
+
+      // Pages
+
+      mLicence1 = transform.Find("Licence1").GetComponent<CareerItem>();
+      mLicence2 = transform.Find("Licence2").GetComponent<CareerItem>();
+      mLicence3 = transform.Find("Licence3").GetComponent<CareerItem>();
+      mLicence4 = transform.Find("Licence4").GetComponent<CareerItem>();
+      mLicence5 = transform.Find("Licence5").GetComponent<CareerItem>();
+      mLicence6 = transform.Find("Licence6").GetComponent<CareerItem>();
+   }
+
+   public override void Start()
+   {
+      // Base
+
+      base.Start();
+
+      gameObject.SetActive(false);
+   }
+
+   public override void Set()
+   {
+      mLicence1.Set(Career.mList[0]);
+      mLicence2.Set(Career.mList[1]);
+      mLicence3.Set(Career.mList[2]);
+      mLicence4.Set(Career.mList[3]);
+      mLicence5.Set(Career.mList[4]);
+      mLicence6.Set(Career.mList[5]);
+   }
+
+   public override void Back()
+   {
+      SelectChildPanelNoHome(Interface.mPanelWorkshop.mMain);
+   }
+}

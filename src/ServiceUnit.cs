@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ServiceUnit {
+	public UnitData mData;
+	public int mStatus;
+
+	public ServiceUnit(UnitData data) {
+		mData = data;
+		mStatus = Random.Range(Service.mYellow, 100);
+	}
+}
