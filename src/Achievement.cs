@@ -8,6 +8,10 @@ using System.Collections.Generic;
 public class Achievement
 {
     public EAchievement mType;
+    /// <summary>
+    /// The ranking service's id, set by Native through SetId; empty when this platform has none.
+    /// </summary>
+    public string mId = string.Empty;
     public string mCode;
     public int mCount;
     public string mName;
@@ -34,6 +38,7 @@ public class Achievement
     public static Achievement mServicesCarFamily = null;
     public static Achievement mServicesCarSport = null;
     public static Achievement mServicesCarJeep = null;
+    public static Achievement mServicesCarPickup = null;
     public static Achievement mCash = null;
     public static Achievement mCoins = null;
     public static Achievement mPlayerPoints = null;
@@ -64,6 +69,7 @@ public class Achievement
             case "SCF" : mServicesCarFamily = this; break;
             case "SCS" : mServicesCarSport = this; break;
             case "SCJ" : mServicesCarJeep = this; break;
+            case "SCP" : mServicesCarPickup = this; break;
             case "CA" : mCash = this; break;
             case "CO" : mCoins = this; break;
             case "PP" : mPlayerPoints = this; break;
@@ -81,12 +87,12 @@ public class Achievement
     /// </summary>
     public void Check(int count)
     {
-        // Saving before the popup keeps the done state if the game stops while the popup is open.
+        // Player.ShowInfo shows the popup later; saving here keeps the done state if the game
+        // stops before then.
         if (count >= mCount && mDone == 0)
         {
             mDone = 1;
             Save();
-            Gui.ShowPopupInfo(EGuiInfoState.Achievement,this);
         }
 
         if (mPercent >= 100)
@@ -110,33 +116,17 @@ public class Achievement
             return;
         }
 
-        int oldpercent = mPercent;
         mPercent = newpercent;
         mState = 1;
         // The state is saved as 1 before the service call, so a crash during the call leaves 1 in
         // the file.
         Save();
 
-        if (Application.platform == RuntimePlatform.IPhonePlayer)
-        {
-            mState = 0;
-            // iOS receives the absolute percent.
-            GameCenter.SetiOSAchievement(mName, mPercent);
-        }
-        else
-        {
-            mState = 0;
-
-            // Android receives only the gain since the last report, as increment steps; for 30 to
-            // 45 it sends 15.
-            if (mPercent > mNumsteps)
-            {
-                GameCenter.SetAndroidAchievement(mName, newpercent - oldpercent);
-            }
-        }
+        mState = 0;
+        UnityNative.SubmitAchievement(mId, mPercent);
     }
     /// <summary>
-    /// Called after the popup is displayed so ShowDone will not show it again.
+    /// Called when the popup is displayed so Player.ShowInfo will not show it again.
     /// </summary>
     public void Showed()
     {
@@ -144,10 +134,11 @@ public class Achievement
         Save();        
     }
     /// <summary>
-    /// Must run once before Load, Check or Get; a second call would duplicate every entry in mList.
+    /// Must run before Load, Check or Get; each call starts the list anew.
     /// </summary>
     public static void Init()
     {
+        mList.Clear();
         mList.Add(new Achievement(EAchievement.Tasks,"T",100, "Perfectionist", ETranslate.AchTasks, ETranslate.AchTasksInfo));
         mList.Add(new Achievement(EAchievement.Services,"SE",1000, "ServiceVirtuoso", ETranslate.AchServices, ETranslate.AchServicesInfo));
         mList.Add(new Achievement(EAchievement.ServicesFast,"SF",100, "FastAndFurious", ETranslate.AchServicesFast, ETranslate.AchServicesFastInfo));
@@ -156,6 +147,7 @@ public class Achievement
         mList.Add(new Achievement(EAchievement.ServicesCarFamily,"SCF",200, "FamilyFriend", ETranslate.AchServicesCarFamily, ETranslate.AchServicesCarFamilyInfo));
         mList.Add(new Achievement(EAchievement.ServicesCarSport,"SCS",250, "RacingManiac", ETranslate.AchServicesCarSport, ETranslate.AchServicesCarSportInfo));
         mList.Add(new Achievement(EAchievement.ServicesCarJeep,"SCJ",300, "TerrainMaster", ETranslate.AchServicesCarJeep, ETranslate.AchServicesCarJeepInfo));
+        mList.Add(new Achievement(EAchievement.ServicesCarPickup,"SCP",350, "PickupMaster", ETranslate.AchServicesCarPickup, ETranslate.AchServicesCarPickupInfo));
         mList.Add(new Achievement(EAchievement.Cash,"CA",1000000, "Businessman", ETranslate.AchCash, ETranslate.AchCashInfo));
         mList.Add(new Achievement(EAchievement.Coins,"CO",5000, "Collector", ETranslate.AchCoins, ETranslate.AchCoinsInfo));
         mList.Add(new Achievement(EAchievement.PlayerPoints,"PP",10000, "Workhorse", ETranslate.AchPlayerPoints, ETranslate.AchPlayerPointsInfo));
@@ -241,6 +233,19 @@ public class Achievement
         return null;
     }
     /// <summary>
+    /// A type with no goal in mList is skipped.
+    /// </summary>
+    public static void SetId(EAchievement type, string id)
+    {
+        foreach (Achievement a in mList)
+        {
+            if (a.mType == type)
+            {
+                a.mId = id;
+            }
+        }
+    }
+    /// <summary>
     /// Rewrites the whole file with every goal on each call, not just the one that changed.
     /// </summary>
     public static void Save()
@@ -285,19 +290,5 @@ public class Achievement
 
         // Runs after the loaded values are in place, whether or not the file held any data.
         Highscore.Set();
-    }
-    /// <summary>
-    /// Shows popups again for goals that were reached but not yet marked as shown, for example
-    /// after a restart.
-    /// </summary>
-    public static void ShowDone()
-    {
-        foreach (Achievement a in mList)
-        {
-            if (a.mDone == 1)
-            {
-                Gui.ShowPopupInfo(EGuiInfoState.Achievement, a);
-            }
-        }
     }
 }

@@ -4,31 +4,6 @@ using System.Collections.Generic;
 
 public class Career
 {
-	public enum ECareer
-	{
-		Licence1,
-		Licence2,
-		Licence3,
-		Licence4,
-		Licence5,
-		Building1,
-		Building2,
-		Building3,
-		Building4,
-		Toolbox1,
-		Toolbox2,
-		Toolbox3,
-		Vulcanization1,
-		Vulcanization2,
-		Vulcanization3,
-		Training1,
-		Training2,
-		Training3,
-		Advertisement1,
-		Advertisement2,
-		Advertisement3,
-	}
-
 	#region Static
 
 	public static Career mTraining = null;
@@ -50,25 +25,23 @@ public class Career
 	public int mCoinsFaster;
 	public int mTime;
 	public int mWorkingTime;
-	public int mRefresh;
 	public ETranslate mName;
 	public ETranslate mInfo;
 	public int mIcon;
 	public int mIconDisabled;
-	public GuiTexture mIconTexture;
 
 	#endregion
 
 	#region Constructors
 
-	public Career(ECareer type, string code, int level, int cash, int coins, ETranslate name, ETranslate info, int icon, int iconDisabled, GuiTexture iconTexture)
+	public Career(ECareer type, string code, int level, int cash, int coins, ETranslate name, ETranslate info, int icon, int iconDisabled)
 	{
-		Set(type, code, level, cash, coins, name, info, icon, iconDisabled, iconTexture);
+		Set(type, code, level, cash, coins, name, info, icon, iconDisabled);
 	}
 
-	public Career(ECareer type, string code, int level, int cash, int coins, int count, int time, int coinsFaster, ETranslate name, ETranslate info, int icon, int iconDisabled, GuiTexture iconTexture)
+	public Career(ECareer type, string code, int level, int cash, int coins, int count, int time, int coinsFaster, ETranslate name, ETranslate info, int icon, int iconDisabled)
 	{
-		Set(type, code, level, cash, coins, name, info, icon, iconDisabled, iconTexture);
+		Set(type, code, level, cash, coins, name, info, icon, iconDisabled);
 		// Timed items are never marked as bought, so they can be bought again whenever the player
 		// likes. Count is the amount passed on when the timer runs out, and time is the starting
 		// value of the countdown.
@@ -82,7 +55,7 @@ public class Career
 
 	#region Public
 
-	public void Set(ECareer type, string code, int level, int cash, int coins, ETranslate name, ETranslate info, int icon, int iconDisabled, GuiTexture iconTexture)
+	public void Set(ECareer type, string code, int level, int cash, int coins, ETranslate name, ETranslate info, int icon, int iconDisabled)
 	{
 		mType = type;
 		mCode = code;
@@ -93,31 +66,27 @@ public class Career
 		mInfo = info;
 		mIcon = icon;
 		mIconDisabled = iconDisabled;
-		mIconTexture = iconTexture;
 		// An item that costs no cash and no coins counts as owned from the start. This is how the
 		// level-1 licence, building, toolbox and vulcanization entries are unlocked without a
 		// purchase.
 		mBought = cash == 0 && coins == 0 ? true : false;
 	}
 	
-	public void Bought(GuiButton button)
+	public void Bought()
 	{
-		button.SetIcon(100, mIconTexture, mIcon);
-			
 		if (mMultiBought == true)
 		{
 			// Restarts the countdown from the full time. For example, R1 runs 180 ticks and then
 			// passes 100 to Player.SetLevel.
 			mWorkingTime = mTime;
-			mRefresh = Gui.mTime;
 				
 			// The first letter of the code picks the slot: codes starting with 'R' are trainings,
 			// codes starting with 'A' are advertisements. Buying a second item of the same kind
 			// replaces the running one and drops its remaining time.
 			switch (mCode[0])
 			{
-			case 'R': mTraining = this; Gui.mWorkshop.mOffice.SetTraining(this); break;
-			case 'A': mAdvertisement = this; Gui.mWorkshop.mOffice.SetAdvertisement(this); break;
+			case 'R': mTraining = this; Interface.mPanelWorkshopOffice.SetTraining(); break;
+			case 'A': mAdvertisement = this; Interface.mPanelWorkshopOffice.SetAdvertisement(); break;
 			}
 		}
 		else
@@ -138,55 +107,62 @@ public class Career
 
 	public static void Init()
 	{
-		mList.Add(new Career(ECareer.Licence1,        "L1",   1,      0,      0, ETranslate.CareerLicence1Name,        ETranslate.CareerLicence1Info,       0,  0, Content.mTextureShopCars));
-		mList.Add(new Career(ECareer.Licence2,        "L2",   2,  50000,     50, ETranslate.CareerLicence2Name,        ETranslate.CareerLicence2Info,       1,  2, Content.mTextureShopCars));
-		mList.Add(new Career(ECareer.Licence3,        "L3",   3,  75000,     75, ETranslate.CareerLicence3Name,        ETranslate.CareerLicence3Info,       3,  4, Content.mTextureShopCars));
-		mList.Add(new Career(ECareer.Licence4,        "L4",   4, 100000,    100, ETranslate.CareerLicence4Name,        ETranslate.CareerLicence4Info,       5,  6, Content.mTextureShopCars));
-		mList.Add(new Career(ECareer.Licence5,        "L5",   5, 125000,    125, ETranslate.CareerLicence5Name,        ETranslate.CareerLicence5Info,       7,  8, Content.mTextureShopCars));
+		mList.Clear();
+		mTraining = null;
+		mAdvertisement = null;
+
+		mList.Add(new Career(ECareer.Licence1,        "L1",   1,      0,      0, ETranslate.CareerLicence1Name,        ETranslate.CareerLicence1Info,       0,  0));
+		mList.Add(new Career(ECareer.Licence2,        "L2",   2,  50000,     50, ETranslate.CareerLicence2Name,        ETranslate.CareerLicence2Info,       1,  2));
+		mList.Add(new Career(ECareer.Licence3,        "L3",   3,  75000,     75, ETranslate.CareerLicence3Name,        ETranslate.CareerLicence3Info,       3,  4));
+		mList.Add(new Career(ECareer.Licence4,        "L4",   4, 100000,    100, ETranslate.CareerLicence4Name,        ETranslate.CareerLicence4Info,       5,  6));
+		mList.Add(new Career(ECareer.Licence5,        "L5",   5, 125000,    125, ETranslate.CareerLicence5Name,        ETranslate.CareerLicence5Info,       7,  8));
+		mList.Add(new Career(ECareer.Licence6,        "L6",   6, 150000,    150, ETranslate.CareerLicence6Name,        ETranslate.CareerLicence6Info,       9, 10));
 		
-		mList.Add(new Career(ECareer.Building1,      "B1",    1,      0,      0, ETranslate.CareerBuilding1Name,      ETranslate.CareerBuilding1Info,      4,  4, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Building2,      "B2",    7, 250000,    250, ETranslate.CareerBuilding2Name,      ETranslate.CareerBuilding2Info,     16, 17, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Building3,      "B3",   10, 500000,    500, ETranslate.CareerBuilding3Name,      ETranslate.CareerBuilding3Info,     18, 19, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Building4,      "B4",   11, 750000,    750, ETranslate.CareerBuilding4Name,      ETranslate.CareerBuilding4Info,      0,  1, Content.mTextureShop));
+		mList.Add(new Career(ECareer.Building1,      "B1",    1,      0,      0, ETranslate.CareerBuilding1Name,      ETranslate.CareerBuilding1Info,      4,  4));
+		mList.Add(new Career(ECareer.Building2,      "B2",    7, 250000,    250, ETranslate.CareerBuilding2Name,      ETranslate.CareerBuilding2Info,     16, 17));
+		mList.Add(new Career(ECareer.Building3,      "B3",   10, 500000,    500, ETranslate.CareerBuilding3Name,      ETranslate.CareerBuilding3Info,     18, 19));
+		mList.Add(new Career(ECareer.Building4,      "B4",   11, 750000,    750, ETranslate.CareerBuilding4Name,      ETranslate.CareerBuilding4Info,      0,  1));
 		
-		mList.Add(new Career(ECareer.Toolbox1,       "T1",    1,      0,      0, ETranslate.CareerToolbox1Name,       ETranslate.CareerToolbox1Info,       5,  5, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Toolbox2,       "T2",    5,  25000,     25, ETranslate.CareerToolbox2Name,       ETranslate.CareerToolbox2Info,      20, 21, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Toolbox3,       "T3",    8,  50000,     50, ETranslate.CareerToolbox3Name,       ETranslate.CareerToolbox3Info,      22, 23, Content.mTextureShop));
+		mList.Add(new Career(ECareer.Toolbox1,       "T1",    1,      0,      0, ETranslate.CareerToolbox1Name,       ETranslate.CareerToolbox1Info,       5,  5));
+		mList.Add(new Career(ECareer.Toolbox2,       "T2",    5,  25000,     25, ETranslate.CareerToolbox2Name,       ETranslate.CareerToolbox2Info,      20, 21));
+		mList.Add(new Career(ECareer.Toolbox3,       "T3",    8,  50000,     50, ETranslate.CareerToolbox3Name,       ETranslate.CareerToolbox3Info,      22, 23));
 
-		mList.Add(new Career(ECareer.Vulcanization1, "V1",    1,      0,      0, ETranslate.CareerVulcanization1Name, ETranslate.CareerVulcanization1Info, 6,  6, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Vulcanization2, "V2",    6,  50000,     50, ETranslate.CareerVulcanization2Name, ETranslate.CareerVulcanization2Info,24, 25, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Vulcanization3, "V3",    9,  75000,     75, ETranslate.CareerVulcanization3Name, ETranslate.CareerVulcanization3Info,26, 27, Content.mTextureShop));
+		mList.Add(new Career(ECareer.Vulcanization1, "V1",    1,      0,      0, ETranslate.CareerVulcanization1Name, ETranslate.CareerVulcanization1Info, 6,  6));
+		mList.Add(new Career(ECareer.Vulcanization2, "V2",    6,  50000,     50, ETranslate.CareerVulcanization2Name, ETranslate.CareerVulcanization2Info,24, 25));
+		mList.Add(new Career(ECareer.Vulcanization3, "V3",    9,  75000,     75, ETranslate.CareerVulcanization3Name, ETranslate.CareerVulcanization3Info,26, 27));
 
-		mList.Add(new Career(ECareer.Training1,      "R1",    3,  30000,     30,  100, 180,  5, ETranslate.CareerTraining1Name,      ETranslate.CareerTraining1Info,      7, 14, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Training2,      "R2",    5,  50000,     50,  200, 240, 10, ETranslate.CareerTraining2Name,      ETranslate.CareerTraining2Info,      8, 15, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Training3,      "R3",    7,  80000,     80,  400, 300, 15, ETranslate.CareerTraining3Name,      ETranslate.CareerTraining3Info,      9, 10, Content.mTextureShop));
+		mList.Add(new Career(ECareer.Training1,      "R1",    3,  30000,     30,  100, 180,  5, ETranslate.CareerTraining1Name,      ETranslate.CareerTraining1Info,      7, 14));
+		mList.Add(new Career(ECareer.Training2,      "R2",    5,  50000,     50,  200, 240, 10, ETranslate.CareerTraining2Name,      ETranslate.CareerTraining2Info,      8, 15));
+		mList.Add(new Career(ECareer.Training3,      "R3",    7,  80000,     80,  400, 300, 15, ETranslate.CareerTraining3Name,      ETranslate.CareerTraining3Info,      9, 10));
 
-		mList.Add(new Career(ECareer.Advertisement1, "A1",    4,  30000,     30,   10, 180,  5, ETranslate.CareerAdvertisement1Name, ETranslate.CareerAdvertisement1Info, 28, 29, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Advertisement2, "A2",    6,  50000,     50,   20, 240, 10, ETranslate.CareerAdvertisement2Name, ETranslate.CareerAdvertisement2Info, 30, 31, Content.mTextureShop));
-		mList.Add(new Career(ECareer.Advertisement3, "A3",    8,  80000,     80,   40, 300, 15, ETranslate.CareerAdvertisement3Name, ETranslate.CareerAdvertisement3Info, 32, 33, Content.mTextureShop));
+		mList.Add(new Career(ECareer.Advertisement1, "A1",    4,  30000,     30,   10, 180,  5, ETranslate.CareerAdvertisement1Name, ETranslate.CareerAdvertisement1Info, 28, 29));
+		mList.Add(new Career(ECareer.Advertisement2, "A2",    6,  50000,     50,   20, 240, 10, ETranslate.CareerAdvertisement2Name, ETranslate.CareerAdvertisement2Info, 30, 31));
+		mList.Add(new Career(ECareer.Advertisement3, "A3",    8,  80000,     80,   40, 300, 15, ETranslate.CareerAdvertisement3Name, ETranslate.CareerAdvertisement3Info, 32, 33));
 	}
 
 	public static void UpdateTime()
 	{
 		if (mTraining != null)
 		{
-			mTraining.mRefresh = Gui.mTime;
 			mTraining.mWorkingTime--;
+			Interface.mPanelWorkshopOffice.SetTrainingTime();
 			
 			if (mTraining.mWorkingTime <= 0)
 			{
 				TrainingDone();
+				Interface.mPanelWorkshopOffice.SetTraining();
 			}
 		}
 
 		if (mAdvertisement != null)
 		{
-			mAdvertisement.mRefresh = Gui.mTime;
 			mAdvertisement.mWorkingTime--;
+			Interface.mPanelWorkshopOffice.SetAdvertisementTime();
 			
 			if (mAdvertisement.mWorkingTime <= 0)
 			{
 				AdvertisementDone();
+				Interface.mPanelWorkshopOffice.SetAdvertisement();
 			}
 		}
 	}
@@ -198,7 +174,7 @@ public class Career
 				
 		mTraining = null;
 
-		Gui.Save();
+		Level.Save();
 	}
 	
 	public static void AdvertisementDone()
@@ -208,112 +184,9 @@ public class Career
 				
 		mAdvertisement = null;
 		
-		Gui.Save();
+		Level.Save();
 	}
 
-    #endregion
-
-	#region Static GUI
-
-    public static GuiButton CreateButton(Career data)
-    {
-		GuiButton result = new GuiButton(Content.mTextureMainMenu, 15, 22, 112);
-		
-		result.AddIcon(data.mIconTexture, data.mIcon, 0, 0, EAlign.Center, 100);
-		
-		// A timed item always shows its price, even after it has been bought, because it can be
-		// bought again.
-		if (data.mBought == false ||
-		   data.mMultiBought == true)
-		{
-			result.SetIcon(100, data.mIconTexture, data.mIconDisabled);
-
-			// Icon ids 1 to 4 and 100 are the slots that SetAvailable later changes through
-			// SetIcon and SetText, so the ids have to stay the same in both places.
-			result.AddIcon(Content.mTextureMainMenu, data.mCount != 0 ? 44 : 81, 8, 8, EAlign.LeftUp, 1);
-			result.AddIcon(Content.mTextureMainMenu, data.mCount != 0 ? 59 : 107, -8, 8, EAlign.RightUp, 2);
-			
-			result.AddText(Content.mFontSmall, TextAnchor.MiddleLeft,   150, 22, Content.mColorCash,  Helper.ToCash(data.mCash),  25, 8, EAlign.LeftUp, 3);
-			result.AddText(Content.mFontSmall, TextAnchor.MiddleRight,  100, 22, Content.mColorCoins, Helper.ToCash(data.mCoins), -25, 8, EAlign.RightUp, 4);
-		}
-		
-		result.mTag = data;
-
-		result.onClick += new EventButtonOnClick(onClick);
-		
-		return result;
-	}
-
-	private static void onClick(GuiButton button, System.Object tag)
-	{
-		Gui.mCareer.Show(button, (Career)button.mTag);
-	}
-	
-	public static void SetAvailable(bool init, GuiButton button, ECareer career)
-	{
-		// Indexes mList by enum value, so Init must add the entries in the same order as the
-		// ECareer members; reordering either one shows the wrong upgrade on the button.
-		Career data = Career.mList[(int)career];
-		
-		if (init == true)
-		{
-			// Items above the workshop level are greyed out and show the level they need. The
-			// items added under ids 10 and 11 are removed again once the level is reached.
-			if(Player.mWorkshopLevel < data.mLevel)
-			{
-				button.mActive = false;
-				button.SetIcon(100, data.mIconTexture, data.mIconDisabled);
-				button.AddIcon(Content.mTextureMainMenu, 33, 0, 0, EAlign.Center, 10);
-				button.AddText(Content.mFontMedium, TextAnchor.MiddleLeft, 50, 30, Color.black, data.mLevel.ToString(), 28, 16, EAlign.Center, 11);
-
-				button.SetIcon(1, Content.mTextureMainMenu, 67);
-				button.SetIcon(2, Content.mTextureMainMenu, 79);
-
-				button.SetText(3, Content.mColorGray);
-				button.SetText(4, Content.mColorGray);
-			}
-			else if (data.mMultiBought == true)
-			{
-				button.mActive = true;
-				button.SetIcon(100, data.mIconTexture, data.mIcon);
-				button.SetView(Content.mTextureMainMenu, 15, 22);
-			}
-			else if (data.mBought == false)
-			{
-				button.SetIcon(100, data.mIconTexture, data.mIconDisabled);
-				button.SetView(Content.mTextureMainMenu, 112, 113);
-			}
-		}
-		else
-		{
-			// When init is false, only buttons that are still locked are refreshed, and only at
-			// the moment the workshop level reaches the needed level.
-			if(button.mActive == false &&
-			   Player.mWorkshopLevel >= data.mLevel)
-			{
-				button.mActive = true;
-				
-				button.SetIcon(1, Content.mTextureMainMenu, 81);
-				button.SetIcon(2, Content.mTextureMainMenu, 107);
-
-				button.SetText(3, Content.mColorCash);
-				button.SetText(4, Content.mColorCoins);
-
-				button.RemoveItem(10);
-				button.RemoveItem(11);
-				
-				if(data.mMultiBought == true)
-				{
-					button.SetIcon(100, data.mIconTexture, data.mIcon);
-					button.SetView(Content.mTextureMainMenu, 15, 22);
-				}
-				else
-				{
-					button.SetView(Content.mTextureMainMenu, 112, 113);
-				}
-			}
-		}
-	}
     #endregion
 
 	#region Static Peristent

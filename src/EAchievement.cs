@@ -20,4 +20,5 @@ public enum EAchievement
     Vulcanized,
     Diagnosed,
     PlayingTime,
+    ServicesCarPickup,
 }

@@ -9,6 +9,7 @@ public enum ECareer
     Licence3,
     Licence4,
     Licence5,
+    Licence6,
     Building1,
     Building2,
     Building3,

@@ -134,7 +134,7 @@ public enum ETranslate
 
     /// <summary>
     /// After StatsHighscore the Stats keys follow EAchievement order, from StatsTasks to
-    /// StatsPlayingTime.
+    /// StatsPlayingTime; StatsServicesCarPickup, added later, is near the end.
     /// </summary>
     StatsHighscore,
     StatsTasks,
@@ -157,7 +157,8 @@ public enum ETranslate
 
     /// <summary>
     /// After AchComplete, each EAchievement member has a name key and then an Info key. Member i is
-    /// at AchComplete + 1 + 2i, so Services, with i = 1, is AchComplete + 3.
+    /// at AchComplete + 1 + 2i, so Services, with i = 1, is AchComplete + 3; ServicesCarPickup,
+    /// added later, has its keys near the end.
     /// </summary>
     AchComplete,
     
@@ -443,6 +444,26 @@ public enum ETranslate
 
     TutorialRepairInfo,
     TutorialRepair,
+
+    QuestionBuy,
+    Team,
+    Publisher,
+    CreditsSpecial,
+    FacebookInvitation,
+    FacebookInvitationTitle,
+    QuestionFacebookEnable,
+    QuestionFacebookDisable,
+    QuestionGooglePlayEnable,
+    QuestionGooglePlayDisable,
+    QuestionGameCenterEnable,
+    QuestionGameCenterDisable,
+    NewGameCMSPro,
+    CoinsToolScrew,
+    StatsServicesCarPickup,
+    AchServicesCarPickup,
+    AchServicesCarPickupInfo,
+    CareerLicence6Name,
+    CareerLicence6Info,
 
     /// <summary>
     /// count equals the number of keys before it, so it must stay after the last key and before

@@ -72,6 +72,15 @@ public class FacebookNative : MonoBehaviour
     
     public static void Init()
     {
+        mPermissions.Clear();
+        mConnection = FacebookConnectionState.Disconnected;
+        mFriends.Clear();
+        mScores.Clear();
+        mPlayer = new FacebookProfile();
+        mPlayerScore = null;
+        mPlayerPicture = null;
+        mPictures.Clear();
+        mScope = string.Empty;
 		new GameObject("FacebookNative").AddComponent<FacebookNative>();
     }
 

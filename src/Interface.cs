@@ -74,6 +74,12 @@ public class Interface : MonoBehaviour
 
     void Awake()
     {
+        // A new scene starts with no panel open.
+        Panel.mShowed.Clear();
+        PanelMain.mShowed.Clear();
+        PanelMain.mSelected = null;
+        PanelMain.mChildSelected = null;
+
         // Each Find path must match the child hierarchy names exactly; a missing or renamed child
         // makes GetComponent throw on null here.
         mRaycastBlock = transform.Find("RaycastBlock").GetComponent<CanvasGroup>();

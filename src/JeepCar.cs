@@ -12,6 +12,7 @@ public class JeepCar : CarData {
 
     public JeepCar()
     {
+        mType = ECar.JeepCar;
         // Each shock needs its matching numbered spring off first; the axles then need two shocks
         // each.
         mUnits.Add(new UnitData("P_Amortyzator4x4_1", "Y", new string[] { "P_Sprezyna4x4_1"}));

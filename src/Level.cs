@@ -17,6 +17,10 @@ public class Level : MonoBehaviour
 
         Application.runInBackground = false;
 
+        // A tutorial left running by an earlier scene is over; Start begins a new one when needed.
+        Tutorial.mActive = false;
+
+        PoolManager.Init();
         Payment.Init();
         Localization.Init();
         Content.Init();

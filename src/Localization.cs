@@ -13,7 +13,7 @@ public class Localization
 	public static string[] mText = null;
 
 	/// <summary>
-	/// Reads the slot directly. An index outside 0–364 throws IndexOutOfRangeException.
+	/// Reads the slot directly. An index outside 0–383 throws IndexOutOfRangeException.
 	/// </summary>
 	public static string Get(int index)
 	{		

@@ -14,10 +14,10 @@ public class LocalizationChinese : Localization
 	/// </summary>
 	public static void Prepare()
 	{
-		// The length must stay one above the highest index assigned here (364 + 1 = 365). Adding
-		// an entry at 365 without raising the size throws IndexOutOfRangeException, and any slot
+		// The length must stay one above the highest index assigned here (383 + 1 = 384). Adding
+		// an entry at 384 without raising the size throws IndexOutOfRangeException, and any slot
 		// left unassigned stays null.
-		mText = new string[365];
+		mText = new string[384];
 		mText[0] = "加载";
 		mText[1] = "图形质量";
 		mText[2] = "低";
@@ -339,7 +339,7 @@ public class LocalizationChinese : Localization
 		mText[301] = "进气口管 A";
 		mText[302] = "进气口管";
 		mText[303] = "四驱车变速器";
-		// Tutorial hints fill the rest of the table, from 318 to 364.
+		// Tutorial hints run from 318 to 364.
 		mText[304] = "减震器 A (右前）";
 		mText[305] = "减震器 A (左前）";
 		mText[306] = "减震器  (后）";
@@ -401,5 +401,24 @@ public class LocalizationChinese : Localization
 		mText[362] = "非常好！可以用的扳手拧下右边的螺丝";
 		mText[363] = "颜色变化部分必需修理。";
 		mText[364] = "你应该做一样的运动。修理的时候，坏了的部分一点减少了。";
+		mText[365] = "你确定\n希望买这个东西？";
+		mText[366] = "团队";
+		mText[367] = "发行商";
+		mText[368] = "非常感谢给";
+		mText[369] = "来我的修理厂，和我一起修车吧！";
+		mText[370] = "邀请";
+		mText[371] = "你想连接Facebook吗？";
+		mText[372] = "你想断开Facebook吗？";
+		mText[373] = "你想登录Google Play游戏吗？";
+		mText[374] = "你想退出Google Play游戏吗？";
+		mText[375] = "你想登录Game Center吗？";
+		mText[376] = "你想退出Game Center吗？";
+		mText[377] = "我们的新游戏已经推出！\n你想看看吗？";
+		mText[378] = "自动拧下螺丝\n费%v coins.\n你想不想做？";
+		mText[379] = "完成了的服务皮卡数量";
+		mText[380] = "皮卡之王";
+		mText[381] = "完成350件皮卡维修保养后获得";
+		mText[382] = "皮卡资格";
+		mText[383] = "取得皮卡维修资格";
 	}
 }

@@ -13,10 +13,10 @@ public class LocalizationEnglish : Localization
 	/// </summary>
 	public static void Prepare ()
 	{
-		// The size must be one more than the highest index written below, which is 364. A smaller
+		// The size must be one more than the highest index written below, which is 383. A smaller
 		// size throws IndexOutOfRangeException here, and a larger size leaves null slots that Get
 		// returns as they are.
-		mText = new string[365];	
+		mText = new string[384];	
 		// Options
 		mText[0] = "Loading...";
 		mText[1] = "Graphics quality";
@@ -379,8 +379,7 @@ public class LocalizationEnglish : Localization
 		mText[321] = "Click on the service";
 		mText[322] = "Start diagnostics";
 		mText[323] = "Click detach button";
-		// The second tutorial block continues at 355 and ends at 364, the last slot the array
-		// holds.
+		// The second tutorial block continues at 355 and ends at 364.
 		mText[324] = "Click the detached parts button";
 		mText[325] = "Click on the list of available tasks";
 		mText[326] = "Click shop";
@@ -423,5 +422,24 @@ public class LocalizationEnglish : Localization
 		mText[362] = "Excellent. You can remove the screw by turning the key clockwise.";
 		mText[363] = "Parts marked with yellow need to be repaired.";
 		mText[364] = "Repeat the moves shown on the pattern, by sliding or tapping your finger. During repair, the damage level of the part is reducing.";
+		mText[365] = "Are you sure you want to\nbuy this item?";
+		mText[366] = "Team";
+		mText[367] = "Publisher";
+		mText[368] = "Special thanks to";
+		mText[369] = "Come to my workshop and repair cars with me!";
+		mText[370] = "Invitation";
+		mText[371] = "Do you want to connect to Facebook?";
+		mText[372] = "Do you want to disconnect from Facebook?";
+		mText[373] = "Do you want to sign in to Google Play Games?";
+		mText[374] = "Do you want to sign out of Google Play Games?";
+		mText[375] = "Do you want to sign in to Game Center?";
+		mText[376] = "Do you want to sign out of Game Center?";
+		mText[377] = "Our new game is out!\nDo you want to see it?";
+		mText[378] = "Automatic unscrewing\ncosts %v Coins.\nDo you want to proceed?";
+		mText[379] = "Completed pickup services";
+		mText[380] = "Pickup Master";
+		mText[381] = "For completing 350 pickup services.";
+		mText[382] = "Pickup license";
+		mText[383] = "Entitles you to service pickups.";
 	}
 }

@@ -13,10 +13,10 @@ public class LocalizationFrench : Localization
     /// </summary>
     static public void Prepare()
     {
-        // Fixes the size at 365 entries, so the valid indices are 0 to 364. Reading 365 or more
+        // Fixes the size at 384 entries, so the valid indices are 0 to 383. Reading 384 or more
         // throws an IndexOutOfRangeException. A new entry needs a larger size here as well as a
         // new assignment. A slot that is never assigned stays null.
-        mText = new string[365];
+        mText = new string[384];
         // The comment after each entry gives the English meaning of the same index and helps keep
         // the tables aligned. Changing a French text must not move it to another index.
         mText[0] = "Chargement...";  /* Loading..."" */
@@ -432,5 +432,24 @@ public class LocalizationFrench : Localization
         mText[362] = "Génial. Dévissez la vis en tournant la clef vers la droite.";  /* Great! Now you can unscrew wheel attachments by turning the wrench to the right. */
         mText[363] = "Les pièces en jaune nécessite la réparation.";  /* You can repair the yellow parts (the damage is less visible). */
         mText[364] = "Se déplacer suivant le schéma montré, en glissant le doigt ou en tapant du doigt. Pendant la réparation le niveau de destruction de la pièce est réduite.";  /* To perform repairs you need to follow the schema by swiping your single-entry, or by tapping on it. The level of part destruction is decreased during the repair. */
+        mText[365] = "Veux-tu vraiment\nacheter cet article?";
+        mText[366] = "Equipe";
+        mText[367] = "Editeur";
+        mText[368] = "Remerciements Particuliers à";
+        mText[369] = "Viens dans mon garage réparer des voitures avec moi!";
+        mText[370] = "Invitation";
+        mText[371] = "Veux-tu te connecter à Facebook?";
+        mText[372] = "Veux-tu te déconnecter de Facebook?";
+        mText[373] = "Veux-tu te connecter à Google Play Jeux?";
+        mText[374] = "Veux-tu te déconnecter de Google Play Jeux?";
+        mText[375] = "Veux-tu te connecter à Game Center?";
+        mText[376] = "Veux-tu te déconnecter de Game Center?";
+        mText[377] = "Notre nouveau jeu est sorti!\nVeux-tu le voir?";
+        mText[378] = "Le Dévissage Automatique\ncoûte %v Coins.\nVeux-tu le faire?";
+        mText[379] = "Quantité de services réalisés sur des pick-up";
+        mText[380] = "Maître des pick-up";
+        mText[381] = "Pour faire 350 services des pick-up.";
+        mText[382] = "Licence Pick-up";
+        mText[383] = "Donne droit à la réparation des pick-up.";
     }
 }

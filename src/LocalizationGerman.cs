@@ -9,10 +9,10 @@ public class LocalizationGerman : Localization
   /// </summary>
   public static void Prepare()
   {
-    // The array length must stay one more than the highest index assigned below (364 gives 365).
+    // The array length must stay one more than the highest index assigned below (383 gives 384).
     // Adding a text means enlarging this, or the new assignment throws IndexOutOfRangeException.
     // Any slot never assigned stays null.
-    mText = new string[365];
+    mText = new string[384];
     
     // Entries 1 to 11 are the settings screen: a quality heading, its four levels, control
     // options, then the music and sound toggles.
@@ -765,5 +765,24 @@ public class LocalizationGerman : Localization
     mText[363] = "Die Teilen die rot markiert sind, bedürfen ein Reparatur .";
 
     mText[364] = "Bewege wie an die präsentierte Muster bei Fingerbewegungen oder tippen. Während des Reparateurs das Beschädigung sinkt.";
+    mText[365] = "Bist du sicher, dass du\ndiesen Artikel kaufen willst?";
+    mText[366] = "Team";
+    mText[367] = "Herausgeber";
+    mText[368] = "Besonderer Dank an";
+    mText[369] = "Komm in meine Werkstatt und repariere mit mir Autos!";
+    mText[370] = "Einladung";
+    mText[371] = "Willst du dich mit Facebook verbinden?";
+    mText[372] = "Willst du die Verbindung zu Facebook trennen?";
+    mText[373] = "Willst du dich bei Google Play Spiele anmelden?";
+    mText[374] = "Willst du dich von Google Play Spiele abmelden?";
+    mText[375] = "Willst du dich bei Game Center anmelden?";
+    mText[376] = "Willst du dich von Game Center abmelden?";
+    mText[377] = "Unser neues Spiel ist da!\nWillst du es dir ansehen?";
+    mText[378] = "Automatisches Abschrauben\nkostet %v Coins.\nVorgang fortsetzen?";
+    mText[379] = "Erledigte Pick-up-Reparaturen";
+    mText[380] = "Pick-up-Meister";
+    mText[381] = "Für die Durchführung von 350 Pick-up-Reparaturen.";
+    mText[382] = "Pick-up-Lizenz";
+    mText[383] = "Berechtigt zum Service von Pick-ups.";
   }
 }

@@ -12,10 +12,10 @@ public class LocalizationPolish : Localization
 	/// </summary>
 	public static void Prepare()
 	{
-		// The size has to be the highest index used plus one. The last slot written is 364, so
-		// 365. Adding a text means raising this size, or the new assignment throws
+		// The size has to be the highest index used plus one. The last slot written is 383, so
+		// 384. Adding a text means raising this size, or the new assignment throws
 		// IndexOutOfRangeException.
-		Localization.mText = new string[365];
+		Localization.mText = new string[384];
 		// Slots 0 to 11 are the settings screen: the loading label, the four graphics quality
 		// levels in rising order (2 to 5), camera options, then music and sound.
 		Localization.mText[0] = "Ładowanie...";
@@ -434,7 +434,6 @@ public class LocalizationPolish : Localization
 		Localization.mText[349] = "Nadszedł czas na wizytę w sklepie. Można w nim zakupić wiele ciekawych rzeczy.";
 		Localization.mText[350] = "Kupimy teraz części. Kupując je z wyprzedzeniem otrzymujemy zniżkę. Klient płaci pełną cenę, a my zarabiamy na różnicy.";
 		Localization.mText[351] = "Na razie możemy kupić tylko koło. Zwiększając Poziom Gracza otrzymamy dostęp do kolejnych części.";
-		// Last slot of the table. It is why the array is sized 365.
 		Localization.mText[352] = "Możesz zakupić każdą część za Coins, nie będzie potrzeby czekać na dostawę. Dostawę można też zawsze przyspieszyć.";
 		Localization.mText[353] = "W każdej chwili możesz zapoznać się z dokładnymi statystykami swojej kariery.";
 		Localization.mText[354] = "To wszystko co potrzebne, aby zacząć przygodę jako mechanik samochodowy.\nPowodzenia!";
@@ -448,5 +447,24 @@ public class LocalizationPolish : Localization
 		Localization.mText[362] = "Świetnie. Śrubę odkręcisz kręcąc kluczem w prawo.";
 		Localization.mText[363] = "Części oznaczone żółtym kolorem wymagają naprawy.";
 		Localization.mText[364] = "Poruszaj według pokazanego wzoru, przesuwając lub stukając palcem. W trakcie naprawy zmniejsza się poziom uszkodzenia części.";
+		Localization.mText[365] = "Czy na pewno chcesz\nkupić ten przedmiot?";
+		Localization.mText[366] = "Zespół";
+		Localization.mText[367] = "Wydawca";
+		Localization.mText[368] = "Specjalne podziękowania dla";
+		Localization.mText[369] = "Przyjdź do mojego warsztatu i naprawiaj ze mną samochody!";
+		Localization.mText[370] = "Zaproszenie";
+		Localization.mText[371] = "Czy chcesz połączyć się z Facebookiem?";
+		Localization.mText[372] = "Czy chcesz rozłączyć się z Facebookiem?";
+		Localization.mText[373] = "Czy chcesz zalogować się do Google Play Games?";
+		Localization.mText[374] = "Czy chcesz wylogować się z Google Play Games?";
+		Localization.mText[375] = "Czy chcesz zalogować się do Game Center?";
+		Localization.mText[376] = "Czy chcesz wylogować się z Game Center?";
+		Localization.mText[377] = "Nasza nowa gra jest już dostępna!\nCzy chcesz ją zobaczyć?";
+		Localization.mText[378] = "Automatyczne odkręcanie\nkosztuje %v Coins.\nCzy chcesz to zrobić?";
+		Localization.mText[379] = "Ilość wykonanych serwisów pikapa";
+		Localization.mText[380] = "Mistrz Pikapów";
+		Localization.mText[381] = "Za wykonanie 350 serwisów pikapa.";
+		Localization.mText[382] = "Licencja na pikapy";
+		Localization.mText[383] = "Uprawnia do serwisu pikapów.";
 	}
 }

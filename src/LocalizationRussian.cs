@@ -7,11 +7,11 @@ public class LocalizationRussian : Localization
 {
 	public static void Prepare()
 	{
-		// A fresh 365-slot array replaces the whole table on each call, so texts left by a
-		// language prepared earlier are dropped. Valid indices run from 0 to 364. Adding a text
-		// means raising this size first, because writing to index 365 throws
+		// A fresh 384-slot array replaces the whole table on each call, so texts left by a
+		// language prepared earlier are dropped. Valid indices run from 0 to 383. Adding a text
+		// means raising this size first, because writing to index 384 throws
 		// IndexOutOfRangeException. Any slot never assigned stays null.
-		mText = new string[365];
+		mText = new string[384];
 		mText[0] = "Загрузка...";
 		mText[1] = "Качество изображ.";
 		// A multi-line credits block in which "\n\n" separates the sections. Only the section
@@ -416,5 +416,24 @@ public class LocalizationRussian : Localization
 		mText[362] = "Прекрасно. Винт вывинчивается вправо.";
 		mText[363] = "Желтые части нужно починить.";
 		mText[364] = "Двигайтесь согл. образцу, передвигая или постукивая пальцем. Во время ремонта уменьшается уровень повреждения части.";
+		mText[365] = "Вы точно хотите\nкупить этот предмет?";
+		mText[366] = "Команда";
+		mText[367] = "Издатель";
+		mText[368] = "Отдельная благодарность";
+		mText[369] = "Приходи в мою мастерскую и ремонтируй машины вместе со мной!";
+		mText[370] = "Приглашение";
+		mText[371] = "Подключиться к Facebook?";
+		mText[372] = "Отключиться от Facebook?";
+		mText[373] = "Войти в Google Play Игры?";
+		mText[374] = "Выйти из Google Play Игр?";
+		mText[375] = "Войти в Game Center?";
+		mText[376] = "Выйти из Game Center?";
+		mText[377] = "Вышла наша новая игра!\nХотите посмотреть?";
+		mText[378] = "Автоматическое откручивание\nстоит %v Coins.\nВыполнить?";
+		mText[379] = "Всего выполнено сервисов пикапа";
+		mText[380] = "Мастер пикапов";
+		mText[381] = "За выполнение 350 сервисов пикапа.";
+		mText[382] = "Лицензия на пикапы";
+		mText[383] = "Дает право на обслуживание пикапов.";
 	}
 }

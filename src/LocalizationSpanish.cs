@@ -10,10 +10,10 @@ public class LocalizationSpanish : Localization
 	/// </summary>
 	public static void Prepare()
 	{
-		// The size is one more than the highest index written below (364 + 1 = 365). A new entry
+		// The size is one more than the highest index written below (383 + 1 = 384). A new entry
 		// needs this size raised with it, or its assignment throws IndexOutOfRangeException. Any
 		// slot left unassigned stays null.
-		Localization.mText = new string[365];
+		Localization.mText = new string[384];
 		
 		Localization.mText[0] = "Cargando";
 		Localization.mText[1] = "Calidad de gráfica";
@@ -429,5 +429,24 @@ public class LocalizationSpanish : Localization
 		Localization.mText[362] = "Perfecto. Destornillarás la tuerca girando la llave a la derecha.";
 		Localization.mText[363] = "Las piezas marcadas de amarillo necesitan reparación.";
 		Localization.mText[364] = "Sigue las instrucciones desplazándote o golpeando con el dedo. Durante la reparación el nivel del deterioro de los repuestos va disminuyendo.";
+		Localization.mText[365] = "¿Estás seguro de querer\ncomprar este artículo?";
+		Localization.mText[366] = "Equipo";
+		Localization.mText[367] = "Editor";
+		Localization.mText[368] = "Agradecimientos especiales para";
+		Localization.mText[369] = "¡Ven a mi taller y repara coches conmigo!";
+		Localization.mText[370] = "Invitación";
+		Localization.mText[371] = "¿Quieres conectarte a Facebook?";
+		Localization.mText[372] = "¿Quieres desconectarte de Facebook?";
+		Localization.mText[373] = "¿Quieres iniciar sesión en Google Play Juegos?";
+		Localization.mText[374] = "¿Quieres cerrar sesión en Google Play Juegos?";
+		Localization.mText[375] = "¿Quieres iniciar sesión en Game Center?";
+		Localization.mText[376] = "¿Quieres cerrar sesión en Game Center?";
+		Localization.mText[377] = "¡Ya está aquí nuestro nuevo juego!\n¿Quieres verlo?";
+		Localization.mText[378] = "Desatornillado automático\ncuesta %v Coins.\n¿Quieres hacerlo?";
+		Localization.mText[379] = "Número de las revisiones de las camionetas pickup";
+		Localization.mText[380] = "Maestro de las pickups";
+		Localization.mText[381] = "Por hacer 350 revisiones de las camionetas pickup.";
+		Localization.mText[382] = "Licencia para una camioneta pickup";
+		Localization.mText[383] = "El permiso para hacer el servicio de las camionetas pickup.";
 	}
 }

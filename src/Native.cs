@@ -8,6 +8,8 @@ public class Native
 
     public static void Init()
     {
+        mConsuming = new List<string>();
+        mAdMob = 0;
         if ((Application.platform != RuntimePlatform.Android) && (Application.platform != RuntimePlatform.IPhonePlayer))
         {
             return;

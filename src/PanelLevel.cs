@@ -139,9 +139,6 @@ public class PanelLevel : Panel
         // Set
         item.Set(icon);
         mItems.Add(item);
-        // Car
-        if (mItems.Count == 1)
-            Interface.mPanelCar.SetDetached(true);
     }
 
     public void Clear()

@@ -36,9 +36,9 @@ public class PanelUnit : PanelSide
 		}
 
 		mUnit = unit;
-		// Any status other than NM is already known, so the percent is shown right away in place
+		// Any status other than Unknown is already known, so the percent is shown right away in place
 		// of the diagnose button.
-		if (mUnit.mStatusType != EUnitStatus.NM)
+		if (mUnit.mStatusType != EUnitStatus.Unknown)
 		{
 			mDiagnostics.gameObject.SetActive (false);
 			mPercent.gameObject.SetActive (true);

@@ -56,6 +56,8 @@ public class PanelWorkshop : PanelMain
 
       base.Show();
 
+      Set();
+
       PanelMain.mSelected = this;
 
       // Select

@@ -30,13 +30,12 @@ public class Player {
 	public static Car	mCar;
 	public static Tool	mTool;
 	public static ToolScrew	mToolScrew;
-	public static Sound	mSoundSource;
 
 	public static int	mWorkshopSet	= 1;
 	public static int	mToolboxSet		= 1;
 	public static int	mVulcanizationSet = 1;
 
-	public static int	mCoinsDeliveryOne = 1;
+	public static int	mCoinsDelivery	= 1;
 	public static int	mCoinsDeliveryAll = 3;
 	public static int	mCoinsCarDiagnosticsFull = 3;
 	public static int	mCoinsCarDiagnosticsGroup = 1;
@@ -55,12 +54,29 @@ public class Player {
 	public static bool	mTutorialToolbox;
 
 	public static bool	mAdvertisementOff;
+	public static bool	mFacebook;
+	public static bool	mRank;
+	public static int	mGameNewCMSPro;
+
+	public static bool	mInfoTask;
+	public static bool	mInfoAchievement;
 
 	public static string mVersion		= "1.0";
 
 	public static void Init() {
-		if(Gui.mWidth < 1024) {
-			mSpeedRotation *= Gui.mWidth / 1024;
+		mCash = 1000; mCoins = 25;
+		mLevel = 1; mLevelProgress = 0; mWorkshopLevel = 1; mWorkshopProgress = 0;
+		mMusic = 30; mSound = 50; mQuality = 0; mFasterRotation = 0; mFasterZoom = 0;
+		mAutomaticZoom = true; mResetPosition = true;
+		mWorkshop = null; mVulcanization = null; mToolbox = null; mCar = null; mTool = null; mToolScrew = null;
+		mWorkshopSet = 1; mToolboxSet = 1; mVulcanizationSet = 1;
+		mTutorial = false; mTutorialVulcanization = false; mTutorialRepair = false; mTutorialToolbox = false;
+		mAdvertisementOff = false; mFacebook = false; mRank = false; mGameNewCMSPro = 0;
+		mInfoTask = false; mInfoAchievement = false;
+		mVersion = "1.0";
+		mSpeedRotation = 10;
+		if(Screen.width < 1024) {
+			mSpeedRotation *= Screen.width / 1024f;
 		}
 		SetLevelNext();
 		SetWorkshopNext();
@@ -69,7 +85,6 @@ public class Player {
 	public static void AdMobOff() {
 		mAdvertisementOff = true;
 		Save();
-		AdMob.Off();
 	}
 
 	public static void SetCash(int value) {
@@ -78,7 +93,7 @@ public class Player {
 			Achievement.mCash.Check(Statistics.mCash);
 		}
 		mCash += value;
-		Gui.mMain.SetCash();
+		Interface.mPanelTop.SetCash();
 	}
 
 	public static void BoughtCoins(int value) {
@@ -92,7 +107,7 @@ public class Player {
 			Achievement.mCoins.Check(Statistics.mCoins);
 		}
 		mCoins += value;
-		Gui.mMain.SetCoins();
+		Interface.mPanelTop.SetCoins();
 	}
 
 	public static void SetLevel(int value) {
@@ -149,13 +164,14 @@ public class Player {
 			case ECar.FamilyCar: 	Statistics.mServicesCarFamily++; Achievement.mServicesCarFamily.Check(Statistics.mServicesCarFamily); break;
 			case ECar.SportCar: 	Statistics.mServicesCarSport++; Achievement.mServicesCarSport.Check(Statistics.mServicesCarSport); break;
 			case ECar.JeepCar:  	Statistics.mServicesCarJeep++; Achievement.mServicesCarJeep.Check(Statistics.mServicesCarJeep); break;
+			case ECar.PickupCar:	Statistics.mServicesCarPickup++; Achievement.mServicesCarPickup.Check(Statistics.mServicesCarPickup); break;
 		}
 
 		SetCash(service.mCashSummary);
 		SetLevel(service.mPlayerPoints);
 		SetWorkshop(service.mWorkshopPoints);
 		Task.SetService(service);
-		Gui.Save();
+		Level.Save();
 	}
 
 	public static void SetTask() {
@@ -169,12 +185,11 @@ public class Player {
 			mLevel++;
 			mLevelProgress -= mLevelNext;
 			SetLevelNext();
-			Gui.mWorkshop.mWarehouse.SetLevelAvailable(false);
-			Gui.mMain.SetPlayerLevel();
-			Gui.ShowPopupInfo(EGuiInfoState.Player, null);
+			Interface.mPanelTop.SetPlayerLevel();
+			Interface.mPanelLevel.ShowLevel();
 			Task.SetPlayer();
 		} else {
-			Gui.mMain.SetPlayerLevel();
+			Interface.mPanelTop.SetPlayerLevel();
 		}
 	}
 
@@ -183,15 +198,11 @@ public class Player {
 			mWorkshopLevel++;
 			mWorkshopProgress -= mWorkshopNext;
 			SetWorkshopNext();
-			Gui.mWorkshop.mBuilding.SetWorkshopAvailable(false);
-			Gui.mWorkshop.mEquipment.SetWorkshopAvailable(false);
-			Gui.mWorkshop.mLicences.SetWorkshopAvailable(false);
-			Gui.mWorkshop.mOffice.SetWorkshopAvailable(false);
-			Gui.mMain.SetWorksopLevel();
-			Gui.ShowPopupInfo(EGuiInfoState.Workshop, null);
+			Interface.mPanelTop.SetWorksopLevel();
+			Interface.mPanelLevel.ShowWorkshop();
 			Task.SetWorkshop();
 		} else {
-			Gui.mMain.SetWorksopLevel();
+			Interface.mPanelTop.SetWorksopLevel();
 		}
 	}
 
@@ -206,7 +217,36 @@ public class Player {
 	public static void UpdateTime() {
 		Statistics.mPlayingTime++;
 		Achievement.mPlayingTime.Check(Statistics.mPlayingTime);
-		Statistics.mPlayingTimeRefresh = Gui.mTime;
+	}
+
+	/// <summary>
+	/// Called every frame: while no panel is open, shows one finished task or one reached
+	/// achievement, if the flags allow, and marks it shown.
+	/// </summary>
+	public static void ShowInfo() {
+		if(Panel.mShowed.Count > 0 || Tutorial.mActive) return;
+
+		if(mInfoTask) {
+			foreach(Task task in Task.mList) {
+				if(task.mDone) {
+					Interface.mPanelTaskComplete.Set(task);
+					Interface.mPanelTaskComplete.Show();
+					task.Done();
+					return;
+				}
+			}
+		}
+
+		if(mInfoAchievement) {
+			foreach(Achievement achievement in Achievement.mList) {
+				if(achievement.mDone == 1) {
+					Interface.mPanelAchievementComplete.Set(achievement);
+					Interface.mPanelAchievementComplete.Show();
+					achievement.Showed();
+					return;
+				}
+			}
+		}
 	}
 
 	public static void SetWorkshopType(int index) {
@@ -307,7 +347,7 @@ public class Player {
 
 	public static void SetSound(int volume) {
 		mSound = volume;
-		Sound.SetVolume(volume);
+		Audio.SetSoundVolume(volume);
 	}
 
 	public static void Save() {
@@ -318,6 +358,8 @@ public class Player {
 		Data.AddData("Workshop", mWorkshopLevel, mWorkshopProgress);
 		Data.AddData("Tutorial", mTutorialVulcanization, mTutorialRepair, mTutorialToolbox);
 		Data.AddData("AdvertOff", mAdvertisementOff);
+		Data.AddData("Connect", mFacebook, mRank);
+		Data.AddData("GameNew", mGameNewCMSPro);
 		Data.AddData("Version", mVersion);
 
 		Data.AddGroup("Options");
@@ -368,6 +410,15 @@ public class Player {
 
 							case "AdvertOff":
 								mAdvertisementOff = dataItem.GetBool(0);
+								break;
+
+							case "Connect":
+								mFacebook = dataItem.GetBool(0);
+								mRank = dataItem.GetBool(1);
+								break;
+
+							case "GameNew":
+								mGameNewCMSPro = dataItem.GetInt(0);
 								break;
 
 							case "Version":

@@ -17,6 +17,21 @@ public class PoolManager
     public static List<GameObject> mLevelItems = new List<GameObject>();
     public static List<GameObject> mFacebookItems = new List<GameObject>();
 
+    /// <summary>
+    /// A new scene starts with empty pools.
+    /// </summary>
+    public static void Init()
+    {
+        mPool = null;
+        mTaskItems.Clear();
+        mOrderItems.Clear();
+        mDetachedItems.Clear();
+        mDiagnosticsItems.Clear();
+        mServiceItems.Clear();
+        mLevelItems.Clear();
+        mFacebookItems.Clear();
+    }
+
     public static GameObject CreateTaskItem(Transform parent)
     {
         return Create(mTaskItems, Content.mPrefabTaskItem, parent);

@@ -35,7 +35,7 @@ public class ServiceItem : MonoBehaviour
 	
 	public void SetState()
 	{
-		if (mUnit.mStatusType != EUnitStatus.None)
+		if (mUnit.mStatusType != EUnitStatus.Unknown)
 		{
 			mPart.gameObject.SetActive(true);
 			mQuestionmark.gameObject.SetActive(false);

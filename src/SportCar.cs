@@ -19,6 +19,7 @@ public class SportCar : CarData {
     /// </summary>
     public SportCar()
     {
+        mType = ECar.SportCar;
         // A left or right part is listed separately even when its twin has the same direction and
         // shape, so each side keeps its own prerequisite.
         mUnits.Add(new UnitData("P_DrazekKier_L", "-X", new string[] { "P_KoncDrazka_L" }));

@@ -65,6 +65,8 @@ public class UnityNative : MonoBehaviour
     /// </summary>
     public static void Init()
     {
+        mInternalPath = mExternalmPath = mAndroidInAppBilling = mAdMobeInterstitial = mLeaderboard = string.Empty;
+        mAdMobLoaded = mAchievementsLoaded = false;
         SetConnection(RankConnectionState.Disconnected);
 
         GameObject go = new GameObject("UnityNative");

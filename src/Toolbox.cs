@@ -1,0 +1,72 @@
+using UnityEngine;
+
+/// <summary>
+/// The toolbox in the workshop (Player.mToolbox). While open, a tap on one of its wrenches (child
+/// objects named after EToolSize) takes it; the one that fits the screws closes the box.
+/// </summary>
+public class Toolbox : MonoBehaviour
+{
+	public bool mOpen;
+
+	bool mTouch;
+
+	void Awake()
+	{
+		Player.mToolbox = this;
+	}
+
+	public void Open()
+	{
+		mOpen = true;
+		mTouch = false;
+		Car.mPlace = ECarPlace.Toolbox;
+	}
+
+	public void Close()
+	{
+		mOpen = false;
+	}
+
+	void Update()
+	{
+		if (!mOpen || Panel.mShowed.Count > 0)
+		{
+			mTouch = false;
+			return;
+		}
+		if (GameInput.GetDown() && !GameInput.GetOverUI())
+		{
+			mTouch = true;
+		}
+		else if (mTouch && GameInput.GetUp())
+		{
+			mTouch = false;
+			RaycastHit hit;
+			if (Physics.Raycast(Camera.main.ScreenPointToRay(GameInput.GetPosition()), out hit) && hit.collider.transform.parent == transform)
+			{
+				for (EToolSize size = EToolSize.S16; size <= EToolSize.S6; size++)
+				{
+					if (hit.collider.name == size.ToString())
+					{
+						Take(size);
+					}
+				}
+			}
+		}
+	}
+
+	void Take(EToolSize size)
+	{
+		Player.mTool = new Tool(ETool.Normal, size);
+		Audio.Play(SoundType.Tap);
+		if (size == Player.mToolScrew.mSize)
+		{
+			Close();
+			Player.mToolScrew.WrenchCorrected();
+			if (Tutorial.mActive)
+			{
+				Tutorial.SetNext("WrenchCorrected");
+			}
+		}
+	}
+}

@@ -1,0 +1,69 @@
+using UnityEngine;
+
+/// <summary>
+/// Repairing a detached yellow unit by hand: each tap works the damage off, a drag in reposition
+/// mode turns the unit instead. Done at 100 %, the same way as the panel's coin button.
+/// </summary>
+public class UnitRepair : MonoBehaviour
+{
+	public static UnitRepair mRepair;
+	public static Unit mUnit;
+	public static bool mReposition;
+
+	bool mTouch;
+
+	public static void Init()
+	{
+		mRepair = null;
+		mUnit = null;
+		mReposition = false;
+	}
+
+	public void Set(Unit unit)
+	{
+		mUnit = unit;
+		mTouch = false;
+		Interface.mPanelUnitRepair.SetType(Random.Range(0, 2));
+		Interface.mPanelUnitRepair.SetStatus(unit);
+		Interface.mPanelUnitRepair.Show();
+	}
+
+	public void Stop()
+	{
+		mUnit = null;
+		Interface.mPanelUnitRepair.Hide();
+	}
+
+	void Update()
+	{
+		if (mUnit == null || Panel.mShowed.Count > 0)
+		{
+			mTouch = false;
+			return;
+		}
+		if (GameInput.GetDown() && !GameInput.GetOverUI())
+		{
+			mTouch = true;
+		}
+		else if (mTouch && GameInput.GetUp())
+		{
+			mTouch = false;
+			if (!mReposition)
+			{
+				// Player.mRepairingSpeed 100 takes ten taps.
+				mUnit.SetStatus(Mathf.Min(100, mUnit.mStatus + Player.mRepairingSpeed / 10));
+				Interface.mPanelUnitRepair.SetStatus(mUnit);
+				Audio.Play(SoundType.Tap);
+				if (mUnit.mStatus >= 100)
+				{
+					Player.mCar.SetRepaired(mUnit);
+					Player.mCar.ShowBack();
+				}
+			}
+		}
+		else if (mTouch && mReposition && GameInput.IsDown())
+		{
+			mUnit.transform.RotateAround(mUnit.transform.position, Vector3.up, GameInput.GetDeltaPos(GameInput.GetPosition()).x);
+		}
+	}
+}

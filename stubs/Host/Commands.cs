@@ -1,0 +1,99 @@
+// The host's typed commands: call, touch, wait, show, quit ('#' starts a comment).
+using System;
+using System.Globalization;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Commands
+{
+	/// <summary>Set by the quit command.</summary>
+	public static bool mQuit;
+
+	public static void Run(string line, TextWriter output)
+	{
+		line = line.Trim();
+		if (line.Length == 0 || line.StartsWith("#")) return;
+		string[] parts = line.Split((char[])null, 4, StringSplitOptions.RemoveEmptyEntries);
+		try
+		{
+			switch (parts[0])
+			{
+				case "call":
+				{
+					if (parts.Length < 3) { output.WriteLine("error: usage: call PATH METHOD [ARG]"); return; }
+					GameObject go = Lookup(parts[1], output);
+					if (go == null) return;
+					int received;
+					if (parts.Length > 3)
+					{
+						object arg = int.TryParse(parts[3], NumberStyles.Integer, CultureInfo.InvariantCulture, out int n) ? n : (object)parts[3];
+						received = Engine.SendMessage(go, parts[2], arg, true);
+					}
+					else received = Engine.SendMessage(go, parts[2], null, false);
+					if (received == 0) output.WriteLine("error: no method " + parts[2] + " on " + parts[1]);
+					EngineHost.Frame();
+					break;
+				}
+				case "touch":
+				{
+					if (parts.Length < 2) { output.WriteLine("error: usage: touch PATH"); return; }
+					GameObject go = Lookup(parts[1], output);
+					if (go != null) EngineHost.Touch(go);
+					break;
+				}
+				case "wait":
+					if (parts.Length < 2 || !float.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
+					{
+						output.WriteLine("error: usage: wait SECONDS");
+						return;
+					}
+					EngineHost.Wait(seconds);
+					break;
+				case "show":
+				{
+					if (parts.Length < 2) { output.WriteLine("error: usage: show PATH"); return; }
+					GameObject go = Lookup(parts[1], output);
+					if (go != null) Show(go, output);
+					break;
+				}
+				case "quit":
+					EngineHost.ApplicationQuit();
+					mQuit = true;
+					break;
+				default:
+					output.WriteLine("error: unknown command " + parts[0]);
+					break;
+			}
+		}
+		catch (Exception ex)
+		{
+			output.WriteLine("error: " + ex.GetType().Name + ": " + ex.Message);
+		}
+	}
+
+	static GameObject Lookup(string path, TextWriter output)
+	{
+		Transform t = Engine.FindPath(path, false);
+		if (t == null) output.WriteLine("error: no object " + path);
+		return t?.gameObject;
+	}
+
+	static string PathOf(Transform t)
+	{
+		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+	}
+
+	/// <summary>Every active Text under the object with its text, and every Button with whether it is interactable.</summary>
+	static void Show(GameObject root, TextWriter output)
+	{
+		foreach (GameObject go in Engine.Tree(root))
+		{
+			if (!go.activeInHierarchy) continue;
+			foreach (Text text in go.GetComponents<Text>())
+				if (text.enabled) output.WriteLine(PathOf(go.transform) + ": " + text.text.Replace("\r", "").Replace("\n", " | "));
+			foreach (Button button in go.GetComponents<Button>())
+				output.WriteLine(PathOf(go.transform) + ": [button" + (button.interactable ? "]" : " disabled]"));
+		}
+	}
+}

@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+[Collection("Scene")]
+public class OrdersTasksTests
+{
+	/// <summary>A game past the tutorial: the first save exists, so the restart loads it.</summary>
+	static void NewGameAfterTutorial()
+	{
+		TestScene.New();
+		Player.mTutorial = true;
+		Level.Save();
+		TestScene.Reload();
+	}
+
+	static List<Service> ShownOrders()
+	{
+		List<Service> list = new List<Service>();
+		foreach (Transform child in Interface.mPanelOrders.mContent)
+		{
+			if (child.gameObject.activeSelf) list.Add(child.GetComponent<OrderItem>().mService);
+		}
+		return list;
+	}
+
+	[Fact]
+	public void NewGameHasOrdersSortedByTimeAndTasks()
+	{
+		TestScene.New();
+
+		List<Service> shown = ShownOrders();
+		Assert.Equal(3, shown.Count);
+		Assert.Equal(3, Service.mAvailable.Count);
+		for (int i = 1; i < shown.Count; i++) Assert.True(shown[i - 1].mAvailableTime <= shown[i].mAvailableTime);
+		foreach (Service service in shown)
+		{
+			Assert.True(service.mGroupsCount > 0);
+			Assert.True(service.GetUnitsToFix(service.mGroups[0]) > 0);
+		}
+
+		Assert.NotEmpty(Task.mList);
+		Assert.Equal(Task.mList.Count, PanelTasks.mItems.Count);
+		Interface.mPanelTasks.Show();
+		EngineHost.Frame();
+		string text = TestScene.Show("UI/CanvasInterface/PanelTasks");
+		Assert.Contains("0 / " + Task.mList[0].mCount, text);
+	}
+
+	[Fact]
+	public void OrderLeavesWhenItsTimeRunsOutButNotWhileFrozen()
+	{
+		NewGameAfterTutorial();
+		Service service = ShownOrders()[0];
+		service.mAvailableTime = 3;
+
+		Service.mTimeFreeze = true;
+		EngineHost.Wait(5);
+		Assert.Equal(3, service.mAvailableTime);
+		Assert.Contains(service, ShownOrders());
+
+		Service.mTimeFreeze = false;
+		EngineHost.Wait(5);
+		Assert.DoesNotContain(service, ShownOrders());
+		Assert.DoesNotContain(service, Service.mAvailable);
+	}
+
+	[Fact]
+	public void FinishedTaskShowsPopupAndPaysItsCoins()
+	{
+		NewGameAfterTutorial();
+		Task task = Task.mList.Find(t => t.mData.mType == ETask.Career);
+		Assert.Equal(ECareer.Licence2, task.mData.mCareer);
+		int coins = Player.mCoins;
+
+		Career.Get(ECareer.Licence2).Bought();
+		Assert.True(task.mDone);
+		EngineHost.Frame();
+		Assert.True(Interface.mPanelTaskComplete.gameObject.activeInHierarchy);
+
+		Assert.Equal(coins + task.mCoins, Player.mCoins);
+		Assert.Equal(1, Statistics.mTasks);
+		Assert.DoesNotContain(task, Task.mList);
+		Assert.Equal(ECareer.Toolbox2, Task.mList.Find(t => t.mData.mType == ETask.Career).mData.mCareer);
+	}
+
+	[Fact]
+	public void StatisticsTasksAndOrdersSurviveARestart()
+	{
+		NewGameAfterTutorial();
+		Player.SetDiagnosed(4);
+		Task.mList[0].mProgress = 1;
+		int diagnosed = Statistics.mDiagnosed;
+		string tasks = string.Join(",", Task.mList.ConvertAll(t => t.mData.mCode + ":" + t.mProgress + "/" + t.mCount));
+		string orders = string.Join(",", Service.mAvailable.ConvertAll(s => s.mAvailableTime + ":" + s.mUnits.Count + ":" + s.mCash));
+		Level.Save();
+
+		TestScene.Reload();
+		Assert.Equal(diagnosed, Statistics.mDiagnosed);
+		Assert.Equal(tasks, string.Join(",", Task.mList.ConvertAll(t => t.mData.mCode + ":" + t.mProgress + "/" + t.mCount)));
+		Assert.Equal(orders, string.Join(",", Service.mAvailable.ConvertAll(s => s.mAvailableTime + ":" + s.mUnits.Count + ":" + s.mCash)));
+	}
+}

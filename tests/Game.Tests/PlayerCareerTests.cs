@@ -1,0 +1,126 @@
+using UnityEngine;
+using Xunit;
+
+[Collection("Scene")]
+public class PlayerCareerTests
+{
+	const string Workshop = "UI/CanvasInterface/PanelWorkshop/";
+
+	/// <summary>A game past the tutorial: the first save exists, so the restart loads it.</summary>
+	static void NewGameAfterTutorial()
+	{
+		TestScene.New();
+		Player.mTutorial = true;
+		Level.Save();
+		TestScene.Reload();
+	}
+
+	/// <summary>Opens a workshop menu and buys the item at PATH with cash, as the buttons do.</summary>
+	static void BuyWithCash(string menu, string item)
+	{
+		TestScene.Call("UI/CanvasInterface/PanelTop", "OnWorkshop");
+		TestScene.Call(Workshop + "PanelWorkshopMain", "On" + menu);
+		TestScene.Call(Workshop + "PanelWorkshop" + menu + "/" + item, "OnClick");
+		TestScene.Call("UI/CanvasInterface/PanelCareer", "OnCash");
+		TestScene.Call("UI/CanvasInterface/PanelMessage", "OnYes");
+	}
+
+	[Fact]
+	public void LicenceBoughtWithCashCompletesItsCareerTask()
+	{
+		NewGameAfterTutorial();
+		Player.mWorkshopLevel = 2;
+		Player.mCash = 60000;
+		Task task = Task.mList.Find(t => t.mData.mType == ETask.Career);
+		Assert.Equal(ECareer.Licence2, task.mData.mCareer);
+		int coins = Player.mCoins;
+
+		BuyWithCash("Licenses", "Licence2");
+		EngineHost.Wait(1);
+
+		Assert.Equal(10000, Player.mCash);
+		Assert.True(Career.mList[1].mBought);
+		Assert.DoesNotContain(task, Task.mList);
+		Assert.Equal(coins + task.mCoins, Player.mCoins);
+		Assert.True(Interface.mPanelTaskComplete.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TrainingRunsInTheOfficeAndPaysPlayerPoints()
+	{
+		NewGameAfterTutorial();
+		Player.mWorkshopLevel = 3;
+		Player.mCash = 30000;
+		int points = Statistics.mPlayerPoints;
+
+		BuyWithCash("Office", "Training1");
+		Assert.Same(Career.mList[16], Career.mTraining);
+		Assert.Equal(0, Player.mCash);
+		EngineHost.Wait(2);
+		Assert.Contains(Helper.ToTime(178), TestScene.Show(Workshop + "PanelWorkshopOffice/Training"));
+
+		Career.mTraining.mWorkingTime = 2;
+		EngineHost.Wait(2.1f);
+		Assert.Null(Career.mTraining);
+		Assert.Equal(points + 100, Statistics.mPlayerPoints);
+		Assert.True(Interface.mPanelWorkshopOffice.transform.Find("Training1").gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void ReachedAchievementShowsItsPopupOnceAndNotDuringTheTutorial()
+	{
+		TestScene.New();
+		Achievement.mServicesFast.Check(100);
+		EngineHost.Wait(1);
+		Assert.False(Interface.mPanelAchievementComplete.gameObject.activeSelf);
+
+		NewGameAfterTutorial();
+		Achievement.mServicesFast.Check(100);
+		EngineHost.Frame();
+		Assert.True(Interface.mPanelAchievementComplete.gameObject.activeSelf);
+		Assert.Equal(2, Achievement.mServicesFast.mDone);
+
+		TestScene.Call("UI/CanvasInterface/PanelAchievementComplete", "OnOk");
+		EngineHost.Wait(1);
+		Assert.False(Interface.mPanelAchievementComplete.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void LevelUpListsTheNewLevelsParts()
+	{
+		NewGameAfterTutorial();
+		Player.SetLevel(Player.mLevelNext);
+		EngineHost.Frame();
+
+		int parts = Part.mEngine.FindAll(p => p.mLevel == 2).Count + Part.mChassis.FindAll(p => p.mLevel == 2).Count + Part.mWheel.FindAll(p => p.mLevel == 2).Count;
+		Assert.Equal(2, Player.mLevel);
+		Assert.True(parts > 0);
+		Assert.True(Interface.mPanelLevel.gameObject.activeSelf);
+		Assert.Equal(parts, Interface.mPanelLevel.mItems.Count);
+	}
+
+	[Fact]
+	public void SettingsAndPurchasesSurviveSaveAndLoad()
+	{
+		NewGameAfterTutorial();
+		Player.mMusic = 10;
+		Player.mFacebook = true;
+		Player.mRank = true;
+		Player.mGameNewCMSPro = 3;
+		Player.mWorkshopLevel = 7;
+		Player.mCash = 300000;
+		BuyWithCash("Building", "Building2");
+		Career.mList[16].Bought();
+		Assert.Equal(2, Player.mWorkshopSet);
+		Level.Save();
+
+		TestScene.Reload();
+		Assert.Equal(10, Player.mMusic);
+		Assert.True(Player.mFacebook && Player.mRank);
+		Assert.Equal(3, Player.mGameNewCMSPro);
+		Assert.Equal(2, Player.mWorkshopSet);
+		Assert.True(Career.mList[7].mBought);
+		Assert.False(Career.mList[8].mBought);
+		Assert.Same(Career.mList[16], Career.mTraining);
+	}
+}
