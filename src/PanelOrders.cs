@@ -71,15 +71,20 @@ public class PanelOrders : PanelMain
 
         mItems.Add(item);
 
-        // The new item is placed before the first item with more remaining time. Since it is
-        // already in the list, it stays last if none has more time.
+        // The new item is placed before the first shown item with more remaining time. Since it is
+        // already in the list, it stays last if none has more time. mItems keeps the order of
+        // adding (the tutorial points at mItems[0]), so the place is taken from the siblings.
+        int index = -1;
         for(int i = 0; i < mItems.Count; i++)
         {
-            if (mItems[i].mService.mAvailableTime > item.mService.mAvailableTime)
+            if (mItems[i].mService.mAvailableTime > item.mService.mAvailableTime && (index == -1 || mItems[i].transform.GetSiblingIndex() < index))
             {
-                item.transform.SetSiblingIndex(i);
-                break;
+                index = mItems[i].transform.GetSiblingIndex();
             }
+        }
+        if (index != -1)
+        {
+            item.transform.SetSiblingIndex(index);
         }
     }
 

@@ -87,6 +87,11 @@ public class Unit : MonoBehaviour
 	public void SetDiagnosed()
 	{
 		mStatusType = GetStatusType(mStatus);
+		Player.mCar.SetDiagnostics();
+		if (Tutorial.mActive)
+		{
+			Tutorial.SetNext("UnitDiagnosed");
+		}
 	}
 
 	public void SetStatus(int status)

@@ -123,28 +123,3 @@ public class NativeTests
 		Assert.Contains("Local Player", TestScene.Show(Options + "PanelOptionsFacebook"));
 	}
 }
-[Collection("Scene")]
-public class NativeDebugTmp
-{
-	[Fact]
-	public void Dbg()
-	{
-		TestScene.New();
-		EngineHost.Verbose = true;
-		var w = new System.IO.StringWriter(); var o = Console.Out; Console.SetOut(w); Console.SetError(w);
-		UnityNative.Purchase("x");
-		var f = typeof(AndroidActivity).GetField("sCurrent", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Static);
-		var act = f.GetValue(null);
-		var q = (System.Collections.IList)typeof(AndroidActivity).GetField("mQueue", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(act);
-		w.Write("queue " + q.Count);
-		EngineHost.Wait(1);
-		Console.SetOut(o);
-		var lp = typeof(AndroidActivity).GetField("sLooper", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Static).GetValue(null);
-		foreach (var fn in new[]{"mAwoken","mStarted","mDestroyed"}) w.Write(fn + "=" + typeof(MonoBehaviour).GetField(fn, System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance|System.Reflection.BindingFlags.FlattenHierarchy)?.GetValue(lp) + typeof(UnityEngine.Object).GetField(fn, System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance)?.GetValue(lp));
-		var eng = typeof(MonoBehaviour).Assembly.GetType("UnityEngine.Engine");
-		var mbs = (System.Collections.IList)eng.GetField("mBehaviours", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Static).GetValue(null);
-		w.Write(" inlist=" + mbs.Contains(lp) + " n=" + mbs.Count + " roots=" + ((System.Collections.IList)eng.GetField("mRoots", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Static).GetValue(null)).Count);
-		w.Write(" active=" + ((Component)lp).gameObject.activeInHierarchy + " en=" + ((Behaviour)lp).enabled);
-		Assert.Fail(w.ToString() + string.Join("\n", EngineHost.Errors) + "|" + (GameObject.Find("AndroidActivity").GetComponents<Component>().Length));
-	}
-}

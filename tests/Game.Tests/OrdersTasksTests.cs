@@ -32,7 +32,7 @@ public class OrdersTasksTests
 		List<Service> shown = ShownOrders();
 		Assert.Equal(3, shown.Count);
 		Assert.Equal(3, Service.mAvailable.Count);
-		for (int i = 1; i < shown.Count; i++) Assert.True(shown[i - 1].mAvailableTime <= shown[i].mAvailableTime);
+		for (int i = 1; i < shown.Count; i++) Assert.True(shown[i - 1].mAvailableTime <= shown[i].mAvailableTime, string.Join(",", shown.ConvertAll(x => x.mAvailableTime)) + " pool=" + PoolManager.mOrderItems.Count + " children=" + Interface.mPanelOrders.mContent.childCount);
 		foreach (Service service in shown)
 		{
 			Assert.True(service.mGroupsCount > 0);

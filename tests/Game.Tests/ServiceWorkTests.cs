@@ -1,0 +1,159 @@
+using UnityEngine;
+using Xunit;
+
+[Collection("Scene")]
+public class ServiceWorkTests
+{
+	/// <summary>
+	/// A game past the tutorial takes its first order. One unit of the order that comes off without
+	/// tools and before any other is made red, the order's other units sound.
+	/// </summary>
+	static Unit TakeOrder()
+	{
+		TestScene.New();
+		Player.mTutorial = true;
+		Level.Save();
+		TestScene.Reload();
+
+		Service service = Service.mAvailable[0];
+		Interface.mPanelOrderInfo.Set(service, Interface.mPanelOrders.mItems.Find(i => i.mService == service));
+		TestScene.Call("UI/CanvasInterface/PanelOrderInfo", "OnService");
+		EngineHost.Frame();
+		EngineHost.Touch(Player.mCar.mUnits[0].gameObject);
+		TestScene.Call("UI/CanvasInterface/PanelMessage", "OnYes");
+		EngineHost.Frame();
+
+		Unit red = Player.mCar.mUnits.Find(u => u.mService != null && u.mRequired.Count == 0 && u.mWrench == EPartWrench.None);
+		foreach (Unit unit in Player.mCar.mUnits)
+		{
+			if (unit.mService == null) continue;
+			unit.mService.mStatus = unit == red ? 10 : 100;
+			unit.mStatus = unit.mService.mStatus;
+			unit.mStatusBaseType = Unit.GetStatusType(unit.mStatus);
+		}
+		return red;
+	}
+
+	/// <summary>A tap on the unit's group, then on the unit.</summary>
+	static void Select(Unit unit)
+	{
+		EngineHost.Touch(unit.gameObject);
+		EngineHost.Touch(unit.gameObject);
+	}
+
+	[Fact]
+	public void AcceptedOrderBringsItsCarWithItsUnits()
+	{
+		Unit red = TakeOrder();
+		Service service = Player.mCar.mService;
+		Assert.DoesNotContain(service, Service.mAvailable);
+		Assert.True(Player.mCar.mContinuation);
+		Assert.Equal(CarData.mList[(int)service.mCar].mUnits.Count, Player.mCar.mUnits.Count);
+		foreach (ServiceUnit unit in service.mUnits)
+		{
+			Assert.Contains(Player.mCar.mUnits, u => u.mService == unit);
+		}
+		Assert.Equal(EUnitStatus.Red, red.mStatusBaseType);
+		Assert.Equal(EUnitStatus.Unknown, red.mStatusType);
+		Assert.Contains("[button]", TestScene.Show("UI/CanvasInterface/MainButtons/Service"));
+	}
+
+	[Fact]
+	public void UnitUnderAttachedUnitsCannotBeDetached()
+	{
+		TakeOrder();
+		Unit unit = Player.mCar.mUnits.Find(u => u.mService != null && u.mData.mRequired.Length > 1);
+		Select(unit);
+		Assert.Same(unit, Car.mSelectedUnit);
+
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
+		Assert.False(unit.mCanBeDetached);
+		Assert.Equal(unit.mData.mRequired[0], unit.GetFirstToDetach().name);
+		Assert.True(Interface.mPanelDetachFirst.gameObject.activeSelf);
+		Assert.False(unit.mDetached);
+	}
+
+	[Fact]
+	public void DiagnosingRevealsTheStatus()
+	{
+		Unit red = TakeOrder();
+		Select(red);
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDiagnostics");
+		EngineHost.Wait(1);
+		Assert.Equal(EUnitStatus.Red, red.mStatusType);
+		Assert.Contains("10%", TestScene.Show("UI/CanvasInterface/PanelUnit"));
+	}
+
+	[Fact]
+	public void RedUnitReplacedAndAttachedCompletesAndPays()
+	{
+		Unit red = TakeOrder();
+		red.mData.mPart.mCount = 1;
+		Service service = Player.mCar.mService;
+		int cash = Player.mCash;
+		int points = Player.mLevelProgress;
+
+		Select(red);
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
+		EngineHost.Wait(1);
+		Assert.True(red.mDetached);
+		TestScene.Call("UI/CanvasInterface/PanelCar", "OnDetached");
+		TestScene.Call("UI/CanvasInterface/PanelDetached/Items/Viewport/Content/DetachedItem", "OnClick");
+		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnDiagnostics");
+		EngineHost.Wait(1);
+		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnReplace");
+		Assert.Equal(0, red.mData.mPart.mCount);
+		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnAttach");
+		EngineHost.Wait(1);
+		Assert.False(red.mDetached);
+		Assert.True(Interface.mPanelServiceComplete.gameObject.activeSelf);
+
+		EngineHost.Wait(3);
+		TestScene.Call("UI/CanvasInterface/PanelServiceComplete", "OnOk");
+		Assert.Null(Player.mCar);
+		Assert.True(service.mCashSummary >= service.mCash + red.mData.mPart.mPrice);
+		Assert.Equal(cash + service.mCashSummary, Player.mCash);
+		Assert.Equal(points + service.mPlayerPoints, Player.mLevelProgress);
+		Assert.Equal(1, Statistics.mServices);
+	}
+
+	[Fact]
+	public void ResignationEndsTheServiceUnpaid()
+	{
+		TakeOrder();
+		int cash = Player.mCash;
+		TestScene.Call("UI/CanvasInterface/PanelCar", "OnResignation");
+		TestScene.Call("UI/CanvasInterface/PanelMessage", "OnYes");
+		Assert.Null(Player.mCar);
+		Assert.Equal(cash, Player.mCash);
+		Assert.Equal(0, Statistics.mServices);
+		Assert.True(Player.mWorkshop.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void ServiceInProgressSurvivesARestart()
+	{
+		Unit red = TakeOrder();
+		Select(red);
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDiagnostics");
+		EngineHost.Wait(1);
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
+		EngineHost.Wait(1);
+		Service service = Player.mCar.mService;
+		string name = red.name;
+		Level.Save();
+
+		TestScene.Reload();
+		Assert.NotNull(Player.mCar);
+		Assert.True(Player.mCar.mContinuation);
+		Assert.Equal(service.mCash, Player.mCar.mService.mCash);
+		Assert.Equal(service.mUnits.Count, Player.mCar.mService.mUnits.Count);
+		red = Player.mCar.mUnits.Find(u => u.name == name);
+		Assert.True(red.mDetached);
+		Assert.Equal(EUnitStatus.Red, red.mStatusType);
+		Assert.Single(Interface.mPanelDetached.mItems);
+
+		EngineHost.Touch(Player.mCar.mUnits[0].gameObject);
+		Assert.Contains("continue", TestScene.Show("UI/CanvasInterface/PanelMessage"));
+	}
+}
