@@ -32,7 +32,7 @@ public class OrdersTasksTests
 		List<Service> shown = ShownOrders();
 		Assert.Equal(3, shown.Count);
 		Assert.Equal(3, Service.mAvailable.Count);
-		for (int i = 1; i < shown.Count; i++) Assert.True(shown[i - 1].mAvailableTime <= shown[i].mAvailableTime, string.Join(",", shown.ConvertAll(x => x.mAvailableTime)) + " pool=" + PoolManager.mOrderItems.Count + " children=" + Interface.mPanelOrders.mContent.childCount);
+		for (int i = 1; i < shown.Count; i++) Assert.True(shown[i - 1].mAvailableTime <= shown[i].mAvailableTime);
 		foreach (Service service in shown)
 		{
 			Assert.True(service.mGroupsCount > 0);
@@ -44,7 +44,7 @@ public class OrdersTasksTests
 		Interface.mPanelTasks.Show();
 		EngineHost.Frame();
 		string text = TestScene.Show("UI/CanvasInterface/PanelTasks");
-		Assert.Contains("0 / " + Task.mList[0].mCount, text);
+		Assert.Contains("Progress: " + Task.mList[0].GetStatistics(), text);
 	}
 
 	[Fact]

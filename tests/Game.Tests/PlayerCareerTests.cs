@@ -123,4 +123,24 @@ public class PlayerCareerTests
 		Assert.False(Career.mList[8].mBought);
 		Assert.Same(Career.mList[16], Career.mTraining);
 	}
+
+	[Fact]
+	public void EveryLanguageHasATextForEveryKey()
+	{
+		try
+		{
+			foreach (SystemLanguage language in new[] { SystemLanguage.English, SystemLanguage.Polish, SystemLanguage.Russian, SystemLanguage.German, SystemLanguage.French, SystemLanguage.Spanish, SystemLanguage.Chinese })
+			{
+				Application.systemLanguage = language;
+				Localization.Init();
+				Assert.Equal((int)ETranslate.count, Localization.mText.Length);
+				Assert.All(Localization.mText, text => Assert.NotNull(text));
+			}
+		}
+		finally
+		{
+			Application.systemLanguage = SystemLanguage.English;
+			Localization.Init();
+		}
+	}
 }
