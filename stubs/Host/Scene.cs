@@ -21,9 +21,6 @@ public static class Scene
 		{ "UI/CanvasInterface/PanelWorkshop/PanelWorkshopMain", "PanelWorkshopMain" },
 		{ "UI/CanvasInterface", "UnityEngine.Canvas" },
 		{ "UI/CanvasInterface", "Interface" },
-		// The Android activity sends its answers to the object named UnityNative.
-		{ "UnityNative", "UnityNative" },
-		{ "FacebookNative", "FacebookNative" },
 	};
 
 	/// <summary>Resets the engine, builds the scene and runs the first frame; returns the scene components not yet built.</summary>
