@@ -8,11 +8,19 @@ public class Toolbox : MonoBehaviour
 {
 	public bool mOpen;
 
+	/// <summary>
+	/// The wrenches, indexed by EToolSize.
+	/// </summary>
+	GameObject[] mTools = new GameObject[(int)EToolSize.S6 + 1];
 	bool mTouch;
 
 	void Awake()
 	{
 		Player.mToolbox = this;
+		for (EToolSize size = EToolSize.S16; size <= EToolSize.S6; size++)
+		{
+			mTools[(int)size] = transform.Find(size.ToString()).gameObject;
+		}
 	}
 
 	public void Open()
@@ -42,14 +50,12 @@ public class Toolbox : MonoBehaviour
 		{
 			mTouch = false;
 			RaycastHit hit;
-			if (Physics.Raycast(Camera.main.ScreenPointToRay(GameInput.GetPosition()), out hit) && hit.collider.transform.parent == transform)
+			if (Physics.Raycast(Camera.main.ScreenPointToRay(GameInput.GetPosition()), out hit))
 			{
-				for (EToolSize size = EToolSize.S16; size <= EToolSize.S6; size++)
+				int index = System.Array.IndexOf(mTools, hit.collider.gameObject);
+				if (index != -1)
 				{
-					if (hit.collider.name == size.ToString())
-					{
-						Take(size);
-					}
+					Take((EToolSize)index);
 				}
 			}
 		}

@@ -16,6 +16,10 @@ public static class Scene
 		{ "Light1", null },
 		// Level first: the panels' Awake reads what Level.Awake initialises.
 		{ "Level", "Level" },
+		// The workshop building with its toolbox and vulcanization; each registers itself with Player.
+		{ "Warsztat_1", "Workshop" },
+		{ "Warsztat_1/Wulkanizacja", "Vulcanization" },
+		{ "Warsztat_1/Narzedzia", "Toolbox" },
 		// PanelOptions and PanelWorkshop ask their "...Main" child for a PanelMain.
 		{ "UI/CanvasInterface/PanelOptions/PanelOptionsMain", "PanelOptionsMain" },
 		{ "UI/CanvasInterface/PanelWorkshop/PanelWorkshopMain", "PanelWorkshopMain" },
