@@ -76,6 +76,7 @@ public class Car : MonoBehaviour
         mPlace = ECarPlace.Groups;
         enabled = false;
         UnitRepair.mRepair = gameObject.AddComponent<UnitRepair>();
+        gameObject.AddComponent<ToolScrew>();
 
         foreach (UnitData data in CarData.mList[(int)service.mCar].mUnits)
         {
@@ -124,8 +125,8 @@ public class Car : MonoBehaviour
 
     void Update()
     {
-        // A panel holds the screen.
-        if (Panel.mShowed.Count > 0 || PanelMain.mShowed.Count > 0)
+        // A panel holds the screen, or a tool takes the input.
+        if (Panel.mShowed.Count > 0 || PanelMain.mShowed.Count > 0 || mPlace > ECarPlace.Group)
         {
             mTouch = false;
             return;
@@ -138,7 +139,7 @@ public class Car : MonoBehaviour
         {
             mTouch = false;
             RaycastHit hit;
-            if (mPlace <= ECarPlace.Group && Physics.Raycast(Camera.main.ScreenPointToRay(GameInput.GetPosition()), out hit))
+            if (Physics.Raycast(Camera.main.ScreenPointToRay(GameInput.GetPosition()), out hit))
             {
                 Unit unit = mUnits.Find(u => u.mCollider == hit.collider.gameObject);
                 if (unit != null && unit.mService != null && !unit.mDetached)
@@ -202,9 +203,11 @@ public class Car : MonoBehaviour
             case ECarPlace.ToolScrew:
             case ECarPlace.Toolbox:
                 Player.mToolScrew.Stop();
+                Player.mWorkshop.gameObject.SetActive(false);
                 break;
             case ECarPlace.Vulcanization:
                 Player.mVulcanization.Stop();
+                Player.mWorkshop.gameObject.SetActive(false);
                 break;
         }
         mPlace = mSelectedGroup != null ? ECarPlace.Group : ECarPlace.Groups;
@@ -232,6 +235,8 @@ public class Car : MonoBehaviour
         mPlace = ECarPlace.ToolScrew;
         Interface.mPanelUnit.Hide();
         Interface.mPanelCar.SetGroup(true);
+        // The building, hidden while the service runs, holds the toolbox.
+        Player.mWorkshop.gameObject.SetActive(true);
         Player.mToolScrew.Set(unit);
         if (!Player.mTutorialToolbox)
         {
@@ -325,6 +330,7 @@ public class Car : MonoBehaviour
         {
             mPlace = ECarPlace.Vulcanization;
             Interface.mPanelCar.SetGroup(false);
+            Player.mWorkshop.gameObject.SetActive(true);
             Player.mVulcanization.Set(unit);
             if (!Player.mTutorialVulcanization)
             {

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Unscrewing a unit that is screwed on: a tap on the toolbox opens it, and with the wrench that
 /// fits taken, each tap on the unit turns one screw out. The last one detaches the unit, the same
-/// way as the panel's coin button.
+/// way as the panel's coin button. It sits on the car (Player.mToolScrew).
 /// </summary>
 public class ToolScrew : MonoBehaviour
 {

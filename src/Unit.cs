@@ -39,7 +39,9 @@ public class Unit : MonoBehaviour
 	/// </summary>
 	public List<Unit> mRequired = new List<Unit>();
 	public List<Unit> mRequiredBy = new List<Unit>();
-	[System.NonSerialized]
+	/// <summary>
+	/// Where the unit sits on the car.
+	/// </summary>
 	public Vector3 mPosition;
 
 	public static void Init()

@@ -15,8 +15,8 @@ public class ServiceWorkTests
 		Level.Save();
 		TestScene.Reload();
 
-		Service service = Service.mAvailable[0];
-		Interface.mPanelOrderInfo.Set(service, Interface.mPanelOrders.mItems.Find(i => i.mService == service));
+		TestScene.Call("UI/CanvasInterface/PanelTop", "OnOrders");
+		Interface.mPanelOrders.mItems[0].OnClick();
 		TestScene.Call("UI/CanvasInterface/PanelOrderInfo", "OnService");
 		EngineHost.Frame();
 		EngineHost.Touch(Player.mCar.mUnits[0].gameObject);
