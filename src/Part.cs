@@ -159,6 +159,9 @@ public class Part
 
 		mWheel = new List<Part>();
 		mWheel.Add(new Part(ETranslate.PartK6,  1, 100, "K_Kolo"));
+		// A new game keeps one wheel in stock: the tutorial's first service replaces a wheel before
+		// the store is shown.
+		mWheel[0].mCount = 1;
 		mWheel.Add(new Part(ETranslate.PartK4,  2,  30, "K_KlocekA"));
 		mWheel.Add(new Part(ETranslate.PartK5,  2,  30, "K_KlocekB"));
 		mWheel.Add(new Part(ETranslate.PartK10, 2,  90, "K_Tarcza"));

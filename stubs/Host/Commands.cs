@@ -72,16 +72,40 @@ public static class Commands
 		}
 	}
 
+	/// <summary>A path of object names; NAME[N] picks the N-th (from 0) of the children that share that name, as `show` prints them.</summary>
 	static GameObject Lookup(string path, TextWriter output)
 	{
-		Transform t = Engine.FindPath(path, false);
+		Transform t = null;
+		foreach (string part in path.Trim('/').Split('/'))
+		{
+			int bracket = part.IndexOf('[');
+			string name = bracket < 0 ? part : part.Substring(0, bracket);
+			int index = bracket < 0 ? 0 : int.Parse(part.Substring(bracket + 1).TrimEnd(']'), CultureInfo.InvariantCulture);
+			if (t == null) { t = index == 0 ? Engine.FindPath(name, false) : null; }
+			else
+			{
+				Transform found = null;
+				foreach (Transform child in t)
+					if (child.name == name && index-- == 0) { found = child; break; }
+				t = found;
+			}
+			if (t == null) break;
+		}
 		if (t == null) output.WriteLine("error: no object " + path);
 		return t?.gameObject;
 	}
 
 	static string PathOf(Transform t)
 	{
-		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+		if (t.parent == null) return t.name;
+		int index = 0, count = 0;
+		foreach (Transform sibling in t.parent)
+		{
+			if (sibling.name != t.name) continue;
+			if (sibling == t) index = count;
+			count++;
+		}
+		return PathOf(t.parent) + "/" + t.name + (count > 1 ? "[" + index + "]" : "");
 	}
 
 	/// <summary>Every active Text under the object with its text, and every Button with whether it is interactable.</summary>

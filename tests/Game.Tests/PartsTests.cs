@@ -27,20 +27,20 @@ public class PartsTests
 	{
 		PartItem item = OpenWheelParts().mItems[0];
 		Part part = item.mPart;
-		int cash = Player.mCash;
+		int cash = Player.mCash, count = part.mCount;
 
 		item.OnClick();
 		Interface.mPanelPartBuy.OnPlus();
 		Interface.mPanelPartBuy.OnOk();
 
 		Assert.InRange(Player.mCash, cash - part.mPrice, cash - 1);
-		Assert.Equal(0, part.mCount);
+		Assert.Equal(count, part.mCount);
 		Assert.Equal(1, part.mDeliveryCount);
 
 		EngineHost.Wait(Part.mDelivery - 2);
-		Assert.Equal(0, part.mCount);
+		Assert.Equal(count, part.mCount);
 		EngineHost.Wait(3);
-		Assert.Equal(1, part.mCount);
+		Assert.Equal(count + 1, part.mCount);
 		Assert.Equal(0, part.mDeliveryTime);
 		Assert.Equal(0, part.mDeliveryCount);
 	}
@@ -50,13 +50,13 @@ public class PartsTests
 	{
 		PartItem item = OpenWheelParts().mItems[0];
 		Part part = item.mPart;
-		int coins = Player.mCoins;
+		int coins = Player.mCoins, count = part.mCount;
 
 		item.OnClick();
 		Interface.mPanelPartBuy.OnPlus();
 		Interface.mPanelPartBuy.OnFaster();
 		Interface.mPanelCoins.OnCoins();
-		Assert.Equal(1, part.mCount);
+		Assert.Equal(count + 1, part.mCount);
 		Assert.Equal(0, part.mDeliveryTime);
 
 		item.OnClick();
@@ -66,7 +66,7 @@ public class PartsTests
 		item.OnClick();
 		Interface.mPanelCoins.OnCoins();
 
-		Assert.Equal(2, part.mCount);
+		Assert.Equal(count + 2, part.mCount);
 		Assert.Equal(0, part.mDeliveryTime);
 		Assert.Equal(coins - 2 * Player.mCoinsDelivery, Player.mCoins);
 	}
@@ -89,6 +89,7 @@ public class PartsTests
 	public void StockAndARunningDeliverySurviveARestart()
 	{
 		OpenWheelParts();
+		int count = Part.mWheel[0].mCount;
 		Part.mWheel[0].Buy(2, 0, true);
 		Part.mWheel[1].Buy(3, 0, false);
 		EngineHost.Wait(10);
@@ -97,7 +98,7 @@ public class PartsTests
 		Level.Save();
 		TestScene.Reload();
 
-		Assert.Equal(2, Part.mWheel[0].mCount);
+		Assert.Equal(count + 2, Part.mWheel[0].mCount);
 		Assert.Equal(3, Part.mWheel[1].mDeliveryCount);
 		Assert.Equal(left, Part.mWheel[1].mDeliveryTime);
 		EngineHost.Wait(left + 1);
