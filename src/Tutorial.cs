@@ -757,6 +757,8 @@ public class Tutorial : MonoBehaviour {
 
 			// The flag is set before Finish so that Finish's save stores the completed tutorial.
 			Player.mTutorial = true;
+			Player.mInfoTask = true;
+			Player.mInfoAchievement = true;
 			Finish ();
 
 			break;
