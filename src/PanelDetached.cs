@@ -233,7 +233,7 @@ public class PanelDetached : Panel
     /// panel closes and a delivery, buy or client-buy dialog opens, each of which shows this panel
     /// again when done.
     /// </summary>
-    private void OnReplace()
+    public void OnReplace()
     {
         // Stock is checked first, so a waiting delivery or enough cash only matter when no part is
         // left.

@@ -66,6 +66,9 @@ public class PanelMain : MonoBehaviour
             mScrollRect.movementType = ScrollRect.MovementType.Clamped;
 
         mShowed.Remove(this);
+        // The selected child goes with its panel, so it neither stays listed nor takes Back.
+        if (mChildSelected != null && mChildSelected.transform.parent == transform)
+            SelectChildPanel(null);
     }
 
     // Child

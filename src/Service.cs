@@ -111,14 +111,12 @@ public class Service
         service.mData = ServiceData.mList.Find(d => d.mTranslate == ETranslate.ServiceInfoWheel9A);
         service.SetUnits(CarData.mList[(int)ECar.TownCar], 1);
 
-        // One wheel is red; the tutorial moves the red status onto the wheel the player picks.
+        // Only one wheel is red, and nothing else is broken; the tutorial moves the red status
+        // onto the wheel the player picks.
+        ServiceUnit wheel = service.mUnits.Find(u => u.mData.mName.Contains("Kolo"));
         foreach (ServiceUnit unit in service.mUnits)
         {
-            if (unit.mData.mName.Contains("Kolo"))
-            {
-                unit.mStatus = Random.Range(1, mRed);
-                break;
-            }
+            unit.mStatus = unit == wheel ? Random.Range(1, mRed) : Random.Range(mYellow, 100);
         }
 
         service.SetGroups();

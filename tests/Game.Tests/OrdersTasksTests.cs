@@ -38,6 +38,10 @@ public class OrdersTasksTests
 			Assert.True(service.mGroupsCount > 0);
 			Assert.True(service.GetUnitsToFix(service.mGroups[0]) > 0);
 		}
+		// The tutorial's order (added first) breaks one wheel only: the guide fixes just that one.
+		List<ServiceUnit> broken = Service.mAvailable[0].mUnits.FindAll(u => u.mStatus < Service.mYellow);
+		Assert.Single(broken);
+		Assert.Contains("Kolo", broken[0].mData.mName);
 
 		Assert.NotEmpty(Task.mList);
 		Assert.Equal(Task.mList.Count, PanelTasks.mItems.Count);
