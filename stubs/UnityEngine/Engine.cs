@@ -450,7 +450,6 @@ namespace UnityEngine
 				count++;
 				Call(mb, m, args);
 			}
-			if (count == 0) Debug.LogError("SendMessage " + name + " has no receiver on " + g.name);
 			return count;
 		}
 

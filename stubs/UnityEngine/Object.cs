@@ -269,9 +269,13 @@ namespace UnityEngine
 
 		public Component AddComponent(Type componentType) { return Engine.Add(this, componentType, false); }
 
-		public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, null, false); }
+		public void SendMessage(string methodName) { SendMessage(methodName, null, false); }
 
-		public void SendMessage(string methodName, object value) { Engine.SendMessage(this, methodName, value, true); }
+		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, true); }
+		void SendMessage(string methodName, object value, bool hasValue)
+		{
+			if (Engine.SendMessage(this, methodName, value, hasValue) == 0) Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
+		}
 
 		public bool CompareTag(string tag) { return this.tag == tag; }
 
