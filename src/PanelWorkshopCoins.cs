@@ -41,32 +41,8 @@ public class PanelWorkshopCoins : PanelMain
 
    public void OnCoins(int index)
    {
-      switch (index)
-      {
-         case 1:
-            Player.SetCoins(50);
-            break;
-
-         case 2:
-            Player.SetCoins(120);
-            break;
-
-         case 3:
-            Player.SetCoins(200);
-            break;
-
-         case 4:
-            Player.SetCoins(500);
-            break;
-
-         case 5:
-            Player.SetCoins(1200);
-            break;
-
-         case 6:
-            Player.SetCoins(2500);
-            break;
-      }
+      // The coins come only from the store, as with the packs' own buttons.
+      UnityNative.Purchase(Payment.Get(PaymentState.Coins_1 + index - 1).mId);
    }
 
    // Back

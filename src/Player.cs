@@ -485,6 +485,9 @@ public class Player {
 		SetWorkshopNext();
 		SetQuality(mQuality);
 		SetSound(mSound);		
+		SetWorkshopType(mWorkshopSet);
+		SetToolboxType(mToolboxSet);
+		SetVulcanizationType(mVulcanizationSet);
 	}
 
 	public static void SetTestData() {

@@ -2,6 +2,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -24,6 +25,17 @@ public static class Commands
 					if (parts.Length < 3) { output.WriteLine("error: usage: call PATH METHOD [ARG]"); return; }
 					GameObject go = Lookup(parts[1], output);
 					if (go == null) return;
+					// As a player's button: only on an object on screen, and only a public method.
+					if (!go.activeInHierarchy)
+					{
+						output.WriteLine("error: " + parts[1] + " is hidden");
+						return;
+					}
+					if (!Array.Exists(go.GetComponents<MonoBehaviour>(), c => c.GetType().GetMethod(parts[2], BindingFlags.Instance | BindingFlags.Public) != null))
+					{
+						output.WriteLine("error: no public method " + parts[2] + " on " + parts[1]);
+						return;
+					}
 					int received;
 					if (parts.Length > 3)
 					{

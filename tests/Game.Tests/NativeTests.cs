@@ -80,6 +80,9 @@ public class NativeTests
 		NewGameAfterTutorial();
 		Assert.False(Player.mAdvertisementOff);
 
+		Interface.mPanelOptions.Show();
+		EngineHost.Frame();
+		TestScene.Call(Options + "PanelOptionsMain", "OnParameters");
 		AndroidActivity.SetStorePays(true);
 		try
 		{

@@ -119,6 +119,7 @@ public class PlayerCareerTests
 		Assert.True(Player.mFacebook && Player.mRank);
 		Assert.Equal(3, Player.mGameNewCMSPro);
 		Assert.Equal(2, Player.mWorkshopSet);
+		Assert.Equal("Warsztat_2", Player.mWorkshop.name);
 		Assert.True(Career.mList[7].mBought);
 		Assert.False(Career.mList[8].mBought);
 		Assert.Same(Career.mList[16], Career.mTraining);
