@@ -62,6 +62,8 @@ public class PanelDetached : Panel
         // Items
         foreach (DetachedItem item in mItems)
             item.Set();
+        if (mSelected != null)
+            SetSelectedStatus();
     }
 
     public override void Showed()
@@ -109,7 +111,7 @@ public class PanelDetached : Panel
         foreach (DetachedItem item in mItems)
             PoolManager.DestroyDetachedItem(item.gameObject);
         // Clear
-        mSelected = null;
+        Deselect();
         mItems.Clear();
     }
 
@@ -127,7 +129,7 @@ public class PanelDetached : Panel
                 mItems.Remove(item);
                 // Check
                 if (mSelected == item)
-                    mSelected = null;
+                    Deselect();
                 // Car
                 if (mItems.Count == 0)
                     Interface.mPanelCar.SetDetached(false);
@@ -195,6 +197,7 @@ public class PanelDetached : Panel
         Interface.SetButton(mRepair, mRepairIcon, false);
         Interface.SetButton(mReplace, mReplaceIcon, false);
         Interface.SetButton(mDiagnostics, mDiagnosticsIcon, false);
+        mSelected = null;
     }
 
     // Buttons

@@ -89,6 +89,7 @@ public class Tutorial : MonoBehaviour {
 	static void Finish () {
 
 		HideArrows ();
+		Interface.mPanelTop.SetButtons (true);
 		Player.Save ();
 		Destroy (mTutorial);
 		mTutorial = null;

@@ -156,4 +156,105 @@ public class ServiceWorkTests
 		EngineHost.Touch(Player.mCar.mUnits[0].gameObject);
 		Assert.Contains("continue", TestScene.Show("UI/CanvasInterface/PanelMessage"));
 	}
+
+	/// <summary>
+	/// The first unit that matches, with the given status, diagnosed by the player; a unit outside
+	/// the order's groups gets a ServiceUnit as Car.Set gives the units of the order's groups.
+	/// </summary>
+	static Unit Diagnosed(System.Predicate<Unit> match, int status)
+	{
+		Unit unit = Player.mCar.mUnits.Find(match);
+		if (unit.mService == null) unit.mService = new ServiceUnit(unit.mData);
+		unit.mService.mStatus = unit.mStatus = status;
+		unit.mStatusBaseType = Unit.GetStatusType(status);
+		Select(unit);
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDiagnostics");
+		EngineHost.Wait(1);
+		return unit;
+	}
+
+	static void OpenDetached()
+	{
+		TestScene.Call("UI/CanvasInterface/PanelCar", "OnDetached");
+		TestScene.Call("UI/CanvasInterface/PanelDetached/Items/Viewport/Content/DetachedItem", "OnClick");
+	}
+
+	[Fact]
+	public void ScrewedUnitComesOffOnlyAfterTheRightWrenchTurnedAllScrews()
+	{
+		TakeOrder();
+		Player.mTutorialToolbox = true;
+		Unit unit = Diagnosed(u => u.mWrench != EPartWrench.None && u.mRequired.Count == 0, 100);
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
+		Assert.Equal(ECarPlace.ToolScrew, Car.mPlace);
+
+		EngineHost.Touch(unit.gameObject);
+		EngineHost.Touch(Player.mToolbox.gameObject);
+		EngineHost.Touch(Player.mToolbox.transform.Find(unit.mWrenchSize == EToolSize.S16 ? "S12" : "S16").gameObject);
+		Assert.True(Player.mToolbox.mOpen);
+		EngineHost.Touch(Player.mToolbox.transform.Find(unit.mWrenchSize.ToString()).gameObject);
+		Assert.False(Player.mToolbox.mOpen);
+		for (int i = 0; i < 3; i++) EngineHost.Touch(unit.gameObject);
+		EngineHost.Wait(1);
+		Assert.False(unit.mDetached);
+
+		EngineHost.Touch(unit.gameObject);
+		EngineHost.Wait(1);
+		Assert.True(unit.mDetached);
+		Assert.Single(Interface.mPanelDetached.mItems);
+	}
+
+	[Fact]
+	public void YellowWheelVulcanizedTurnsGreenAndAttaches()
+	{
+		TakeOrder();
+		Player.mTutorialToolbox = Player.mTutorialVulcanization = true;
+		Unit wheel = Diagnosed(u => u.mRepair == EPartRepair.Vulcanization, 50);
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
+		Player.mToolScrew.Done();
+		EngineHost.Wait(1);
+		OpenDetached();
+		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnRepair");
+		Assert.Equal(ECarPlace.Vulcanization, Car.mPlace);
+
+		GameObject machine = Player.mVulcanization.gameObject;
+		EngineHost.Touch(machine);
+		EngineHost.Touch(machine);
+		TestScene.Call("UI/CanvasInterface/PanelVulcanizationAir", "onDownPlus");
+		EngineHost.Wait(3.4f);
+		TestScene.Call("UI/CanvasInterface/PanelVulcanizationAir", "onUpPlus");
+		EngineHost.Touch(machine);
+		EngineHost.Wait(3);
+		Assert.Equal(EUnitStatus.Green, wheel.mStatusType);
+		Assert.Equal(ECarPlace.Group, Car.mPlace);
+
+		OpenDetached();
+		Assert.Contains("Repair: [button disabled]", TestScene.Show("UI/CanvasInterface/PanelDetached"));
+		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnAttach");
+		EngineHost.Wait(1);
+		Assert.False(wheel.mDetached);
+		Assert.Empty(Interface.mPanelDetached.mItems);
+	}
+
+	[Fact]
+	public void YellowUnitRepairedByHandTurnsGreenAfterItsTutorial()
+	{
+		Unit unit = TakeOrder();
+		Diagnosed(u => u == unit, 50);
+		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
+		EngineHost.Wait(1);
+		OpenDetached();
+		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnRepair");
+		Assert.True(Tutorial.mActive);
+
+		EngineHost.Touch(Interface.mPanelTutorial.gameObject);
+		EngineHost.Touch(Interface.mPanelTutorial.gameObject);
+		for (int i = 0; i < 5; i++) EngineHost.Touch(Player.mCar.gameObject);
+		EngineHost.Wait(1);
+		Assert.Equal(EUnitStatus.Green, unit.mStatusType);
+		Assert.Equal(ECarPlace.Group, Car.mPlace);
+		Assert.False(Tutorial.mActive);
+		Assert.True(Player.mTutorialRepair);
+		Assert.True(Interface.mPanelTop.mOrders.interactable);
+	}
 }
