@@ -457,7 +457,7 @@ public class Car : MonoBehaviour
     /// </summary>
     public static void UpdateTime()
     {
-        if (Player.mCar == null || !Player.mCar.mContinuation || Player.mCar.mService.mTime <= 0)
+        if (Player.mCar == null || !Player.mCar.enabled || Player.mCar.mService.mTime <= 0)
         {
             return;
         }

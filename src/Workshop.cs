@@ -26,10 +26,11 @@ public class Workshop : MonoBehaviour
 
     void Awake()
     {
+        // A building switched later keeps the camera's start position of the first one.
+        mCameraPosition = Player.mWorkshop != null ? Player.mWorkshop.mCameraPosition : Camera.main.transform.position;
         // Registered in Awake, so Player.mWorkshop is set before any Start runs.
         Player.mWorkshop = this;
         mCameraPivot = GameObject.Find("Pivot").transform;
-        mCameraPosition = Camera.main.transform.position;
     }
 
 	// Use this for initialization
