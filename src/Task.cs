@@ -64,7 +64,7 @@ public enum ETaskMaster
 /// <summary>
 /// A task on the tasks list: one of each kind (cyclic, career, master) at a time. The hooks that
 /// Player and Career call move the matching tasks on; a finished task waits (mDone) until the
-/// completion popup is confirmed, then Done pays it and a new task takes its place.
+/// completion popup shows it, then Done pays it and a new task takes its place.
 /// </summary>
 public class Task
 {

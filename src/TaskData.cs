@@ -87,7 +87,7 @@ public class TaskData
         mList.Add(new TaskData(ETaskCyclic.WorkshopPoints, 5, 5, 3, 0));
         mList.Add(new TaskData(ETaskCyclic.Vulcanization, 2, 1, 3, 0));
 
-        // Career, in ETaskCareer order (by the level they open at).
+        // Career, in ETaskCareer order.
         mList.Add(new TaskData(ETaskCareer.Licence2, ECareer.Licence2, ETranslate.TaskCareerLicence2, 10));
         mList.Add(new TaskData(ETaskCareer.Toolbox2, ECareer.Toolbox2, ETranslate.TaskCareerToolbox2, 10));
         mList.Add(new TaskData(ETaskCareer.Vulcanization2, ECareer.Vulcanization2, ETranslate.TaskCareerVulcanization2, 10));
