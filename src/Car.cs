@@ -215,10 +215,15 @@ public class Car : MonoBehaviour
     }
 
     /// <summary>
-    /// Diagnostics can be bought while a unit of the service (of the picked group) is unknown.
+    /// Diagnostics can be bought while a unit of the service (of the picked group) is unknown,
+    /// unless the guide holds the button.
     /// </summary>
     public void SetDiagnostics()
     {
+        if (Tutorial.HoldsDiagnostics())
+        {
+            return;
+        }
         Interface.mPanelCar.SetDiagnostics(mUnits.Exists(u => u.mService != null && u.mStatusType == EUnitStatus.Unknown && (mSelectedGroup == null || u.mGroup == mSelectedGroup)));
     }
 

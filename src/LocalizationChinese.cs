@@ -107,7 +107,7 @@ public class LocalizationChinese : Localization
 		mText[77] = "现在车修理不是问题\n\n 奖金：10 % 快修";
 		mText[78] = "专业维修工具";
 		mText[79] = "在专家的手里此类工具就能够创造奇迹.\n\n 奖金：20 % 快修";
-		mText[80] = "你想选择这个进行硫化？";
+		mText[80] = "你想选择这修复工具？";
 		mText[81] = "基本的硫化";
 		mText[82] = "在每个车间修理和更换车轮是必不可少的。";
 		mText[83] = "半专业的硫化";
@@ -115,7 +115,7 @@ public class LocalizationChinese : Localization
 		mText[85] = "专业的硫化";
 		// Career statistic labels run from 100 to 117.
 		mText[86] = "时间就是金钱。快速，灵敏，毫不费力.\n\n 奖金：自动轮胎动平衡";
-		mText[87] = "你想选择这修复工具？";
+		mText[87] = "你想选择这个进行硫化？";
 		mText[88] = "职业生涯培训";
 		mText[89] = "提高水平玩家 % 分";
 		mText[90] = "训练场";

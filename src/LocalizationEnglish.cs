@@ -116,7 +116,7 @@ public class LocalizationEnglish : Localization
 		mText[77] = "No repair is a problem now.\n\nBonus: 10% faster repair.";
 		mText[78] = "Professional toolbox";
 		mText[79] = "These tools in a hand of professional can work wonders.\n\nBonus: 20% faster repair.";
-		mText[80] = "Do you want to choose this vulcanization?";
+		mText[80] = "Do you want to choose this toolbox?";
 		// Vulcanization
 		mText[81] = "Basic vulcanization";
 		mText[82] = "Repair and replacement of tires is essential in every workshop.";
@@ -124,7 +124,7 @@ public class LocalizationEnglish : Localization
 		mText[84] = "Much faster and just as good\n\nBonus 20% faster tire change.";
 		mText[85] = "Professional vulcanization";
 		mText[86] = "Time is money. Quick, efficient and without any special effort.\n\nBonus: Automatic tire balancing.";
-		mText[87] = "Do you want to choose this toolbox?";
+		mText[87] = "Do you want to choose this vulcanization?";
 		// Advertising
 		mText[88] = "Basic training";
 		mText[89] = "Raises the Level of the Player by %v points.";

@@ -124,14 +124,14 @@ public class LocalizationFrench : Localization
         mText[77] = "Maintenant aucune réparation ne te causera de problème.\n\nBonus: 10% plus de rapidité sur la réparation.";  /* No repair will be a problem for You now. Bonus: 10% faster repair. */
         mText[78] = "Les Outils Professionnels";  /* Professional Tools */
         mText[79] = "Ces outils sont à l'origine des chefs-d'œuvres quand ils tombent entre les mains d'un professionnel.\n\nBonus: 20% plus de rapidité sur la réparations.";  /* These tools are capable of driving a masterpiece into the hands of a professional. Bonus: 20% faster repair. */
-        mText[80] = "Veux-tu choisir cette vulcanisation pneumatique?";  /* Do you want to use this tyre set? */
+        mText[80] = "Veux-tu choisir ces outils?";  /* Do you want to use them? */
         mText[81] = "La Vulcanisation de Base";  /* Basis Set For Replacement Of Tyres */
         mText[82] = "La réparation et l'échange des pneus sont les activités de base de chaque atelier.";  /* Repairing and replacing tyres is the basis function for each garage. */
         mText[83] = "La vulcanisation semi-professionnelle";  /* Semi Professional Set For Replacement Of Tyres */
         mText[84] = "Beaucoup plus rapide et autant effective que la précédente.\n\nBonus: 20% plus de rapidité sur l'échange des pneus.";  /* Faster and equaly effective as the previous ones. Bonus: 20% faster tyres replacement. */
         mText[85] = "Vulcanisation pneumatique professionnelle";  /* Professional Set For Replacement Of Tyres */
         mText[86] = "Le  temps c'est de l'argent. Rapidité, efficacité et sans grand effort.\n\nBonus: Équilibrage automatique.";  /* Time is money. More speed and efficiency with less effort. Bonus: Auto balancer of tyres. */
-        mText[87] = "Veux-tu choisir ces outils?";  /* Do you want to use them? */
+        mText[87] = "Veux-tu choisir cette vulcanisation pneumatique?";  /* Do you want to use this tyre set? */
         // Entries 100 to 117 label the statistics screen, one label per counter.
         mText[88] = "Formation de base";  /* Basic course */
         mText[89] = "Augmente le niveau du joueur de %v points.";  /* Increases player\'s level by %v points. */

@@ -190,7 +190,7 @@ public class LocalizationGerman : Localization
 
     mText[79] = "Solche Werkzeuge in Hand eines Meisters können Wunder vollbringen.\n\nBonus: 20% schnellere Reparatur";
 
-    mText[80] = "Willst du diese Vulkanisierung wählen?";
+    mText[80] = "Willst du diese Werkzeuge wählen?";
 
     mText[81] = "Grundvulkanisierung";
 
@@ -204,7 +204,7 @@ public class LocalizationGerman : Localization
 
     mText[86] = "Zeit ist geld. Schnell, effizient und ohne große Anstrengung.\n\nBonus: Automatische Auswuchtung.";
 
-    mText[87] = "Willst du diese Werkzeuge wählen?";
+    mText[87] = "Willst du diese Vulkanisierung wählen?";
 
     mText[88] = "Grundkurs";
 

@@ -117,14 +117,14 @@ public class LocalizationPolish : Localization
 		Localization.mText[77] = "Teraz żadna naprawa nie będzie stanowić problemu.\n\nBonus: 10% szybsza naprawa.";
 		Localization.mText[78] = "Narzędzia profesjonalne";
 		Localization.mText[79] = "Takie narzędzia w ręku fachowca potrafią zdziałać cuda.\n\nBonus: 20% szybsza naprawa.";
-		Localization.mText[80] = "Czy chcesz wybrać tą wulkanizajcę?";
+		Localization.mText[80] = "Czy chcesz wybrać te narzędzia?";
 		Localization.mText[81] = "Wulkanizacja podstawowa";
 		Localization.mText[82] = "Naprawa i wymiana opon to podstawa w każdym warsztacie.";
 		Localization.mText[83] = "Wulkanizacja półprofesjonalna";
 		Localization.mText[84] = "Dużo szybciej, a efekt równie dobry jak poprzednio.\n\nBonus: 20% szybsza wymiana opon.";
 		Localization.mText[85] = "Wulkanizacja profesjonalna";
 		Localization.mText[86] = "Czas to pieniądz. Szybko, sprawnie i bez specjalnego wysiłku.\n\nBonus: Automatyczne wyważanie.";
-		Localization.mText[87] = "Czy chcesz wybrać te narzędzia?";
+		Localization.mText[87] = "Czy chcesz wybrać tą wulkanizajcę?";
 		// Slots 100 to 117 are the statistics labels. The car class order here (city, delivery,
 		// family, sport, off-road) matches the order the awards follow.
 		Localization.mText[88] = "Kursy podstawowe";

@@ -115,7 +115,7 @@ public class LocalizationSpanish : Localization
 		Localization.mText[77] = "Ahora ninguna reparación va a ser un problema. \n\nBonus: la reparación un 10% más rápida.";
 		Localization.mText[78] = "Herramientas profesionales";
 		Localization.mText[79] = "Estas herramientas en manos de un profesional obran milagros.\n\nBonus la reparación un 20% más rápida.";
-		Localization.mText[80] = "¿Quieres elegir este vulcanizado?";
+		Localization.mText[80] = "¿Quieres elegir estas herramientas?";
 		Localization.mText[81] = "Vulcanizado básico";
 		Localization.mText[82] = "Reparación y cambio de pneumáticos es lo básico en cada taller.";
 		// Statistics labels run from 100 to 117. The award entries (118 onward) follow the same
@@ -125,7 +125,7 @@ public class LocalizationSpanish : Localization
 		Localization.mText[84] = "Más rápido y el efecto es igual de bueno que antes. \n\nBonus: el cambio de pneumáticos un 20% más rápido.";
 		Localization.mText[85] = "Vulcanizado profesional";
 		Localization.mText[86] = "El tiempo es oro. Rápido, eficiente y sin mayor esfuerzo.\n\nBonus: Equilibramiento automático.";
-		Localization.mText[87] = "¿Quieres elegir estas herramientas?";
+		Localization.mText[87] = "¿Quieres elegir este vulcanizado?";
 			
 		Localization.mText[88] = "Cursos básicos";
 		Localization.mText[89] = "Aumenta Nivel del Jugador en un %v puntos.";

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The toolbox in the workshop (Player.mToolbox). While open, a tap on one of its wrenches (child
-/// objects named after EToolSize) takes it; the one that fits the screws closes the box.
+/// objects named after EToolSize) takes it; the one that fits the screws closes the box, another
+/// is refused with a message.
 /// </summary>
 public class Toolbox : MonoBehaviour
 {
@@ -73,6 +74,11 @@ public class Toolbox : MonoBehaviour
 			{
 				Tutorial.SetNext("WrenchCorrected");
 			}
+		}
+		else
+		{
+			Interface.mPanelMessage.SetInfo(ETranslate.WrenchNotCorrect, null);
+			Interface.mPanelMessage.Show();
 		}
 	}
 }

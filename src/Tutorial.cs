@@ -115,6 +115,13 @@ public class Tutorial : MonoBehaviour {
 	}
 
 	/// <summary>
+	/// The first service's guide holds the car panel's Diagnostics from state 8 until state 28 opens it.
+	/// </summary>
+	public static bool HoldsDiagnostics () {
+		return mActive && mState >= 8 && mState < 28;
+	}
+
+	/// <summary>
 	/// Advances only when the event name exactly equals the token the current state expects. Events
 	/// fired by other screens are ignored until their step comes up.
 	/// </summary>

@@ -110,6 +110,8 @@ public class PlayerCareerTests
 		Player.mWorkshopLevel = 7;
 		Player.mCash = 300000;
 		BuyWithCash("Building", "Building2");
+		BuyWithCash("Equipment", "Toolbox2");
+		BuyWithCash("Equipment", "Vulcanization2");
 		Career.mList[16].Bought();
 		Assert.Equal(2, Player.mWorkshopSet);
 		Level.Save();
@@ -123,6 +125,15 @@ public class PlayerCareerTests
 		Assert.True(Career.mList[7].mBought);
 		Assert.False(Career.mList[8].mBought);
 		Assert.Same(Career.mList[16], Career.mTraining);
+
+		// An owned set not in use asks to switch to its own kind.
+		TestScene.Call("UI/CanvasInterface/PanelTop", "OnWorkshop");
+		TestScene.Call(Workshop + "PanelWorkshopMain", "OnEquipment");
+		TestScene.Call(Workshop + "PanelWorkshopEquipment/Toolbox1", "OnClick");
+		Assert.Contains("Do you want to choose this toolbox?", TestScene.Show("UI/CanvasInterface/PanelCareer/InfoChange"));
+		TestScene.Call("UI/CanvasInterface/PanelCareer", "OnCancel");
+		TestScene.Call(Workshop + "PanelWorkshopEquipment/Vulcanization1", "OnClick");
+		Assert.Contains("Do you want to choose this vulcanization?", TestScene.Show("UI/CanvasInterface/PanelCareer/InfoChange"));
 	}
 
 	[Fact]

@@ -192,6 +192,8 @@ public class ServiceWorkTests
 		EngineHost.Touch(Player.mToolbox.gameObject);
 		EngineHost.Touch(Player.mToolbox.transform.Find(unit.mWrenchSize == EToolSize.S16 ? "S12" : "S16").gameObject);
 		Assert.True(Player.mToolbox.mOpen);
+		Assert.Contains("Wrong wrench!", TestScene.Show("UI/CanvasInterface/PanelMessage"));
+		TestScene.Call("UI/CanvasInterface/PanelMessage", "OnYes");
 		EngineHost.Touch(Player.mToolbox.transform.Find(unit.mWrenchSize.ToString()).gameObject);
 		Assert.False(Player.mToolbox.mOpen);
 		for (int i = 0; i < 3; i++) EngineHost.Touch(unit.gameObject);

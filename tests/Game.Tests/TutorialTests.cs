@@ -39,6 +39,8 @@ public class TutorialTests
 		TestScene.Call(UI + "PanelUnit", "OnDiagnostics");
 		EngineHost.Wait(1.5f);
 		Assert.Equal(EUnitStatus.Red, wheel.mStatusType);
+		// The guide still holds the car's Diagnostics until its step 28.
+		Assert.False(Interface.mPanelCar.mDiagnostics.interactable);
 		Tap(2);
 		TestScene.Call(UI + "PanelUnit", "OnDetach");
 		EngineHost.Wait(1);
