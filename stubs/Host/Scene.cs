@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static class Scene
 {
@@ -27,6 +28,28 @@ public static class Scene
 		{ "UI/CanvasInterface", "Interface" },
 	};
 
+	/// <summary>
+	/// The sliders and toggles: path, a slider's range (none for a toggle), and the handler the scene
+	/// wires to a change, on the panel that holds the widget.
+	/// </summary>
+	static readonly (string path, float min, float max, string handler)[] mWidgets =
+	{
+		// Volumes in percent.
+		("UI/CanvasInterface/PanelOptions/PanelOptionsMusic/Music", 0, 100, "OnChangeMusic"),
+		("UI/CanvasInterface/PanelOptions/PanelOptionsMusic/Sound", 0, 100, "OnChangeSound"),
+		// The quality levels PanelOptionsParameters.SetGraphics names: 0 good, 1 beautiful.
+		("UI/CanvasInterface/PanelOptions/PanelOptionsParameters/Graphics", 0, 1, "OnChangeGraphics"),
+		("UI/CanvasInterface/PanelOptions/PanelOptionsParameters/TapTwice", 0, 0, "OnTapTwice"),
+	};
+
+	/// <summary>The handler the scene wires to the slider or toggle, or null.</summary>
+	public static string Handler(GameObject widget)
+	{
+		foreach (var w in mWidgets)
+			if (Engine.FindPath(w.path, false)?.gameObject == widget) return w.handler;
+		return null;
+	}
+
 	/// <summary>Resets the engine, builds the scene and runs the first frame; returns the scene components not yet built.</summary>
 	public static List<string> Load()
 	{
@@ -35,6 +58,10 @@ public static class Scene
 		var pending = new List<string>();
 		Assembly game = null;
 		try { game = Assembly.Load("Game"); } catch (Exception) { }
+		// The camera stands back from the car's pivot and above it. The workshop keeps this start
+		// when it wakes, and turns the camera to the pivot.
+		GameObject.Find("Pivot").transform.position = new Vector3(0, 1, 0);
+		GameObject.Find("Main Camera").transform.position = new Vector3(0, 2.5f, -6);
 		for (int i = 0; i < mList.GetLength(0); i++)
 		{
 			string path = mList[i, 0], typeName = mList[i, 1];
@@ -49,6 +76,14 @@ public static class Scene
 			}
 			if (type == typeof(Camera)) go.tag = "MainCamera";
 			go.AddComponent(type);
+		}
+		foreach (var w in mWidgets)
+		{
+			if (w.max == w.min) continue;
+			Slider slider = GameObject.Find(w.path).GetComponent<Slider>();
+			slider.minValue = w.min;
+			slider.maxValue = w.max;
+			slider.wholeNumbers = true;
 		}
 		EngineHost.Frame();
 		return pending;

@@ -32,10 +32,18 @@ namespace UnityEngine
 			for (int i = 0; i < frames; i++) Engine.Frame();
 		}
 
-		public static void Touch(GameObject target)
+		public static void Touch(GameObject target) { Drag(target, Vector2.zero, 0); }
+
+		/// <summary>A finger presses on the target, moves by delta in equal steps over the given frames, and lifts.</summary>
+		public static void Drag(GameObject target, Vector2 delta, int frames)
 		{
 			Input.Press(target);
 			Engine.Frame();
+			for (int i = 0; i < frames; i++)
+			{
+				Input.Move(delta / frames);
+				Engine.Frame();
+			}
 			Input.Release();
 			Engine.Frame();
 			Input.Clear();

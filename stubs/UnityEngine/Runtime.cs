@@ -135,20 +135,37 @@ namespace UnityEngine
 		internal static GameObject mTarget;
 		static bool mTouching;
 		static TouchPhase mPhase;
+		// A press starts at the middle of the screen; a drag moves it by mDelta a frame.
+		static Vector2 mPosition = Point;
+		static Vector2 mDelta;
 
 		internal static void Press(GameObject target)
 		{
 			mTarget = target;
 			mTouching = true;
 			mPhase = TouchPhase.Began;
+			mPosition = Point;
+			mDelta = Vector2.zero;
 		}
 
-		internal static void Release() { mPhase = TouchPhase.Ended; }
+		internal static void Move(Vector2 delta)
+		{
+			mDelta = delta;
+			mPosition += delta;
+			mPhase = delta == Vector2.zero ? TouchPhase.Stationary : TouchPhase.Moved;
+		}
+
+		internal static void Release()
+		{
+			mPhase = TouchPhase.Ended;
+			mDelta = Vector2.zero;
+		}
 
 		internal static void Clear()
 		{
 			mTarget = null;
 			mTouching = false;
+			mPosition = Point;
 		}
 
 		internal static void BeginFrame() { }
@@ -160,12 +177,12 @@ namespace UnityEngine
 		public static Touch GetTouch(int index)
 		{
 			if (index >= touchCount) throw new ArgumentException("Index out of bounds.");
-			return new Touch { fingerId = 0, position = Point, phase = mPhase, deltaPosition = Vector2.zero, deltaTime = Time.deltaTime, tapCount = 1 };
+			return new Touch { fingerId = 0, position = mPosition, phase = mPhase, deltaPosition = mDelta, deltaTime = Time.deltaTime, tapCount = 1 };
 		}
 
 		public static Touch[] touches { get { return mTouching ? new[] { GetTouch(0) } : new Touch[0]; } }
 
-		public static Vector3 mousePosition { get { return Point; } }
+		public static Vector3 mousePosition { get { return mPosition; } }
 
 		public static bool GetMouseButton(int button) { return button == 0 && mTouching && mPhase != TouchPhase.Ended; }
 

@@ -149,7 +149,7 @@ namespace UnityEngine.UI
 		public virtual float value
 		{
 			get { return mValue; }
-			set { mValue = Mathf.Clamp(value, minValue, maxValue); }
+			set { mValue = Mathf.Clamp(wholeNumbers ? Mathf.Round(value) : value, minValue, maxValue); }
 		}
 
 		public float normalizedValue { get { return maxValue == minValue ? 0 : (mValue - minValue) / (maxValue - minValue); } }

@@ -85,6 +85,26 @@ public class PartsTests
 		Assert.False(wheels.mItems[1].mButton.interactable);
 	}
 
+	/// <summary>The host presses no button the player could not: a locked row, Plus past the cash.</summary>
+	[Fact]
+	public void HostRefusesADisabledButtonAndPressesAnEnabledOne()
+	{
+		OpenWheelParts();
+		Player.mCash = 250;
+		string rows = Workshop + "PanelWorkshopWarehousePartsWheel/Items/Viewport/Content/";
+
+		Assert.Equal("error: " + rows + "PartItem(Clone)[1] is disabled", TestScene.Run("call " + rows + "PartItem(Clone)[1] OnClick").Trim());
+		Assert.False(Interface.mPanelPartBuy.gameObject.activeSelf);
+		TestScene.Call(rows + "PartItem(Clone)[0]", "OnClick");
+		TestScene.Call("UI/CanvasInterface/PanelPartBuy", "OnPlus");
+		TestScene.Call("UI/CanvasInterface/PanelPartBuy", "OnPlus");
+		Assert.Equal("error: UI/CanvasInterface/PanelPartBuy is disabled", TestScene.Run("call UI/CanvasInterface/PanelPartBuy OnPlus").Trim());
+		TestScene.Call("UI/CanvasInterface/PanelPartBuy", "OnOk");
+
+		Assert.Equal(2, Part.mWheel[0].mDeliveryCount);
+		Assert.InRange(Player.mCash, 0, 250 - 2 * 90);
+	}
+
 	[Fact]
 	public void StockAndARunningDeliverySurviveARestart()
 	{

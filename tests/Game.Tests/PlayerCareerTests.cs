@@ -15,10 +15,11 @@ public class PlayerCareerTests
 		TestScene.Reload();
 	}
 
-	/// <summary>Opens a workshop menu and buys the item at PATH with cash, as the buttons do.</summary>
+	/// <summary>Opens a workshop menu (from the top bar, or back from another menu) and buys the item at PATH with cash, as the buttons do.</summary>
 	static void BuyWithCash(string menu, string item)
 	{
-		TestScene.Call("UI/CanvasInterface/PanelTop", "OnWorkshop");
+		if (Interface.mPanelTop.mWorkshop.interactable) TestScene.Call("UI/CanvasInterface/PanelTop", "OnWorkshop");
+		else TestScene.Call("UI/CanvasInterface/PanelBottom", "OnBack");
 		TestScene.Call(Workshop + "PanelWorkshopMain", "On" + menu);
 		TestScene.Call(Workshop + "PanelWorkshop" + menu + "/" + item, "OnClick");
 		TestScene.Call("UI/CanvasInterface/PanelCareer", "OnCash");
@@ -108,7 +109,7 @@ public class PlayerCareerTests
 		Player.mRank = true;
 		Player.mGameNewCMSPro = 3;
 		Player.mWorkshopLevel = 7;
-		Player.mCash = 300000;
+		Player.mCash = 400000;
 		BuyWithCash("Building", "Building2");
 		BuyWithCash("Equipment", "Toolbox2");
 		BuyWithCash("Equipment", "Vulcanization2");

@@ -39,13 +39,16 @@ public static class TestScene
 		Scene.Load();
 	}
 
-	/// <summary>What the host's show PATH prints.</summary>
-	public static string Show(string path)
+	/// <summary>What the host prints for one typed command.</summary>
+	public static string Run(string line)
 	{
 		var output = new StringWriter();
-		Commands.Run("show " + path, output);
+		Commands.Run(line, output);
 		return output.ToString();
 	}
+
+	/// <summary>What the host's show PATH prints.</summary>
+	public static string Show(string path) { return Run("show " + path); }
 
 	/// <summary>The host's call PATH METHOD [ARG]; throws when the host reports an error or the game throws.</summary>
 	public static void Call(string path, string method, string arg = null)
