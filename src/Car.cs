@@ -131,13 +131,13 @@ public class Car : MonoBehaviour
             mTouch = false;
             return;
         }
-        if (GameInput.GetDown() && !GameInput.GetOverUI())
+        if (mTouch && GameInput.IsDown() && GameInput.IsDeltaPosition())
         {
-            mTouch = true;
-        }
-        else if (mTouch && GameInput.GetUp())
-        {
+            // A drag is no tap.
             mTouch = false;
+        }
+        else if (GameInput.GetTap(ref mTouch))
+        {
             RaycastHit hit;
             if (Physics.Raycast(Camera.main.ScreenPointToRay(GameInput.GetPosition()), out hit))
             {
@@ -147,11 +147,6 @@ public class Car : MonoBehaviour
                     Select(unit);
                 }
             }
-        }
-        else if (mTouch && GameInput.IsDown() && GameInput.IsDeltaPosition())
-        {
-            // A drag is no tap.
-            mTouch = false;
         }
     }
 

@@ -95,6 +95,25 @@ public static class GameInput
     }
 
     /// <summary>
+    /// A tap for a component that keeps its own press flag: a press off the interface sets it, and
+    /// the release that follows clears it and returns true.
+    /// </summary>
+    public static bool GetTap(ref bool touch)
+    {
+        if (GetDown() && !GetOverUI())
+        {
+            touch = true;
+            return false;
+        }
+        if (touch && GetUp())
+        {
+            touch = false;
+            return true;
+        }
+        return false;
+    }
+
+    /// <summary>
     /// Нажатие над элементами UI
     /// </summary>
     public static bool GetOverUI()

@@ -54,13 +54,8 @@ public class ToolScrew : MonoBehaviour
 			mTouch = false;
 			return;
 		}
-		if (GameInput.GetDown() && !GameInput.GetOverUI())
+		if (GameInput.GetTap(ref mTouch))
 		{
-			mTouch = true;
-		}
-		else if (mTouch && GameInput.GetUp())
-		{
-			mTouch = false;
 			RaycastHit hit;
 			if (!Physics.Raycast(Camera.main.ScreenPointToRay(GameInput.GetPosition()), out hit))
 			{

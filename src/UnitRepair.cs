@@ -41,13 +41,13 @@ public class UnitRepair : MonoBehaviour
 			mTouch = false;
 			return;
 		}
-		if (GameInput.GetDown() && !GameInput.GetOverUI())
+		// A finger held down turns the unit while repositioning.
+		if (mTouch && mReposition && GameInput.IsDown())
 		{
-			mTouch = true;
+			mUnit.transform.RotateAround(mUnit.transform.position, Vector3.up, GameInput.GetDeltaPos(GameInput.GetPosition()).x);
 		}
-		else if (mTouch && GameInput.GetUp())
+		else if (GameInput.GetTap(ref mTouch))
 		{
-			mTouch = false;
 			if (!mReposition)
 			{
 				// Player.mRepairingSpeed 100 takes ten taps.
@@ -60,10 +60,6 @@ public class UnitRepair : MonoBehaviour
 					Player.mCar.ShowBack();
 				}
 			}
-		}
-		else if (mTouch && mReposition && GameInput.IsDown())
-		{
-			mUnit.transform.RotateAround(mUnit.transform.position, Vector3.up, GameInput.GetDeltaPos(GameInput.GetPosition()).x);
 		}
 	}
 }

@@ -61,13 +61,8 @@ public class Vulcanization : MonoBehaviour
 			}
 			return;
 		}
-		if (GameInput.GetDown() && !GameInput.GetOverUI())
+		if (GameInput.GetTap(ref mTouch))
 		{
-			mTouch = true;
-		}
-		else if (mTouch && GameInput.GetUp())
-		{
-			mTouch = false;
 			switch (mStep)
 			{
 				case 0:
