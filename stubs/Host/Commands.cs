@@ -71,8 +71,8 @@ public static class Commands
 					if (parts.Length < 3) { output.WriteLine("error: usage: set PATH VALUE"); return; }
 					GameObject go = Lookup(parts[1], output);
 					if (go == null) return;
-					Slider slider = Array.Find(go.GetComponents<Slider>(), c => true);
-					Toggle toggle = Array.Find(go.GetComponents<Toggle>(), c => true);
+					Slider slider = go.FindComponent(typeof(Slider)) as Slider;
+					Toggle toggle = go.FindComponent(typeof(Toggle)) as Toggle;
 					string handler = Scene.Handler(go);
 					if (handler == null || (slider == null && toggle == null))
 					{
@@ -193,7 +193,7 @@ public static class Commands
 	/// </summary>
 	static Selectable ButtonBehind(GameObject go, string method)
 	{
-		if (method == "OnClick") return Array.Find(go.GetComponents<Button>(), c => true);
+		if (method == "OnClick") return go.FindComponent(typeof(Button)) as Button;
 		string name = method.StartsWith("On") ? method.Substring(2) : method;
 		foreach (MonoBehaviour component in go.GetComponents<MonoBehaviour>())
 			for (Type type = component.GetType(); type != null; type = type.BaseType)
