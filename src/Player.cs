@@ -60,6 +60,7 @@ public class Player {
 
 	public static bool	mInfoTask;
 	public static bool	mInfoAchievement;
+	private static bool	mInfoWorkshop;
 
 	public static string mVersion		= "1.0";
 
@@ -72,7 +73,7 @@ public class Player {
 		mWorkshopSet = 1; mToolboxSet = 1; mVulcanizationSet = 1;
 		mTutorial = false; mTutorialVulcanization = false; mTutorialRepair = false; mTutorialToolbox = false;
 		mAdvertisementOff = false; mFacebook = false; mRank = false; mGameNewCMSPro = 0;
-		mInfoTask = false; mInfoAchievement = false;
+		mInfoTask = false; mInfoAchievement = false; mInfoWorkshop = false;
 		mVersion = "1.0";
 		mSpeedRotation = 10;
 		if(Screen.width < 1024) {
@@ -199,7 +200,9 @@ public class Player {
 			mWorkshopProgress -= mWorkshopNext;
 			SetWorkshopNext();
 			Interface.mPanelTop.SetWorksopLevel();
-			Interface.mPanelLevel.ShowWorkshop();
+			// A player level-up of the same service shows first; ShowInfo shows this one after it.
+			if(Panel.mShowed.Contains(Interface.mPanelLevel)) mInfoWorkshop = true;
+			else Interface.mPanelLevel.ShowWorkshop();
 			Task.SetWorkshop();
 		} else {
 			Interface.mPanelTop.SetWorksopLevel();
@@ -220,11 +223,20 @@ public class Player {
 	}
 
 	/// <summary>
-	/// Called every frame: while no panel is open, shows one finished task or one reached
-	/// achievement, if the flags allow, and marks it shown.
+	/// Called every frame: while no panel is open, shows a workshop level-up left waiting, or
+	/// outside the tutorial one finished task or one reached achievement, if the flags allow, and
+	/// marks it shown.
 	/// </summary>
 	public static void ShowInfo() {
-		if(Panel.mShowed.Count > 0 || Tutorial.mActive) return;
+		if(Panel.mShowed.Count > 0) return;
+
+		if(mInfoWorkshop) {
+			mInfoWorkshop = false;
+			Interface.mPanelLevel.ShowWorkshop();
+			return;
+		}
+
+		if(Tutorial.mActive) return;
 
 		if(mInfoTask) {
 			foreach(Task task in Task.mList) {

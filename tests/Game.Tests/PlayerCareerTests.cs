@@ -98,6 +98,19 @@ public class PlayerCareerTests
 		Assert.True(parts > 0);
 		Assert.True(Interface.mPanelLevel.gameObject.activeSelf);
 		Assert.Equal(parts, Interface.mPanelLevel.mItems.Count);
+
+		// One service that raises both levels shows the player's level-up, then the workshop's.
+		TestScene.Call("UI/CanvasInterface/PanelLevel", "OnOk");
+		EngineHost.Wait(1);
+		Service service = Service.mAvailable[0];
+		Player.mLevelProgress = Player.mLevelNext - service.mPlayerPoints;
+		Player.mWorkshopProgress = Player.mWorkshopNext - service.mWorkshopPoints;
+		Player.SetService(service);
+		EngineHost.Frame();
+		Assert.Contains("New Player Level: 3", TestScene.Show("UI/CanvasInterface/PanelLevel"));
+		TestScene.Call("UI/CanvasInterface/PanelLevel", "OnOk");
+		EngineHost.Wait(1);
+		Assert.Contains("New Workshop Level: 2", TestScene.Show("UI/CanvasInterface/PanelLevel"));
 	}
 
 	[Fact]
