@@ -11,10 +11,7 @@ public class NativeTests
 
 	static void NewGameAfterTutorial()
 	{
-		TestScene.New();
-		Player.mTutorial = true;
-		Level.Save();
-		TestScene.Reload();
+		TestScene.NewAfterTutorial();
 		EngineHost.Wait(1);
 	}
 

@@ -5,15 +5,6 @@ using Xunit;
 [Collection("Scene")]
 public class OrdersTasksTests
 {
-	/// <summary>A game past the tutorial: the first save exists, so the restart loads it.</summary>
-	static void NewGameAfterTutorial()
-	{
-		TestScene.New();
-		Player.mTutorial = true;
-		Level.Save();
-		TestScene.Reload();
-	}
-
 	static List<Service> ShownOrders()
 	{
 		List<Service> list = new List<Service>();
@@ -54,7 +45,7 @@ public class OrdersTasksTests
 	[Fact]
 	public void OrderLeavesWhenItsTimeRunsOutButNotWhileFrozen()
 	{
-		NewGameAfterTutorial();
+		TestScene.NewAfterTutorial();
 		Service service = ShownOrders()[0];
 		service.mAvailableTime = 3;
 
@@ -72,7 +63,7 @@ public class OrdersTasksTests
 	[Fact]
 	public void FinishedTaskShowsPopupAndPaysItsCoins()
 	{
-		NewGameAfterTutorial();
+		TestScene.NewAfterTutorial();
 		Task task = Task.mList.Find(t => t.mData.mType == ETask.Career);
 		Assert.Equal(ECareer.Licence2, task.mData.mCareer);
 		int coins = Player.mCoins;
@@ -91,7 +82,7 @@ public class OrdersTasksTests
 	[Fact]
 	public void StatisticsTasksAndOrdersSurviveARestart()
 	{
-		NewGameAfterTutorial();
+		TestScene.NewAfterTutorial();
 		Player.SetDiagnosed(4);
 		Task.mList[0].mProgress = 1;
 		int diagnosed = Statistics.mDiagnosed;

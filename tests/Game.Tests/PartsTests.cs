@@ -11,10 +11,7 @@ public class PartsTests
 	/// </summary>
 	static PanelWorkshopWarehouseParts OpenWheelParts()
 	{
-		TestScene.New();
-		Player.mTutorial = true;
-		Level.Save();
-		TestScene.Reload();
+		TestScene.NewAfterTutorial();
 
 		TestScene.Call("UI/CanvasInterface/PanelTop", "OnWorkshop");
 		TestScene.Call(Workshop + "PanelWorkshopMain", "OnWarehouse");

@@ -6,15 +6,6 @@ public class PlayerCareerTests
 {
 	const string Workshop = "UI/CanvasInterface/PanelWorkshop/";
 
-	/// <summary>A game past the tutorial: the first save exists, so the restart loads it.</summary>
-	static void NewGameAfterTutorial()
-	{
-		TestScene.New();
-		Player.mTutorial = true;
-		Level.Save();
-		TestScene.Reload();
-	}
-
 	/// <summary>Opens a workshop menu (from the top bar, or back from another menu) and buys the item at PATH with cash, as the buttons do.</summary>
 	static void BuyWithCash(string menu, string item)
 	{
@@ -29,7 +20,7 @@ public class PlayerCareerTests
 	[Fact]
 	public void LicenceBoughtWithCashCompletesItsCareerTask()
 	{
-		NewGameAfterTutorial();
+		TestScene.NewAfterTutorial();
 		Player.mWorkshopLevel = 2;
 		Player.mCash = 60000;
 		Task task = Task.mList.Find(t => t.mData.mType == ETask.Career);
@@ -49,7 +40,7 @@ public class PlayerCareerTests
 	[Fact]
 	public void TrainingRunsInTheOfficeAndPaysPlayerPoints()
 	{
-		NewGameAfterTutorial();
+		TestScene.NewAfterTutorial();
 		Player.mWorkshopLevel = 3;
 		Player.mCash = 30000;
 		int points = Statistics.mPlayerPoints;
@@ -75,7 +66,7 @@ public class PlayerCareerTests
 		EngineHost.Wait(1);
 		Assert.False(Interface.mPanelAchievementComplete.gameObject.activeSelf);
 
-		NewGameAfterTutorial();
+		TestScene.NewAfterTutorial();
 		Achievement.mServicesFast.Check(100);
 		EngineHost.Frame();
 		Assert.True(Interface.mPanelAchievementComplete.gameObject.activeSelf);
@@ -89,7 +80,7 @@ public class PlayerCareerTests
 	[Fact]
 	public void LevelUpListsTheNewLevelsParts()
 	{
-		NewGameAfterTutorial();
+		TestScene.NewAfterTutorial();
 		Player.SetLevel(Player.mLevelNext);
 		EngineHost.Frame();
 
@@ -116,7 +107,7 @@ public class PlayerCareerTests
 	[Fact]
 	public void SettingsAndPurchasesSurviveSaveAndLoad()
 	{
-		NewGameAfterTutorial();
+		TestScene.NewAfterTutorial();
 		Player.mMusic = 10;
 		Player.mFacebook = true;
 		Player.mRank = true;

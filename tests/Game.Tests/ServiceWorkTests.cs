@@ -10,10 +10,7 @@ public class ServiceWorkTests
 	/// </summary>
 	static Unit TakeOrder()
 	{
-		TestScene.New();
-		Player.mTutorial = true;
-		Level.Save();
-		TestScene.Reload();
+		TestScene.NewAfterTutorial();
 
 		TestScene.Call("UI/CanvasInterface/PanelTop", "OnOrders");
 		Interface.mPanelOrders.mItems[0].OnClick();

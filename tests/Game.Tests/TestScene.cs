@@ -39,6 +39,15 @@ public static class TestScene
 		Scene.Load();
 	}
 
+	/// <summary>A game past the tutorial: the first save exists, so the restart loads it.</summary>
+	public static void NewAfterTutorial()
+	{
+		New();
+		Player.mTutorial = true;
+		Level.Save();
+		Reload();
+	}
+
 	/// <summary>What the host prints for one typed command.</summary>
 	public static string Run(string line)
 	{
