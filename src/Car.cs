@@ -470,7 +470,7 @@ public class Car : MonoBehaviour
     }
 
     /// <summary>
-    /// The car in the workshop and its order: one "Service" item, then a "Unit" item for each unit
+    /// The car in the workshop and its order: the order's "S" item, then a "Unit" item for each unit
     /// of the order's groups and each detached unit.
     /// </summary>
     public static void Save()
@@ -480,16 +480,7 @@ public class Car : MonoBehaviour
         if (Player.mCar != null)
         {
             Service service = Player.mCar.mService;
-            Data.AddData("Service", (int)service.mCar, ServiceData.mList.IndexOf(service.mData), service.mClient);
-            Data.AddValue((int)(service.mColor.r * 255 + 0.5f));
-            Data.AddValue((int)(service.mColor.g * 255 + 0.5f));
-            Data.AddValue((int)(service.mColor.b * 255 + 0.5f));
-            Data.AddValue(service.mFast);
-            Data.AddValue(service.mTime);
-            Data.AddValue(service.mCash);
-            Data.AddValue(service.mPlayerLevel);
-            Data.AddValue(service.mPlayerPoints);
-            Data.AddValue(service.mWorkshopPoints);
+            service.AddOrder();
             Data.AddValue(Player.mCar.mContinuation);
             Data.AddValue(service.mGroupsCount);
             for (int i = 0; i < service.mGroupsCount; i++)
@@ -529,21 +520,11 @@ public class Car : MonoBehaviour
                 continue;
             }
             DataItem item = group.mItems[0];
-            Service service = new Service();
-            service.mCar = (ECar)item.GetInt(0);
-            service.mData = ServiceData.mList[item.GetInt(1)];
-            service.mClient = item.GetInt(2);
-            service.mColor = new Color(item.GetInt(3) / 255.0f, item.GetInt(4) / 255.0f, item.GetInt(5) / 255.0f);
-            service.mFast = item.GetInt(6);
-            service.mTime = item.GetInt(7);
-            service.mCash = item.GetInt(8);
-            service.mPlayerLevel = item.GetInt(9);
-            service.mPlayerPoints = item.GetInt(10);
-            service.mWorkshopPoints = item.GetInt(11);
-            service.mGroupsCount = item.GetInt(13);
+            Service service = Service.Read(item);
+            service.mGroupsCount = item.GetInt(15);
             for (int i = 0; i < service.mGroupsCount; i++)
             {
-                service.mGroups[i] = item.GetInt(14 + i);
+                service.mGroups[i] = item.GetInt(16 + i);
             }
             CarData car = CarData.mList[(int)service.mCar];
             for (int i = 1; i < group.mItems.Count; i++)
@@ -557,7 +538,7 @@ public class Car : MonoBehaviour
             }
 
             SetCar(service);
-            Player.mCar.mContinuation = item.GetBool(12);
+            Player.mCar.mContinuation = item.GetBool(14);
             for (int i = 1; i < group.mItems.Count; i++)
             {
                 DataItem unitItem = group.mItems[i];

@@ -297,6 +297,20 @@ public class Service
     /// </summary>
     private void AddData()
     {
+        AddOrder();
+
+        foreach (ServiceUnit unit in mUnits)
+        {
+            Data.AddData("U", unit.mData.mName, unit.mStatus);
+        }
+    }
+
+    /// <summary>
+    /// The order's own values as one "S" item, which Read takes back; the car in the workshop
+    /// saves its order the same way.
+    /// </summary>
+    public void AddOrder()
+    {
         Data.AddData("S", (int)mCar, ServiceData.mList.IndexOf(mData), mClient);
         Data.AddValue((int)(mColor.r * 255 + 0.5f));
         Data.AddValue((int)(mColor.g * 255 + 0.5f));
@@ -309,11 +323,24 @@ public class Service
         Data.AddValue(mPlayerPoints);
         Data.AddValue(mWorkshopPoints);
         Data.AddValue(mNew);
+    }
 
-        foreach (ServiceUnit unit in mUnits)
-        {
-            Data.AddData("U", unit.mData.mName, unit.mStatus);
-        }
+    public static Service Read(DataItem item)
+    {
+        Service service = new Service();
+        service.mCar = (ECar)item.GetInt(0);
+        service.mData = ServiceData.mList[item.GetInt(1)];
+        service.mClient = item.GetInt(2);
+        service.mColor = new Color(item.GetInt(3) / 255.0f, item.GetInt(4) / 255.0f, item.GetInt(5) / 255.0f);
+        service.mFast = item.GetInt(6);
+        service.mAvailableTime = item.GetInt(7);
+        service.mTime = item.GetInt(8);
+        service.mCash = item.GetInt(9);
+        service.mPlayerLevel = item.GetInt(10);
+        service.mPlayerPoints = item.GetInt(11);
+        service.mWorkshopPoints = item.GetInt(12);
+        service.mNew = item.GetBool(13);
+        return service;
     }
 
     public static void Load()
@@ -335,19 +362,7 @@ public class Service
                 switch (item.GetName())
                 {
                     case "S":
-                        service = new Service();
-                        service.mCar = (ECar)item.GetInt(0);
-                        service.mData = ServiceData.mList[item.GetInt(1)];
-                        service.mClient = item.GetInt(2);
-                        service.mColor = new Color(item.GetInt(3) / 255.0f, item.GetInt(4) / 255.0f, item.GetInt(5) / 255.0f);
-                        service.mFast = item.GetInt(6);
-                        service.mAvailableTime = item.GetInt(7);
-                        service.mTime = item.GetInt(8);
-                        service.mCash = item.GetInt(9);
-                        service.mPlayerLevel = item.GetInt(10);
-                        service.mPlayerPoints = item.GetInt(11);
-                        service.mWorkshopPoints = item.GetInt(12);
-                        service.mNew = item.GetBool(13);
+                        service = Read(item);
                         mAvailable.Add(service);
                         break;
 
