@@ -39,7 +39,7 @@ public class LocalizationChinese : Localization
 		mText[16] = "恭喜！";
 		mText[17] = "恭喜！\n任务完成了：";
 		mText[18] = "恭喜！\n新玩家级别: %v";
-		mText[19] = "恭喜!\n 新的车间级别";
+		mText[19] = "恭喜!\n 新的车间级别: %v";
 		mText[20] = "可用新零件";
 		mText[21] = "可用的新项";
 		mText[22] = "做%v 服务";
@@ -51,18 +51,18 @@ public class LocalizationChinese : Localization
 		mText[28] = "时间";
 		mText[29] = "车间";
 		mText[30] = "一同";
-		mText[31] = "全面诊断\n你想不想做？";
-		mText[32] = "部分诊断\n\n你想不想做？";
+		mText[31] = "全面诊断\n费%v coins.\n你想不想做？";
+		mText[32] = "部分诊断\n费%v coins.\n你想不想做？";
 		mText[33] = "准备好！";
 		mText[34] = "修理好了！";
 		mText[35] = "此前挂载\n部分！";
 		mText[36] = "此前删除\n这个部分！";
-		mText[37] = "你确定\n希望买％Vcoins？";
+		mText[37] = "你确定\n希望买%vcoins？";
 		mText[38] = "Coins不够的!\n你想购买吗？";
 		mText[39] = "快递服务\n费 %vcoins.\n你想加快吗？";
-		mText[40] = "更快的训练\n％vCoins.\n你想加快吗？";
+		mText[40] = "更快的训练\n%vCoins.\n你想加快吗？";
 		// Licences come as name/description pairs: 55/56, 57/58, 59/60, 61/62, 63/64.
-		mText[41] = "更快的广告\n％vCoins成本。\n你想加快吗？";
+		mText[41] = "更快的广告\n%vCoins成本。\n你想加快吗？";
 		mText[42] = "更快的装配\n 费%v coins.\n你想不想做？";
 		mText[43] = "自动的硫化\n 费%v.coins.\n你想不想做？";
 		mText[44] = "自动的修理\n 费%v.coins.\n你想不想做？";
@@ -83,8 +83,8 @@ public class LocalizationChinese : Localization
 		mText[57] = "第一类执照";
 		mText[58] = "这辆小车的授权服务";
 		mText[59] = "第二类执照";
-		// Repair tools are pairs 74/75 to 78/79, with their prompt at 87. The vulcanization levels
-		// use prompt 80 and pairs 81/82 to 85/86, so the two prompts sit outside their groups.
+		// Repair tools are pairs 74/75 to 78/79, with their prompt at 80. The vulcanization levels
+		// use pairs 81/82 to 85/86, with their prompt at 87.
 		mText[60] = "这辆车的授权服务";
 		mText[61] = "跑车执照";
 		mText[62] = "这辆跑车的授权服务";
@@ -117,17 +117,17 @@ public class LocalizationChinese : Localization
 		mText[86] = "时间就是金钱。快速，灵敏，毫不费力.\n\n 奖金：自动轮胎动平衡";
 		mText[87] = "你想选择这个进行硫化？";
 		mText[88] = "职业生涯培训";
-		mText[89] = "提高水平玩家 % 分";
+		mText[89] = "提高水平玩家 %v 分";
 		mText[90] = "训练场";
-		mText[91] = "提高水平玩家 % 分";
+		mText[91] = "提高水平玩家 %v 分";
 		mText[92] = "许可培训";
-		mText[93] = "提高水平玩家 % 分";
+		mText[93] = "提高水平玩家 %v 分";
 		mText[94] = "报纸广告";
 		mText[95] = "提高车间%v分";
 		mText[96] = "互联网广告";
-		mText[97] = "提高车间 % 分";
+		mText[97] = "提高车间 %v 分";
 		mText[98] = "电视广告";
-		mText[99] = "提高服务 % 分";
+		mText[99] = "提高服务 %v 分";
 		mText[100] = "总分";
 		mText[101] = "已完成了的任务数量";
 		mText[102] = "已完成了的服务数量";
@@ -234,11 +234,11 @@ public class LocalizationChinese : Localization
 		mText[198] = "车的汽车尾气污染很严重。这是难以接受的。";
 		mText[199] = "做%v 修理";
 		mText[200] = "做%v 修理在指定的时间";
-		mText[201] = "换5% v 损坏部件";
+		mText[201] = "换%v 损坏部件";
 		mText[202] = "修理%v部件";
-		mText[203] = "换% v 在发动机损坏部件";
-		mText[204] = "换% v 在 底盘损坏部件";
-		mText[205] = "换% v 在车轮 损坏部件";
+		mText[203] = "换%v 在发动机损坏部件";
+		mText[204] = "换%v 在 底盘损坏部件";
+		mText[205] = "换%v 在车轮 损坏部件";
 		mText[206] = "修理%v在发动机部件";
 		mText[207] = "修理%v在底盘机部件";
 		mText[208] = "修理%v在车轮部件";
@@ -250,8 +250,8 @@ public class LocalizationChinese : Localization
 		// Part names run from 228 to 317. The same word can appear at more than one index, for
 		// example 277 and 290, and each index is a distinct entry.
 		mText[214] = "做%v硫化";
-		mText[215] = "赢％V玩家级别";
-		mText[216] = "赢％V修理厂级别";
+		mText[215] = "赢%v玩家级别";
+		mText[216] = "赢%v修理厂级别";
 		mText[217] = "购物 第一执照";
 		mText[218] = "购物 第二类执照";
 		mText[219] = "购物 跑车执照";

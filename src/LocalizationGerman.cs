@@ -316,7 +316,7 @@ public class LocalizationGerman : Localization
 
     mText[141] = "Bonze";
 
-    mText[142] = "Für das Erreichen von 1.000 Spielerpunkten.";
+    mText[142] = "Für das Erreichen von 1.000 Werkstattpunkten.";
 
     mText[143] = "Fachmeister";
 
@@ -468,7 +468,7 @@ public class LocalizationGerman : Localization
       
     mText[215] = "Erreiche %v der Spielerstufe";
       
-    mText[216] = "Gewinne %v der Werkstattpunkte";
+    mText[216] = "Erreiche %v der Werkstattstufe";
       
     mText[217] = "Kaufe die 1. Klasse Lizenz";
       
@@ -666,7 +666,7 @@ public class LocalizationGerman : Localization
 
     mText[314] = "Stoßdämpfer B (rechst-vordere)";
 
-    mText[315] = "Stoßdämpfer B (rechst-vordere)";
+    mText[315] = "Stoßdämpfer B (links-vordere)";
 
     mText[316] = "Sportsrad";
 

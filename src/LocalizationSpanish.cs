@@ -263,10 +263,10 @@ public class LocalizationSpanish : Localization
 		Localization.mText[205] = "Cambia %v de las piezas defectuosas de las ruedas";
 		Localization.mText[206] = "Arregla %v de los repuestos del motor";
 		Localization.mText[207] = "Arregla %v de los repuestos del chasis";
-		Localization.mText[208] = "Arregla e%v de los repuestos en los pneumáticos";
+		Localization.mText[208] = "Arregla %v de los repuestos en los pneumáticos";
 		Localization.mText[209] = "Gana $%v";
 		Localization.mText[210] = "Compra %v de las piezas";
-		Localization.mText[211] = "Diagnóstico de%v de los repuestos";
+		Localization.mText[211] = "Diagnóstico de %v de los repuestos";
 		Localization.mText[212] = "Consigue %v de los puntos del jugador";
 		Localization.mText[213] = "Consigue %v de los puntos del taller";
 		Localization.mText[214] = "Haz %v del vulcanizado";

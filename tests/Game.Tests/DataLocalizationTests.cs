@@ -38,6 +38,10 @@ public class DataLocalizationTests
 			Localization.Init();
 			Assert.Equal("Ładowanie...", Localization.Get(ETranslate.Loading));
 
+			Application.systemLanguage = SystemLanguage.ChineseSimplified;
+			Localization.Init();
+			Assert.Equal("加载", Localization.Get(ETranslate.Loading));
+
 			Application.systemLanguage = SystemLanguage.Japanese;
 			Localization.Init();
 			Assert.Equal("Loading...", Localization.Get(ETranslate.Loading));
