@@ -31,7 +31,7 @@ public class AdMob : MonoBehaviour
             GoogleMobileAd.Init();
         }
 
-        // The banner is created hidden; ShowSmall displays it only after it has loaded.
+        // The banner is created hidden; ShowSmall displays it once it has loaded.
         AdMob.mBannerSmall = GoogleMobileAd.CreateAdBanner(TextAnchor.LowerCenter, GADBannerSize.SMART_BANNER);
         AdMob.mBannerSmall.ShowOnLoad = false;
     }
@@ -49,6 +49,10 @@ public class AdMob : MonoBehaviour
         if (AdMob.mBannerSmall.IsLoaded == true && AdMob.mBannerSmall.IsOnScreen == false)
         {
             AdMob.mBannerSmall.Show();
+        }
+        else if (AdMob.mBannerSmall.IsLoaded == false)
+        {
+            AdMob.mBannerSmall.ShowOnLoad = true;
         }
     }
     public static void HideSmall()

@@ -59,6 +59,7 @@ public class CareerItem : MonoBehaviour
 
             mButton.interactable = true;
             mButton.image.sprite = Content.mButtonItem;
+            mButton.spriteState = mButtonState;
 
             mCash.gameObject.SetActive(false);
             mCoins.gameObject.SetActive(false);
@@ -70,6 +71,7 @@ public class CareerItem : MonoBehaviour
             {
                 mIcon.sprite = mIconNormal;
                 mButton.image.sprite = Content.mButtonItem;
+                mButton.spriteState = mButtonState;
 
                 mCash.sprite = Content.mIconCashSmall;
                 mCoins.sprite = Content.mIconCoinsSmall;
@@ -79,10 +81,11 @@ public class CareerItem : MonoBehaviour
                 mIcon.sprite = IconGray;
                 mButton.image.sprite = Content.mButtonItemGray;
 
-                // The pressed sprite is changed only in this branch and never reset, so an item
-                // stays gray when pressed once it has been drawn here.
-                mButtonState.pressedSprite = Content.mButtonItemGrayPressed;
-                mButton.spriteState = mButtonState;
+                // The gray pressed sprite is set on a copy, so the other looks can restore the
+                // designed sprite state.
+                SpriteState gray = mButtonState;
+                gray.pressedSprite = Content.mButtonItemGrayPressed;
+                mButton.spriteState = gray;
 
                 mCash.sprite = Content.mIconCashSmallForGray;
                 mCoins.sprite = Content.mIconCoinsSmallForGray;

@@ -35,8 +35,8 @@ public class Data
 
 		StreamReader reader = new StreamReader(filename);
 		// Only the first line of the file is read, because Save writes all the data on a single
-		// line.
-		string[] groupsArray = reader.ReadLine().Split(new char[] {'|'}, System.StringSplitOptions.RemoveEmptyEntries);
+		// line. An empty file reads as no groups.
+		string[] groupsArray = (reader.ReadLine() ?? string.Empty).Split(new char[] {'|'}, System.StringSplitOptions.RemoveEmptyEntries);
 		reader.Close();
 		
 		foreach (string groups in groupsArray)

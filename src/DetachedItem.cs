@@ -75,7 +75,7 @@ public class DetachedItem : MonoBehaviour
     public void Refresh()
     {
         // In stock: the text is redrawn only when the count changes. During delivery it is redrawn
-        // on every call because the remaining time changes.
+        // on every call because the remaining time changes, and the stock text once it has arrived.
         if (mUnit.mService.mData.mPart.mDeliveryTime == 0)
         {
             if (mCount != mUnit.mService.mData.mPart.mCount)
@@ -90,6 +90,7 @@ public class DetachedItem : MonoBehaviour
         {
             mInfo1.text = Helper.ToTime(mUnit.mService.mData.mPart.mDeliveryTime);
             mInfo2.text = mUnit.mService.mData.mPart.mCount + "+" + mUnit.mService.mData.mPart.mDeliveryCount;
+            mCount = -1;
             mInfo1.gameObject.SetActive(true);
             mInfo2.gameObject.SetActive(true);
         }
@@ -130,8 +131,9 @@ public class DetachedItem : MonoBehaviour
 
     public void Diagnostics()
     {
-        // Starts from the status value so the countdown ends at exactly that percent.
-        mDiagnostics = mUnit.mStatus;
+        // Starts from the status value so the countdown ends at exactly that percent; a status of 0
+        // still starts a countdown, since 0 means no diagnosis is running.
+        mDiagnostics = Mathf.Max(mUnit.mStatus, 0.01f);
         mPercent.gameObject.SetActive(true);
         mPercent.text = "0%";
     }

@@ -325,7 +325,7 @@ public class FacebookNative : MonoBehaviour
             Dictionary<string, object> data = Json.Deserialize(result.Text) as Dictionary<string, object>;
             List<object> permissions = new List<object>();
             Dictionary<string, object> permission = null;
-            object value = null;
+            object value = null, status = null;
             if (data.TryGetValue("data", out value))
             {
                 permissions = (List<object>)value;
@@ -333,7 +333,7 @@ public class FacebookNative : MonoBehaviour
             foreach (object permissionData in permissions)
             {
                 permission = (Dictionary<string, object>)permissionData;
-                if (permission.TryGetValue("permission", out value))
+                if (permission.TryGetValue("permission", out value) && permission.TryGetValue("status", out status) && (string)status == "granted")
                 {
                     mPermissions.Add((string)value);
                 }

@@ -160,9 +160,9 @@ public class Gui : MonoBehaviour
 	
 	public static void Save()
 	{
-		// Nothing is written while Player.mTutorial is false. Quitting in that phase keeps
-		// whatever was saved before.
-		if(!Player.mTutorial)
+		// Nothing is written while Player.mTutorial is false, or before Loading state 3 has loaded
+		// the tasks, services and car. Quitting in that phase keeps whatever was saved before.
+		if(!Player.mTutorial || mLoadingState < 4)
 			return;
 		
 		Player.Save();		

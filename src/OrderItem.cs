@@ -27,6 +27,7 @@ public class OrderItem : MonoBehaviour
     private Text            mAvailableTime;
     private Animator        mAvailableTimeAnim;
     private bool            mTimeIsEnding = false;
+    private Vector3         mServicesStart;
 
     void Awake()
     {
@@ -55,6 +56,7 @@ public class OrderItem : MonoBehaviour
         mAvailableTimeAnim = mAvailableTime.GetComponent<Animator>();
 
         for (int i = 0; i < 3; i++) mServices[i].gameObject.SetActive(false);
+        mServicesStart = mServices[0].localPosition;
     }
 
     public void Set(Service service)
@@ -70,10 +72,10 @@ public class OrderItem : MonoBehaviour
         mCarColor.color = mService.mColor;
         mClient.sprite = Content.GetClient(mService.mClient);
 
-        // Slot 0's position is the start of the row; the visible groups are laid out from left to
-        // right beginning there.
-        int x = (int)mServices[0].localPosition.x;
-        int y = (int)mServices[0].localPosition.y;
+        // Slot 0's designed position is the start of the row; the visible groups are laid out from
+        // left to right beginning there.
+        int x = (int)mServicesStart.x;
+        int y = (int)mServicesStart.y;
         for (int i = 0; i < mService.mGroupsCount; i++)
         {
             mServices[mService.mGroups[i]].gameObject.SetActive(true);
@@ -95,8 +97,9 @@ public class OrderItem : MonoBehaviour
         mCash.text = Helper.ToCash(mService.mCash);
 
         mAvailableTime.text = Helper.ToTime(mService.mAvailableTime);
-        // Resets the blinking warning from earlier use. mTimeIsEnding is not reset here, so a
-        // reused item only shows red again if that flag is false.
+        // Resets the blinking warning from earlier use, so a reused item turns red again near its
+        // new order's end.
+        mTimeIsEnding = false;
         mAvailableTimeAnim.Stop();
         mAvailableTime.color = Color.white;
 

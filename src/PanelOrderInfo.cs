@@ -69,8 +69,8 @@ public class PanelOrderInfo : Panel
         {
             mButtonService.gameObject.SetActive(false);
             mButtonProlongation.gameObject.SetActive(false);
-            // With no order item, all three buttons are hidden.
-            mButtonOk.gameObject.SetActive(false);
+            // With no order item, the dialog only shows the order and Ok closes it.
+            mButtonOk.gameObject.SetActive(true);
         }
     }
 

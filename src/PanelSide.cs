@@ -32,9 +32,13 @@ public class PanelSide : MonoBehaviour
 	public virtual void Hide ()
 	{
 		mCanvasGroup.interactable = false;
-		if (mAnimator!=null)
+		if (mAnimator!=null && mAnimator.enabled)
 		{
 			mAnimator.SetBool ("state", false);
+		}
+		else
+		{
+			HideSilent ();
 		}
 	}
 

@@ -39,11 +39,11 @@ public class PanelTutorial : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Called at the end of the hide animation, yet it keeps the object active.
+	/// Called at the end of the hide animation; deactivates the object.
 	/// </summary>
 	public void Hided ()
 	{
-		gameObject.SetActive (true);
+		gameObject.SetActive (false);
 	}
 
 	public void SetInfo (ETranslate state)

@@ -29,10 +29,11 @@ public class PanelUnit : PanelSide
 	public void Set (Unit unit)
 	{
 		// A running diagnosis is stopped only when the selected part changes, so selecting the
-		// same part again lets it finish.
+		// same part again lets it finish and keeps its progress shown.
 		if (mUnit != unit)
 		{
 			StopAllCoroutines ();
+			mDiagnosticUnits = 0f;
 		}
 
 		mUnit = unit;
@@ -46,7 +47,7 @@ public class PanelUnit : PanelSide
 			mPercent.text = mUnit.mStatus.ToString () + "%";
 			mPercent.color = mUnit.GetStatusColor ();
 		}
-		else
+		else if (mDiagnosticUnits == 0f)
 		{
 			mDiagnostics.gameObject.SetActive (true);
 			mPercent.gameObject.SetActive (false);

@@ -64,11 +64,16 @@ public class StatisticsItem : MonoBehaviour
 	{
 		mCount.text = Helper.ToHoursTime(value);
 		
-		// Unlike SetCount, this reads mAchievement without a null check, so the row needs an
-		// achievement.
-		if (mAchievement.mDone == 0)
+		// As in SetCount, with no achievement or a done one, the completed icon is shown and the
+		// percent hidden.
+		if (mAchievement != null && mAchievement.mDone == 0)
 		{
 			mPercent.text = Helper.ToPercent(mAchievement.mPercent);
+		}
+		else
+		{
+			mAchievementIcon.sprite = Content.mIconAchievement;
+			mPercent.gameObject.SetActive(false);
 		}
 	}
 	

@@ -91,7 +91,7 @@ public class Tutorial : MonoBehaviour {
 		HideArrows ();
 		Interface.mPanelTop.SetButtons (true);
 		Player.Save ();
-		Destroy (mTutorial);
+		Destroy (mTutorial.gameObject);
 		mTutorial = null;
 		mActive = false;
 	}

@@ -27,6 +27,11 @@ public class DataLocalizationTests
 		Assert.True(Data.mGroups[0].mItems[1].GetBool(0));
 		Assert.Equal("S1", Data.mGroups[1].mItems[0].GetName());
 		Assert.Equal(30, Data.mGroups[1].mItems[0].GetInt(1));
+
+		// A save cut short leaves an empty file, which reads as no groups.
+		File.WriteAllText(Path.Combine(Application.persistentDataPath, "test.dat"), "");
+		Assert.True(Data.Load("test.dat"));
+		Assert.Empty(Data.mGroups);
 	}
 
 	[Fact]

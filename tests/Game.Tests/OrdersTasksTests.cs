@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [Collection("Scene")]
@@ -47,6 +48,12 @@ public class OrdersTasksTests
 	{
 		TestScene.NewAfterTutorial();
 		Service service = ShownOrders()[0];
+		OrderItem item = Interface.mPanelOrders.mItems.Find(i => i.mService == service);
+		Vector3 start = item.transform.Find("Services/Chassis").localPosition;
+		// Engine before chassis, as ServiceInfo2 lists them, moves the chassis icon off the row's start.
+		service.mGroups = new int[] { 1, 0, 0 };
+		service.mGroupsCount = 2;
+		item.Set(service);
 		service.mAvailableTime = 3;
 
 		Service.mTimeFreeze = true;
@@ -58,6 +65,15 @@ public class OrdersTasksTests
 		EngineHost.Wait(5);
 		Assert.DoesNotContain(service, ShownOrders());
 		Assert.DoesNotContain(service, Service.mAvailable);
+
+		// The next order takes the freed row: its icons start at the row's start, and its time turns red again.
+		Service.Add(1);
+		Service next = Service.mAvailable[Service.mAvailable.Count - 1];
+		Assert.Same(item, Interface.mPanelOrders.mItems.Find(i => i.mService == next));
+		Assert.Equal(start, item.transform.Find("Services/" + (EPartGroup)next.mGroups[0]).localPosition);
+		next.mAvailableTime = 31;
+		EngineHost.Wait(2);
+		Assert.Equal(Color.red, item.transform.Find("AvailableTime").GetComponent<Text>().color);
 	}
 
 	[Fact]

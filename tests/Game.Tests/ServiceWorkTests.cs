@@ -53,6 +53,12 @@ public class ServiceWorkTests
 		Assert.Equal(EUnitStatus.Red, red.mStatusBaseType);
 		Assert.Equal(EUnitStatus.Unknown, red.mStatusType);
 		Assert.Contains("[button]", TestScene.Show("UI/CanvasInterface/MainButtons/Service"));
+
+		// The service panel's client shows the order, and its Ok closes it.
+		TestScene.Call("UI/CanvasInterface/PanelTop", "OnService");
+		TestScene.Call("UI/CanvasInterface/PanelService", "OnClient");
+		TestScene.Call("UI/CanvasInterface/PanelOrderInfo", "OnOk");
+		Assert.Empty(TestScene.Show("UI/CanvasInterface/PanelOrderInfo"));
 	}
 
 	[Fact]
@@ -89,13 +95,25 @@ public class ServiceWorkTests
 		Service service = Player.mCar.mService;
 		int cash = Player.mCash;
 		int points = Player.mLevelProgress;
+		const string Row = "UI/CanvasInterface/PanelDetached/Items/Viewport/Content/DetachedItem";
 
-		Select(red);
-		TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
-		EngineHost.Wait(1);
+		// A sound unit taken off and put back leaves the list with nothing picked, so Attach waits.
+		Unit sound = Player.mCar.mUnits.Find(u => u != red && u.mService != null && u.mRequired.Count == 0 && u.mWrench == EPartWrench.None);
+		foreach (Unit unit in new[] { sound, red })
+		{
+			Select(unit);
+			TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
+			EngineHost.Wait(1);
+		}
 		Assert.True(red.mDetached);
 		TestScene.Call("UI/CanvasInterface/PanelCar", "OnDetached");
-		TestScene.Call("UI/CanvasInterface/PanelDetached/Items/Viewport/Content/DetachedItem", "OnClick");
+		TestScene.Call(Row + "[0]", "OnClick");
+		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnAttach");
+		EngineHost.Wait(1);
+		Assert.False(sound.mDetached);
+		TestScene.Call("UI/CanvasInterface/PanelCar", "OnDetached");
+		Assert.Contains("disabled", Assert.Throws<System.InvalidOperationException>(() => TestScene.Call("UI/CanvasInterface/PanelDetached", "OnAttach")).Message);
+		TestScene.Call(Row, "OnClick");
 		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnDiagnostics");
 		EngineHost.Wait(1);
 		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnReplace");

@@ -32,6 +32,8 @@ public class TutorialTests
 		TestScene.Call(UI + "PanelTop", "OnService");
 		TestScene.Call(UI + "PanelBottom", "OnBack");
 		Tap(2);
+		// The guide's text, hidden while the player picks the wheel, is off once its animation ends.
+		Assert.False(Interface.mPanelTutorial.gameObject.activeSelf);
 		// The first tap picks the wheels' group, the second the wheel; any wheel becomes the broken one.
 		Unit wheel = Player.mCar.mUnits.Find(u => u.name == "K2_Kolo");
 		EngineHost.Touch(wheel.gameObject);
