@@ -52,6 +52,9 @@ public class CareerItem : MonoBehaviour
 
     public void Set()
     {
+        // Every look starts from the designed sprite state; only the gray one changes it.
+        mButton.spriteState = mButtonState;
+
         if (mCareer.mBought)
         {
             mIcon.sprite = mIconNormal;
@@ -59,7 +62,6 @@ public class CareerItem : MonoBehaviour
 
             mButton.interactable = true;
             mButton.image.sprite = Content.mButtonItem;
-            mButton.spriteState = mButtonState;
 
             mCash.gameObject.SetActive(false);
             mCoins.gameObject.SetActive(false);
@@ -71,7 +73,6 @@ public class CareerItem : MonoBehaviour
             {
                 mIcon.sprite = mIconNormal;
                 mButton.image.sprite = Content.mButtonItem;
-                mButton.spriteState = mButtonState;
 
                 mCash.sprite = Content.mIconCashSmall;
                 mCoins.sprite = Content.mIconCoinsSmall;
@@ -81,8 +82,7 @@ public class CareerItem : MonoBehaviour
                 mIcon.sprite = IconGray;
                 mButton.image.sprite = Content.mButtonItemGray;
 
-                // The gray pressed sprite is set on a copy, so the other looks can restore the
-                // designed sprite state.
+                // The gray pressed sprite is set on a copy, so mButtonState stays as designed.
                 SpriteState gray = mButtonState;
                 gray.pressedSprite = Content.mButtonItemGrayPressed;
                 mButton.spriteState = gray;
