@@ -49,7 +49,8 @@ public class OrdersTasksTests
 		TestScene.NewAfterTutorial();
 		Service service = ShownOrders()[0];
 		OrderItem item = Interface.mPanelOrders.mItems.Find(i => i.mService == service);
-		Vector3 start = item.transform.Find("Services/Chassis").localPosition;
+		// The row's start is where the prefab places the chassis icon, before any order moves it.
+		Vector3 start = Content.mPrefabOrderItem.transform.Find("Services/Chassis").localPosition;
 		// Engine before chassis, as ServiceInfo2 lists them, moves the chassis icon off the row's start.
 		service.mGroups = new int[] { 1, 0, 0 };
 		service.mGroupsCount = 2;
