@@ -1,5 +1,5 @@
 // Stand-in for the engine's object model: Object, Component, Behaviour, MonoBehaviour, GameObject,
-// Transform and RectTransform, with the scene materialising on lookup (DESIGN section 4).
+// Transform and RectTransform, with the scene materialising on lookup.
 using System;
 using System.Collections;
 using System.Collections.Generic;
