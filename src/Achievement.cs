@@ -253,11 +253,11 @@ public class Achievement
         Data.Prepare();
         Data.AddGroup("Ach");
        
-        foreach (Achievement c in mList)
+        foreach (Achievement achievement in mList)
         {
             // Item layout is code, done, percent, state; Load reads the values back by these
             // positions.
-            Data.AddData(c.mCode , c.mDone, c.mPercent, c.mState == 0 ? 0 : 1);            
+            Data.AddData(achievement.mCode , achievement.mDone, achievement.mPercent, achievement.mState == 0 ? 0 : 1);            
         }
 
         Data.Save("Achievements.dat");
@@ -271,17 +271,17 @@ public class Achievement
             switch (g.mName)
             {
                 case "Ach":
-                    foreach (DataItem i in g.mItems)
+                    foreach (DataItem item in g.mItems)
                     {
                         // Unknown codes are skipped, so goals missing from the file keep their
                         // initial values.
-                        Achievement a = Achievement.Get(i.GetName());
+                        Achievement a = Achievement.Get(item.GetName());
 
                         if (a != null)
                         {
-                            a.mDone = i.GetInt(0);
-                            a.mPercent = i.GetInt(1);
-                            a.mState = i.GetInt(2);
+                            a.mDone = item.GetInt(0);
+                            a.mPercent = item.GetInt(1);
+                            a.mState = item.GetInt(2);
                         }
                     }
                     break;

@@ -100,9 +100,9 @@ public class Car : MonoBehaviour
         {
             foreach (string required in unit.mData.mRequired)
             {
-                Unit first = mUnits.Find(u => u.mData.mName == required);
-                unit.mRequired.Add(first);
-                first.mRequiredBy.Add(unit);
+                Unit requiredUnit = mUnits.Find(u => u.mData.mName == required);
+                unit.mRequired.Add(requiredUnit);
+                requiredUnit.mRequiredBy.Add(unit);
             }
         }
 
@@ -390,7 +390,7 @@ public class Car : MonoBehaviour
     {
         Clear();
         Player.SetService(mService);
-        Native.AdMobeShow();
+        Native.AdMobShow();
         if (Tutorial.mActive)
         {
             Tutorial.SetNext("ServiceEnd");
@@ -404,7 +404,7 @@ public class Car : MonoBehaviour
     {
         Clear();
         Level.Save();
-        Native.AdMobeShowResignation();
+        Native.AdMobShowResignation();
     }
 
     /// <summary>

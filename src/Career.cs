@@ -197,11 +197,11 @@ public class Career
 		
 		Data.AddGroup("Careers");
 		
-		foreach (Career data in Career.mList)
+		foreach (Career career in Career.mList)
 		{
 			// Every item is written by its code, so a save file stays readable if the order of the
 			// list changes.
-			Data.AddData(data.mCode, data.mBought);
+			Data.AddData(career.mCode, career.mBought);
 		}
 		
 		if (mTraining != null || mAdvertisement != null)

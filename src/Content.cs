@@ -55,7 +55,7 @@ public class Content
 	public static GameObject mPrefabLevelItem = null;
 	public static GameObject mPrefabFacebookItem = null;
 	public static GameObject mPrefabPartItem = null;
-	public static GameObject mPrefabStatiscicsItem = null;
+	public static GameObject mPrefabStatisticsItem = null;
 
 	#endregion
 	
@@ -74,7 +74,7 @@ public class Content
 	public static Color mColorGray = new Color(0.8627451f, 0.8627451f, 0.8627451f);
 	public static Color mColorUnitNormal = new Color(1, 1, 1, 1f);
 	/// <summary>
-	/// Each Inactive colour is the same colour as its normal one, but at half opacity (alpha 0.5).
+	/// Each unit Inactive colour is the same colour as its normal one, but at half opacity (alpha 0.5).
 	/// </summary>
 	public static Color mColorUnitNormalInactive = new Color(1, 1, 1, 0.5f);
 	public static Color mColorUnitRed = new Color(1, 0, 0, 1f);
@@ -166,7 +166,7 @@ public class Content
 		mPrefabLevelItem = LoadPrefab("LevelItem");
 		mPrefabFacebookItem = LoadPrefab("FacebookItem");
 		mPrefabPartItem = LoadPrefab("PartItem");
-		mPrefabStatiscicsItem = LoadPrefab("StatisticsItem");
+		mPrefabStatisticsItem = LoadPrefab("StatisticsItem");
 	}
 
 	public static Sprite GetCar(ECar car, bool color)

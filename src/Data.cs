@@ -39,9 +39,9 @@ public class Data
 		string[] groupsArray = (reader.ReadLine() ?? string.Empty).Split(new char[] {'|'}, System.StringSplitOptions.RemoveEmptyEntries);
 		reader.Close();
 		
-		foreach (string groups in groupsArray)
+		foreach (string groupText in groupsArray)
 		{
-			string[] group = groups.Split(new char[] {'^'}, System.StringSplitOptions.RemoveEmptyEntries);
+			string[] group = groupText.Split(new char[] {'^'}, System.StringSplitOptions.RemoveEmptyEntries);
 			
 			if (group.Length > 0)
 			{

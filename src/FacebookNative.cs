@@ -112,7 +112,7 @@ public class FacebookNative : MonoBehaviour
     {
         if (FB.IsLoggedIn)
         {
-            IsLogged();
+            OnLoggedIn();
         }
         else
         {
@@ -136,7 +136,7 @@ public class FacebookNative : MonoBehaviour
     {
         if (FB.IsLoggedIn)
         {
-            IsLogged();
+            OnLoggedIn();
         }
         else
         {
@@ -144,7 +144,7 @@ public class FacebookNative : MonoBehaviour
         }
     }
 
-    private static void IsLogged()
+    private static void OnLoggedIn()
     {
         SetConnection(FacebookConnectionState.Connected);
         // Event

@@ -54,7 +54,7 @@ public class GameCenter
 		else
 		{
 			SA_Singleton<GooglePlayConnection>.instance.addEventListener ("player_connected", OnAndroidGooglePlayConnected);
-		    SA_Singleton<GooglePlayManager>.instance.addEventListener("achievements_loaded", OnAndroidAchivementsLoaded);
+		    SA_Singleton<GooglePlayManager>.instance.addEventListener("achievements_loaded", OnAndroidAchievementsLoaded);
 		    SA_Singleton<GooglePlayConnection>.instance.connect();
 		}
 	}
@@ -74,29 +74,29 @@ public class GameCenter
 		}
 	}
 	
-	public static void SetiOSAchievement(string name, int progres)
+	public static void SetiOSAchievement(string name, int progress)
 	{
 		// The name must match one of the case labels exactly. Any other name is ignored without an
 		// error.
 		switch(name)
 		{
-		case "Businessman":		GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_1_ID);		break;
-		case "Collector":		GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_2_ID);		break;
-		case "Workhorse":		GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_3_ID);		break;
-		case "BigShot":			GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_4_ID);		break;
-		case "Perfectionist":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_5_ID);		break;
-		case "ServiceVirtuoso":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_6_ID);		break;
-		case "FastAndFurious":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_7_ID);		break;
-		case "CityLegend":		GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_8_ID);		break;
-		case "Courier":			GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_9_ID);		break;
-		case "FamilyFriend":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_10_ID);		break;
-		case "RacingManiac":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_11_ID);		break;
-		case "Handyman":		GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_12_ID);		break;
-		case "TheTerminator":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_13_ID);		break;
-		case "Vulcanizer":		GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_14_ID);		break;
-		case "TenaciousResearcher":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_15_ID);	break;
-		case "FiercePlayer":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_16_ID);		break;
-		case "TerrainMaster":	GameCenterManager.submitAchievement(progres, GameCenter.IOS_ACHIEVEMENT_17_ID);		break;
+		case "Businessman":		GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_1_ID);		break;
+		case "Collector":		GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_2_ID);		break;
+		case "Workhorse":		GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_3_ID);		break;
+		case "BigShot":			GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_4_ID);		break;
+		case "Perfectionist":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_5_ID);		break;
+		case "ServiceVirtuoso":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_6_ID);		break;
+		case "FastAndFurious":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_7_ID);		break;
+		case "CityLegend":		GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_8_ID);		break;
+		case "Courier":			GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_9_ID);		break;
+		case "FamilyFriend":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_10_ID);		break;
+		case "RacingManiac":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_11_ID);		break;
+		case "Handyman":		GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_12_ID);		break;
+		case "TheTerminator":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_13_ID);		break;
+		case "Vulcanizer":		GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_14_ID);		break;
+		case "TenaciousResearcher":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_15_ID);	break;
+		case "FiercePlayer":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_16_ID);		break;
+		case "TerrainMaster":	GameCenterManager.submitAchievement(progress, GameCenter.IOS_ACHIEVEMENT_17_ID);		break;
 		}
 	}
 	
@@ -154,19 +154,19 @@ public class GameCenter
 		SA_Singleton<GooglePlayManager>.instance.loadAchievements();
 	}
 	
-	private static void OnAndroidAchivementsLoaded(CEvent e) 
+	private static void OnAndroidAchievementsLoaded(CEvent e) 
 	{
 		GooglePlayResult result = e.data as GooglePlayResult;
 		
 		if(result.isSuccess) 
 		{
-		    foreach(KeyValuePair<string, GPAchievement> tpl in SA_Singleton<GooglePlayManager>.instance.achievements) 
+		    foreach(KeyValuePair<string, GPAchievement> entry in SA_Singleton<GooglePlayManager>.instance.achievements) 
 			{
-		        Achievement achievement = Achievement.GetAndroid(tpl.Key);
+		        Achievement achievement = Achievement.GetAndroid(entry.Key);
 				
 				if (achievement != null)
 				{
-			        achievement.mNumsteps = tpl.Value.currentSteps;
+			        achievement.mNumsteps = entry.Value.currentSteps;
 					
 			        // Only the missing steps are added. For example, 5 local steps against 3 on
 			        // the server adds 2.

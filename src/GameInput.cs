@@ -178,14 +178,14 @@ public static class GameInput
         {
             if (Input.touchCount == 2)
             {
-                Touch touchPrevious1 = Input.GetTouch(0);
-                Touch touchPrevious2 = Input.GetTouch(1);
+                Touch touch1 = Input.GetTouch(0);
+                Touch touch2 = Input.GetTouch(1);
                 // Distance between the two touches one frame ago, rebuilt by subtracting each
                 // touch's delta from its current position.
-                float trackDirectionMagnitudeDistance = (touchPrevious1.position - touchPrevious1.deltaPosition - (touchPrevious2.position - touchPrevious2.deltaPosition)).magnitude;
-                float trackCurrentDistance = (touchPrevious1.position - touchPrevious2.position).magnitude;
-                mZoom = -(trackDirectionMagnitudeDistance - trackCurrentDistance);
-                mZoomPosition = Camera.main.ScreenToWorldPoint((touchPrevious1.position + touchPrevious2.position) / 2f);
+                float previousDistance = (touch1.position - touch1.deltaPosition - (touch2.position - touch2.deltaPosition)).magnitude;
+                float currentDistance = (touch1.position - touch2.position).magnitude;
+                mZoom = -(previousDistance - currentDistance);
+                mZoomPosition = Camera.main.ScreenToWorldPoint((touch1.position + touch2.position) / 2f);
                 return true;
             }
         }

@@ -27,23 +27,23 @@ public class GuiEquipment : GuiWindow
         mButtonVulcanization2 = Career.CreateButton(Career.mList[13]);
         mButtonVulcanization3 = Career.CreateButton(Career.mList[14]);
 
-        int d0 = mButtonToolbox1.GetWidth();
+        int buttonWidth = mButtonToolbox1.GetWidth();
         // Half a button height plus a 10 pixel gap, so the two rows sit symmetrically above and
         // below the centre line.
-        int d1 = (int)(mButtonToolbox1.GetHeight() * 0.5f) + 10;
+        int rowOffset = (int)(mButtonToolbox1.GetHeight() * 0.5f) + 10;
         // The layout is shifted up by half of Gui.mBackHeight so the grid centres on the space
         // left above that strip.
-        int d2 = (int)(Gui.mBackHeight * 0.5f);
+        int backOffset = (int)(Gui.mBackHeight * 0.5f);
 
         // Columns are one button width plus 20 pixels apart; with a 100 pixel button the outer
         // columns sit at -120 and +120.
-        mButtonToolbox1.SetPosition(mRect, -d0 - 20, -d1 - d2, EAlign.Center);
-        mButtonToolbox2.SetPosition(mRect, 0, -d1 - d2, EAlign.Center);
-        mButtonToolbox3.SetPosition(mRect, d0 + 20, -d1 - d2, EAlign.Center);
+        mButtonToolbox1.SetPosition(mRect, -buttonWidth - 20, -rowOffset - backOffset, EAlign.Center);
+        mButtonToolbox2.SetPosition(mRect, 0, -rowOffset - backOffset, EAlign.Center);
+        mButtonToolbox3.SetPosition(mRect, buttonWidth + 20, -rowOffset - backOffset, EAlign.Center);
 
-        mButtonVulcanization1.SetPosition(mRect, -d0 - 20, d1 - d2, EAlign.Center);
-        mButtonVulcanization2.SetPosition(mRect, 0, d1 - d2, EAlign.Center);
-        mButtonVulcanization3.SetPosition(mRect, d0 + 20, d1 - d2, EAlign.Center);
+        mButtonVulcanization1.SetPosition(mRect, -buttonWidth - 20, rowOffset - backOffset, EAlign.Center);
+        mButtonVulcanization2.SetPosition(mRect, 0, rowOffset - backOffset, EAlign.Center);
+        mButtonVulcanization3.SetPosition(mRect, buttonWidth + 20, rowOffset - backOffset, EAlign.Center);
 
         SetWorkshopAvailable(true);
     }

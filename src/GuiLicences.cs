@@ -23,19 +23,19 @@ public class GuiLicences : GuiWindow
         mButtonLicence5 = Career.CreateButton(Career.mList[4]);
 
         // The top row is spaced one button width plus 10 pixels apart.
-        int d0 = mButtonLicence1.GetWidth() + 10;
-        // The bottom pair sits half a spacing either side of centre, so it falls between the top
-        // buttons.
-        int d1 = (int)(mButtonLicence1.GetWidth() * 0.5f) + 10;
-        int d2 = (int)(mButtonLicence1.GetHeight() * 0.5f) + 10;
-        int d3 = (int)(Gui.mBackHeight * 0.5f);
+        int columnSpacing = mButtonLicence1.GetWidth() + 10;
+        // The bottom pair sits half a button width plus 10 pixels either side of centre, so it
+        // falls between the top buttons.
+        int pairOffset = (int)(mButtonLicence1.GetWidth() * 0.5f) + 10;
+        int rowOffset = (int)(mButtonLicence1.GetHeight() * 0.5f) + 10;
+        int backOffset = (int)(Gui.mBackHeight * 0.5f);
 
-        mButtonLicence1.SetPosition(mRect, -d0, -d2 - d3, EAlign.Center);
-        mButtonLicence2.SetPosition(mRect, 0, -d2 - d3, EAlign.Center);
-        mButtonLicence3.SetPosition(mRect, d0, -d2 - d3, EAlign.Center);
+        mButtonLicence1.SetPosition(mRect, -columnSpacing, -rowOffset - backOffset, EAlign.Center);
+        mButtonLicence2.SetPosition(mRect, 0, -rowOffset - backOffset, EAlign.Center);
+        mButtonLicence3.SetPosition(mRect, columnSpacing, -rowOffset - backOffset, EAlign.Center);
 
-        mButtonLicence4.SetPosition(mRect, -d1, d2 - d3, EAlign.Center);
-        mButtonLicence5.SetPosition(mRect, d1, d2 - d3, EAlign.Center);
+        mButtonLicence4.SetPosition(mRect, -pairOffset, rowOffset - backOffset, EAlign.Center);
+        mButtonLicence5.SetPosition(mRect, pairOffset, rowOffset - backOffset, EAlign.Center);
 
         SetWorkshopAvailable(true);
     }

@@ -75,7 +75,7 @@ public class GuiMain : GuiWindow
         SetCash();
         SetCoins();
         SetPlayerLevel();
-        SetWorksopLevel();
+        SetWorkshopLevel();
     }
 
     public override void Render()
@@ -127,7 +127,7 @@ public class GuiMain : GuiWindow
         mPlayerLevelProgress.SetPosition(mPlayerIcon.GetX() - mPlayerLevel.GetTextWidth() - 4, mPlayerIcon.GetY(), EAlign.RightUp);
     }
 
-    public void SetWorksopLevel()
+    public void SetWorkshopLevel()
     {
         mWorkshopLevel.SetText(Player.mWorkshopLevel.ToString());
 

@@ -4,12 +4,12 @@ using UnityEngine;
 public class Native
 {
     public static List<string> mConsuming = new List<string>();
-    public static int mAdMob = 0;
+    public static int mAdMobCount = 0;
 
     public static void Init()
     {
         mConsuming = new List<string>();
-        mAdMob = 0;
+        mAdMobCount = 0;
         if ((Application.platform != RuntimePlatform.Android) && (Application.platform != RuntimePlatform.IPhonePlayer))
         {
             return;
@@ -77,12 +77,12 @@ public class Native
         UnityNative.mAndroidInAppBilling = "ANDROID_IN_APP_BILLING_PUBLIC_KEY";
         if (Application.platform == RuntimePlatform.Android)
         {
-            UnityNative.mAdMobeInterstitial = "ADMOB_INTERSTITIAL_ANDROID_ID";
+            UnityNative.mAdMobInterstitial = "ADMOB_INTERSTITIAL_ANDROID_ID";
             UnityNative.mLeaderboard = "GOOGLE_PLAY_LEADERBOARD_ID";
         }
         else if (Application.platform == RuntimePlatform.IPhonePlayer)
         {
-            UnityNative.mAdMobeInterstitial = "ADMOB_INTERSTITIAL_IOS_ID";
+            UnityNative.mAdMobInterstitial = "ADMOB_INTERSTITIAL_IOS_ID";
             UnityNative.mLeaderboard = "com.belrora.CMSMobile.highscore";
         }
         foreach (Payment payment in Payment.mList)
@@ -91,7 +91,7 @@ public class Native
         }
         if (!Player.mAdvertisementOff)
         {
-            UnityNative.AdMobeInterstitialInit(); 
+            UnityNative.AdMobInterstitialInit(); 
         }
         if (Player.mRank)
         {
@@ -162,7 +162,7 @@ public class Native
         }
         else
         {
-            AdMobeOff();
+            AdMobOff();
             UnityNative.FinishPurchase(product);
         }
         Player.Save();
@@ -209,30 +209,30 @@ public class Native
     }
 
     // Ad
-    public static void AdMobeShow()
+    public static void AdMobShow()
     {
         if (Player.mAdvertisementOff)
         {
             return;
         }
-        mAdMob++;
-        if ((UnityNative.mAdMobLoaded) && (mAdMob >= 1))
+        mAdMobCount++;
+        if ((UnityNative.mAdMobLoaded) && (mAdMobCount >= 1))
         {
-            mAdMob = 0;
-            UnityNative.AdMobeInterstitialShow();
+            mAdMobCount = 0;
+            UnityNative.AdMobInterstitialShow();
         }
     }
 
-    public static void AdMobeShowResignation()
+    public static void AdMobShowResignation()
     {
         if (Player.mAdvertisementOff)
         {
             return;
         }
-        UnityNative.AdMobeInterstitialShow();
+        UnityNative.AdMobInterstitialShow();
     }
 
-    public static void AdMobeOff()
+    public static void AdMobOff()
     {
         Player.mAdvertisementOff = true;
         Player.Save();

@@ -254,7 +254,7 @@ public class PanelCareer : Panel
 			Hide();
 
 			// If coins are short, cancelling the shortage notice reopens this panel.
-			Interface.mPanelCoins.SetNotEnought(OnCoinsBuyCancel);
+			Interface.mPanelCoins.SetNotEnough(OnCoinsBuyCancel);
 			Interface.mPanelCoins.Show();
 		}
 

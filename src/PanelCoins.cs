@@ -65,7 +65,7 @@ public class PanelCoins : Panel
 		}
 	}
 
-	public void SetNotEnought(EventCoins cancel)
+	public void SetNotEnough(EventCoins cancel)
 	{
 		Set(ETranslate.CoinsNotEnought, false, null, cancel, false, 0);
 	}

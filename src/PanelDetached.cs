@@ -141,20 +141,20 @@ public class PanelDetached : Panel
 
     // Select
 
-    public void Select(DetachedItem unit)
+    public void Select(DetachedItem item)
     {
         // Selecting the item already selected does nothing, so buttons are not reset.
-        if (mSelected == unit)
+        if (mSelected == item)
             return;
         // Deselect current
         Deselect();
         // Select new
-        mSelected = unit;
+        mSelected = item;
         // The argument must not be null: it is dereferenced straight away.
         mSelected.Select(true);
         // Set buttons
         SetSelectedStatus();
-        // Attach all buttons
+        // Attach button
         Interface.SetButton(mAttach, mAttachIcon, true);
     }
 
@@ -246,7 +246,7 @@ public class PanelDetached : Panel
             Player.mCar.SetReplaced(mSelected.mUnit);
             // Take part
             mSelected.mUnit.mService.mData.mPart.Take();
-            // Repair
+            // Refresh item
             mSelected.Set();
             // Set selected status
             SetSelectedStatus();
@@ -264,13 +264,13 @@ public class PanelDetached : Panel
             }
             else if (Player.mCash >= mSelected.mUnit.mService.mData.mPart.mPrice)
             {
-                // Delivery
+                // Buy
                 Interface.mPanelPartBuy.Set(mSelected.mUnit.mService.mData.mPart, onPartBuyOk, onPartBuyCancel);
                 Interface.mPanelPartBuy.Show();
             }
             else
             {
-                // Delivery
+                // Client buy
                 Interface.mPanelPartClientBuy.Set(mSelected.mUnit.mService.mData.mPart, onPartClientBuyOk, onPartClientBuyCancel);
                 Interface.mPanelPartClientBuy.Show();
             }
@@ -287,7 +287,7 @@ public class PanelDetached : Panel
     /// </summary>
     private void onPartFasterOk()
     {
-        // Remove cash
+        // Remove coins
         Player.SetCoins(-Player.mCoinsDelivery);
         // Part
         mSelected.mUnit.mService.mData.mPart.DeliveryFaster();

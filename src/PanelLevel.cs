@@ -95,11 +95,11 @@ public class PanelLevel : Panel
         // Clear
         Clear();
         // Careers
-        foreach (Career workhouse in Career.mList)
-            if (workhouse.mLevel == Player.mWorkshopLevel)
+        foreach (Career career in Career.mList)
+            if (career.mLevel == Player.mWorkshopLevel)
             {
                 // Add
-                Add(Content.GetCareer(workhouse.mType.ToString()));
+                Add(Content.GetCareer(career.mType.ToString()));
             }
         // Show
         Show();
@@ -134,7 +134,7 @@ public class PanelLevel : Panel
     public void Add(Sprite icon)
     {
         // Item
-        GameObject obj = PoolManager.CreateLevelItem(mContent.transform);
+        GameObject obj = PoolManager.CreateLevelItem(mContent);
         LevelItem item = obj.GetComponent<LevelItem>();
         // Set
         item.Set(icon);

@@ -20,17 +20,17 @@ public class PanelMessage : Panel
         mCancel = transform.Find("Cancel").GetComponent<Button>();
     }
 
-    public void SetQuestion(ETranslate state, EventQuestion yes, EventQuestion no)
+    public void SetQuestion(ETranslate text, EventQuestion yes, EventQuestion no)
     {
-        mInfo.text = Localization.Get(state);
+        mInfo.text = Localization.Get(text);
         onYes = yes;
         onNo = no;
         mCancel.gameObject.SetActive(true);
     }
 
-    public void SetInfo(ETranslate state, EventQuestion yes)
+    public void SetInfo(ETranslate text, EventQuestion yes)
     {
-        mInfo.text = Localization.Get(state);
+        mInfo.text = Localization.Get(text);
         onYes = yes;
         // SetInfo keeps the onNo from an earlier question, but the cancel button is hidden so it
         // cannot be reached.

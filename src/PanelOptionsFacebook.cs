@@ -23,9 +23,9 @@ public class PanelOptionsFacebook : PanelMain
         Fill();
     }
 
-    public void SetState(FacebookConnectionState type)
+    public void SetState(FacebookConnectionState state)
     {
-        switch (type)
+        switch (state)
         {
             case FacebookConnectionState.Connecting:
                 // Yellow

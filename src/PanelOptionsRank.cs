@@ -16,9 +16,9 @@ public class PanelOptionsRank : PanelMain
     /// Yellow means connecting, green means connected, red means disconnected; other states leave
     /// the colour unchanged.
     /// </summary>
-    public void SetState(RankConnectionState type)
+    public void SetState(RankConnectionState state)
     {
-        switch (type)
+        switch (state)
         {
             case RankConnectionState.Connecting:
                 Interface.mPanelOptionsMain.mRank.color = Color.yellow;

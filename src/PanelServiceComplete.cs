@@ -147,11 +147,11 @@ public class PanelServiceComplete : Panel
 
 		// The total climbs about 6% of its value per 0.02 s step, roughly 17 steps. Below 17 the
 		// 6% rounds to 0, so it steps by 1 to avoid an endless loop.
-		int count = 0;
+		int step = 0;
 		while (mSummaryCashProcess < mService.mCashSummary)
 		{
-			count = (int)(mService.mCashSummary * 0.06f);
-			mSummaryCashProcess += count == 0 ? 1 : count;
+			step = (int)(mService.mCashSummary * 0.06f);
+			mSummaryCashProcess += step == 0 ? 1 : step;
 			mSummary.text = Helper.ToCash (mSummaryCashProcess);
 
 			yield return new WaitForSeconds (0.02f);

@@ -99,9 +99,9 @@ public class PanelStatistics : PanelMain
 	/// </summary>
 	StatisticsItem AddItem (string icon, string code, ETranslate translate)
 	{
-		GameObject gameObject = Instantiate (Content.mPrefabStatiscicsItem);
+		GameObject itemObject = Instantiate (Content.mPrefabStatisticsItem);
 
-		StatisticsItem item = gameObject.GetComponent <StatisticsItem>();
+		StatisticsItem item = itemObject.GetComponent <StatisticsItem>();
 		item.Set (icon, code, translate);
 
 		// worldPositionStays is false so the item takes the layout of the content instead of

@@ -55,10 +55,10 @@ public class PanelTasks : PanelMain
 
 	public void Add (Task task)
 	{
-		GameObject gameObject = PoolManager.CreateTaskItem (mItemsContent);
-		TaskItem containerTask = gameObject.GetComponent <TaskItem>();
-		containerTask.Set (task);
-		mItems.Add (containerTask);
+		GameObject itemObject = PoolManager.CreateTaskItem (mItemsContent);
+		TaskItem item = itemObject.GetComponent <TaskItem>();
+		item.Set (task);
+		mItems.Add (item);
 	}
 
 	/// <summary>

@@ -59,7 +59,7 @@ public class PanelTop : MonoBehaviour
         SetCash ();
 		SetCoins ();
 		SetPlayerLevel ();
-		SetWorksopLevel ();
+		SetWorkshopLevel ();
 	}
 
 	public void SetCash ()
@@ -79,7 +79,7 @@ public class PanelTop : MonoBehaviour
 		mPlayerPoints.text = "(" + Player.mLevelProgress + "/" + Player.mLevelNext + ")";
 	}
 
-	public void SetWorksopLevel ()
+	public void SetWorkshopLevel ()
 	{
 		mWorkshopLevel.text = Player.mWorkshopLevel.ToString ();
 		mWorkshopPoints.text = "(" + Player.mWorkshopProgress + "/" + Player.mWorkshopNext + ")";

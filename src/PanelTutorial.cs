@@ -46,13 +46,13 @@ public class PanelTutorial : MonoBehaviour
 		gameObject.SetActive (false);
 	}
 
-	public void SetInfo (ETranslate state)
+	public void SetInfo (ETranslate text)
 	{
-		mInfo.text = Localization.Get (state);
+		mInfo.text = Localization.Get (text);
 	}
 
-	public void SetContinue (ETranslate state)
+	public void SetContinue (ETranslate text)
 	{
-		mContinue.text = Localization.Get (state);
+		mContinue.text = Localization.Get (text);
 	}
 }

@@ -100,15 +100,15 @@ public class PanelWorkshopWarehouseParts : PanelMain
    {
       // Create item
 
-      GameObject gameObject = Object.Instantiate<GameObject>(Content.mPrefabPartItem);
+      GameObject itemObject = Object.Instantiate<GameObject>(Content.mPrefabPartItem);
 
-      PartItem item = gameObject.GetComponent<PartItem>();
+      PartItem item = itemObject.GetComponent<PartItem>();
 
       // Add to scroll
 
-      gameObject.transform.SetParent(mItemsContent, false);
-      gameObject.transform.localScale = Vector3.one; // Reset scale
-      gameObject.transform.localPosition = Vector3.zero; // Reset pos
+      itemObject.transform.SetParent(mItemsContent, false);
+      itemObject.transform.localScale = Vector3.one; // Reset scale
+      itemObject.transform.localPosition = Vector3.zero; // Reset pos
 
       // Set part
 

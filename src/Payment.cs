@@ -61,8 +61,8 @@ public class Payment {
 		}
 	}
 
-	public static int GetCount(int id) {
-		switch(id) {
+	public static int GetCount(int pack) {
+		switch(pack) {
 			case 1:  return 50;
 			case 2:  return 120;
 			case 3:  return 200;

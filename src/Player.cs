@@ -199,13 +199,13 @@ public class Player {
 			mWorkshopLevel++;
 			mWorkshopProgress -= mWorkshopNext;
 			SetWorkshopNext();
-			Interface.mPanelTop.SetWorksopLevel();
+			Interface.mPanelTop.SetWorkshopLevel();
 			// A player level-up of the same service shows first; ShowInfo shows this one after it.
 			if(Panel.mShowed.Contains(Interface.mPanelLevel)) mInfoWorkshop = true;
 			else Interface.mPanelLevel.ShowWorkshop();
 			Task.SetWorkshop();
 		} else {
-			Interface.mPanelTop.SetWorksopLevel();
+			Interface.mPanelTop.SetWorkshopLevel();
 		}
 	}
 
@@ -291,15 +291,15 @@ public class Player {
 		mVulcanization.gameObject.transform.parent = go.transform;
 		mToolbox.gameObject.transform.parent = go.transform;
 
-		foreach(Transform kk in go.transform) {
-			switch(kk.name) {
-				case "Narzedzia_poz": mToolbox.gameObject.transform.position = kk.transform.position; mToolbox.gameObject.transform.rotation = kk.transform.rotation; break;
-				case "Wulkanizacja_poz": mVulcanization.gameObject.transform.position = kk.transform.position; mVulcanization.gameObject.transform.rotation = kk.transform.rotation; break;
+		foreach(Transform marker in go.transform) {
+			switch(marker.name) {
+				case "Narzedzia_poz": mToolbox.gameObject.transform.position = marker.position; mToolbox.gameObject.transform.rotation = marker.rotation; break;
+				case "Wulkanizacja_poz": mVulcanization.gameObject.transform.position = marker.position; mVulcanization.gameObject.transform.rotation = marker.rotation; break;
 				case "Swiatlo1_poz": 
-					GameObject go2 = GameObject.Find("Light1");
-					if(go2 != null) {
-						go2.transform.position = kk.transform.position;
-						go2.transform.rotation = kk.transform.rotation;
+					GameObject light = GameObject.Find("Light1");
+					if(light != null) {
+						light.transform.position = marker.position;
+						light.transform.rotation = marker.rotation;
 					}
 					break;
 			}

@@ -37,9 +37,9 @@ public class PoolManager
         return Create(mTaskItems, Content.mPrefabTaskItem, parent);
     }
 
-    public static void DestroyTaskItem(GameObject prefab)
+    public static void DestroyTaskItem(GameObject item)
     {
-        Destroy(mTaskItems, prefab);
+        Destroy(mTaskItems, item);
     }
 
     public static GameObject CreateOrderItem(Transform parent)
@@ -47,9 +47,9 @@ public class PoolManager
         return Create(mOrderItems, Content.mPrefabOrderItem, parent);
     }
 
-    public static void DestroyOrderItem(GameObject prefab)
+    public static void DestroyOrderItem(GameObject item)
     {
-        Destroy(mOrderItems, prefab);
+        Destroy(mOrderItems, item);
     }
 
     public static GameObject CreateDetachedItem(Transform parent)
@@ -57,9 +57,9 @@ public class PoolManager
         return Create(mDetachedItems, Content.mPrefabDetachedItem, parent);
     }
 
-    public static void DestroyDetachedItem(GameObject prefab)
+    public static void DestroyDetachedItem(GameObject item)
     {
-        Destroy(mDetachedItems, prefab);
+        Destroy(mDetachedItems, item);
     }
 
     public static GameObject CreateDiagnosticsItem(Transform parent)
@@ -67,9 +67,9 @@ public class PoolManager
         return Create(mDiagnosticsItems, Content.mPrefabDiagnosticsItem, parent);
     }
 
-    public static void DestroyDiagnosticsItem(GameObject prefab)
+    public static void DestroyDiagnosticsItem(GameObject item)
     {
-        Destroy(mDiagnosticsItems, prefab);
+        Destroy(mDiagnosticsItems, item);
     }
 
     public static GameObject CreateServiceItem(Transform parent)
@@ -77,9 +77,9 @@ public class PoolManager
         return Create(mServiceItems, Content.mPrefabServiceItem, parent);
     }
 
-    public static void DestroyServiceItem(GameObject prefab)
+    public static void DestroyServiceItem(GameObject item)
     {
-        Destroy(mServiceItems, prefab);
+        Destroy(mServiceItems, item);
     }
 
     public static GameObject CreateFacebookItem(Transform parent)
@@ -87,9 +87,9 @@ public class PoolManager
         return Create(mFacebookItems, Content.mPrefabFacebookItem, parent);
     }
 
-    public static void DestroyFacebookItem(GameObject prefab)
+    public static void DestroyFacebookItem(GameObject item)
     {
-        Destroy(mFacebookItems, prefab);
+        Destroy(mFacebookItems, item);
     }
 
     public static GameObject CreateLevelItem(Transform parent)
@@ -97,9 +97,9 @@ public class PoolManager
         return Create(mLevelItems, Content.mPrefabLevelItem, parent);
     }
 
-    public static void DestroyLevelItem(GameObject prefab)
+    public static void DestroyLevelItem(GameObject item)
     {
-        Destroy(mLevelItems, prefab);
+        Destroy(mLevelItems, item);
     }
 
     private static GameObject Create(List<GameObject> objects, GameObject prefab, Transform parent)

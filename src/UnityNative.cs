@@ -17,9 +17,9 @@ public class UnityNative : MonoBehaviour
     /// called; it stays empty until that callback arrives.
     /// </summary>
     public static string mInternalPath = string.Empty;
-    public static string mExternalmPath = string.Empty;
+    public static string mExternalPath = string.Empty;
     public static string mAndroidInAppBilling = string.Empty;
-    public static string mAdMobeInterstitial = string.Empty;
+    public static string mAdMobInterstitial = string.Empty;
     public static string mLeaderboard = string.Empty;
 
     /// <summary>
@@ -65,7 +65,7 @@ public class UnityNative : MonoBehaviour
     /// </summary>
     public static void Init()
     {
-        mInternalPath = mExternalmPath = mAndroidInAppBilling = mAdMobeInterstitial = mLeaderboard = string.Empty;
+        mInternalPath = mExternalPath = mAndroidInAppBilling = mAdMobInterstitial = mLeaderboard = string.Empty;
         mAdMobLoaded = mAchievementsLoaded = false;
         SetConnection(RankConnectionState.Disconnected);
 
@@ -127,11 +127,11 @@ public class UnityNative : MonoBehaviour
     /// <summary>
     /// AdMob Interstitial Init
     /// </summary>
-    public static void AdMobeInterstitialInit() { Bridge("AdMobInterstitialInit", mAdMobeInterstitial); }
+    public static void AdMobInterstitialInit() { Bridge("AdMobInterstitialInit", mAdMobInterstitial); }
     /// <summary>
     /// AdMob Interstitial Show
     /// </summary>
-    public static void AdMobeInterstitialShow() { mAdMobLoaded = false; Bridge("AdMobInterstitialShow"); }
+    public static void AdMobInterstitialShow() { mAdMobLoaded = false; Bridge("AdMobInterstitialShow"); }
 
     /// <summary>
     /// Rank Connect
@@ -218,7 +218,7 @@ public class UnityNative : MonoBehaviour
     # region Native
 
     private void onInternalPath(string path) { mInternalPath = path; }
-    private void onExternalPath(string path) { mExternalmPath = path; }
+    private void onExternalPath(string path) { mExternalPath = path; }
 
     private void onAdMob(string data)
     {
@@ -284,10 +284,10 @@ public class UnityNative : MonoBehaviour
         string[] products = data.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         foreach(string item in products)
         {
-            string[] temp = item.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-            if (temp.Length >= 2)
+            string[] fields = item.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+            if (fields.Length >= 2)
             {
-                if (onEventProductDetails != null) onEventProductDetails(temp[0], temp[1]);
+                if (onEventProductDetails != null) onEventProductDetails(fields[0], fields[1]);
             }
         }
     }
@@ -310,8 +310,7 @@ public class UnityNative : MonoBehaviour
 
     private void onProductPurchaseError(string error)
     {
-        // A failed purchase triggers a product refresh; on iOS this does nothing because
-        // RefreshProducts has no iOS name.
+        // A failed purchase triggers a product refresh.
         RefreshProducts();
     }
 
@@ -345,12 +344,12 @@ public class UnityNative : MonoBehaviour
     {
         try
         {
-            AndroidJavaClass ajc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject jo = (AndroidJavaObject)ajc.GetStatic<AndroidJavaObject>("currentActivity");
+            AndroidJavaClass playerClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject activity = playerClass.GetStatic<AndroidJavaObject>("currentActivity");
 
-            jo.Call("runOnUiThread", new AndroidJavaRunnable(() =>
+            activity.Call("runOnUiThread", new AndroidJavaRunnable(() =>
             {
-                jo.Call(methodName, args);
+                activity.Call(methodName, args);
                 return;
             }));
         }

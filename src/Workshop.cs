@@ -36,13 +36,13 @@ public class Workshop : MonoBehaviour
 	// Use this for initialization
 	void Start ()
     {
-        Camera.main.transform.LookAt(mCameraPivot.transform.position);
+        Camera.main.transform.LookAt(mCameraPivot.position);
 	}
 
     public void Show()
     {
         Camera.main.transform.position = mCameraPosition;
-        Camera.main.transform.LookAt(mCameraPivot.transform.position);
+        Camera.main.transform.LookAt(mCameraPivot.position);
         enabled = true;
         gameObject.SetActive(true);
     }
@@ -55,7 +55,7 @@ public class Workshop : MonoBehaviour
             // The touch is dropped here, so a press still held when input returns starts a new
             // drag from where it is.
             mTouch = false;
-            Camera.main.transform.RotateAround(mCameraPivot.transform.position, Vector3.down, Time.deltaTime * mSpeed);
+            Camera.main.transform.RotateAround(mCameraPivot.position, Vector3.down, Time.deltaTime * mSpeed);
             return;
         }
         else if (!mTouch && GameInput.GetDown() && !GameInput.GetOverUI())
@@ -91,33 +91,33 @@ public class Workshop : MonoBehaviour
         if (mTouch && !Tutorial.mActive)
         {
             mRotating += Mathf.Abs(GameInput.GetPosition().x - mX) + Mathf.Abs(GameInput.GetPosition().y - mY);
-            float mFactor = Time.deltaTime * (Player.mSpeedRotation + Player.mFasterRotation * Player.mSpeedRotationFaster);
+            float factor = Time.deltaTime * (Player.mSpeedRotation + Player.mFasterRotation * Player.mSpeedRotationFaster);
 
-            Camera.main.transform.RotateAround(mCameraPivot.transform.position, Vector3.up, (GameInput.GetPosition().x - mX) * mFactor);
-            mCameraPivot.transform.Translate(Vector3.up * (GameInput.GetPosition().y - mY) * Time.deltaTime * mSlow);
+            Camera.main.transform.RotateAround(mCameraPivot.position, Vector3.up, (GameInput.GetPosition().x - mX) * factor);
+            mCameraPivot.Translate(Vector3.up * (GameInput.GetPosition().y - mY) * Time.deltaTime * mSlow);
             // Keeps the pivot height between 0.75 and 2.5.
-            if (mCameraPivot.transform.position.y < mMoveDownMin || mCameraPivot.transform.position.y > mMoveUpMax)
+            if (mCameraPivot.position.y < mMoveDownMin || mCameraPivot.position.y > mMoveUpMax)
             {
-                mCameraPivot.transform.position = new Vector3(mCameraPivot.transform.position.x, Mathf.Clamp(mCameraPivot.transform.position.y, mMoveDownMin, mMoveUpMax), mCameraPivot.transform.position.z);
+                mCameraPivot.position = new Vector3(mCameraPivot.position.x, Mathf.Clamp(mCameraPivot.position.y, mMoveDownMin, mMoveUpMax), mCameraPivot.position.z);
             }
             // The pivot moved after the rotation, so the camera is aimed again here.
-            Camera.main.transform.LookAt(mCameraPivot.transform.position);
+            Camera.main.transform.LookAt(mCameraPivot.position);
             // Storing the position makes the next frame use only that frame's change.
             mX = GameInput.GetPosition().x;
             mY = GameInput.GetPosition().y;
         }
         else
         {
-            Camera.main.transform.RotateAround(mCameraPivot.transform.position, Vector3.down, Time.deltaTime * mSpeed);
+            Camera.main.transform.RotateAround(mCameraPivot.position, Vector3.down, Time.deltaTime * mSpeed);
         }
 	}
 
     public void SetCarView()
     {
         // Turns the yaw to 340 degrees: at a yaw of 100 the camera turns by 240.
-        Camera.main.transform.RotateAround(mCameraPivot.transform.position, Vector3.up, 340.0f - Camera.main.transform.eulerAngles.y);
-        mCameraPivot.transform.position = new Vector3(mCameraPivot.transform.position.x, mMoveDownMin, mCameraPivot.transform.position.z);
-        Camera.main.transform.LookAt(mCameraPivot.transform.position);
+        Camera.main.transform.RotateAround(mCameraPivot.position, Vector3.up, 340.0f - Camera.main.transform.eulerAngles.y);
+        mCameraPivot.position = new Vector3(mCameraPivot.position.x, mMoveDownMin, mCameraPivot.position.z);
+        Camera.main.transform.LookAt(mCameraPivot.position);
     }
 
     private void MessageOk()
