@@ -7,19 +7,19 @@ using UnityEngine;
 public enum GP_GamesActivityResultCodes
 {
     RESULT_OK = unchecked((int)0xffffffff),
-    RESULT_CANCELED = unchecked((int)0x0),
-    RESULT_FIRST_USER = unchecked((int)0x1),
+    RESULT_CANCELED = 0x0,
+    RESULT_FIRST_USER = 0x1,
     /// <summary>
     /// 0x2711 is 10001. The following codes are consecutive, up to 0x2718, which is 10008.
     /// </summary>
-    RESULT_RECONNECT_REQUIRED = unchecked((int)0x2711),
-    RESULT_SIGN_IN_FAILED = unchecked((int)0x2712),
-    RESULT_LICENSE_FAILED = unchecked((int)0x2713),
-    RESULT_APP_MISCONFIGURED = unchecked((int)0x2714),
-    RESULT_LEFT_ROOM = unchecked((int)0x2715),
-    RESULT_NETWORK_FAILURE = unchecked((int)0x2716),
-    RESULT_SEND_REQUEST_FAILED = unchecked((int)0x2717),
-    RESULT_INVALID_ROOM = unchecked((int)0x2718)
+    RESULT_RECONNECT_REQUIRED = 0x2711,
+    RESULT_SIGN_IN_FAILED = 0x2712,
+    RESULT_LICENSE_FAILED = 0x2713,
+    RESULT_APP_MISCONFIGURED = 0x2714,
+    RESULT_LEFT_ROOM = 0x2715,
+    RESULT_NETWORK_FAILURE = 0x2716,
+    RESULT_SEND_REQUEST_FAILED = 0x2717,
+    RESULT_INVALID_ROOM = 0x2718
 }
 
 public enum GPAchievementState

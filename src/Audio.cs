@@ -17,9 +17,9 @@ public class Audio
 
 		mInit=true;
 
-		// This assumes SoundType values run from 0 to 10, so each list index equals its enum
-		// value. Clips are added only once, which keeps that indexing intact.
-		for( int i=0;i<11;i++)
+		// SoundType values run from 0 up to Count, so each list index equals its enum value.
+		// Clips are added only once, which keeps that indexing intact.
+		for( int i=0;i<(int)SoundType.Count;i++)
 			mSounds.Add(Content.GetSound(((SoundType)i).ToString()));
 	}
 

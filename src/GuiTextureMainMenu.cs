@@ -147,8 +147,8 @@ public class GuiTextureMainMenu : GuiTexture
 		mFrames[91] = new GuiFrame(mTexture, 827.0f, 708.0f, 98.0f, 50.0f);		
 
 		// Frames 92 to 100 form a second 3x3 grid. Columns 32, 160, 32 wide start at x 1, 33, 193,
-		// and rows 32, 36, 32 high start at y 413, 445, 481. 93 is the only middle piece 32 high,
-		// since its row is the 481 one.
+		// and rows 32, 36, 32 high start at y 413, 445, 481. The middle pieces 98 and 93 are 32 high,
+		// 92 in the 445 row is 36.
 		mFrames[92] = new GuiFrame(mTexture, 33.0f, 445.0f, 160.0f, 36.0f);		
 		mFrames[93] = new GuiFrame(mTexture, 33.0f, 481.0f, 160.0f, 32.0f);		
 		mFrames[94] = new GuiFrame(mTexture, 1.0f, 481.0f, 32.0f, 32.0f);		

@@ -156,7 +156,7 @@ public class Interface : MonoBehaviour
         mArrowRight = transform.Find("TutorialArrows/ArrowRight").GetComponent<Image>();
         mArrowRight.gameObject.SetActive(false);
 
-        mScreenCenter = transform.Find("ScreenCenter").GetComponent<Transform>();
+        mScreenCenter = transform.Find("ScreenCenter");
     }
 
     /// <summary>

@@ -43,8 +43,8 @@ public class JeepCar : CarData {
         mUnits.Add(new UnitData("P_WydRura3V6", "Z", new string[] { "P_Katalizator"}));
         mUnits.Add(new UnitData("P_WydRura3", "Z", new string[] { "P_Tlumik4x4"}));
         
-        // The engine block matches the sports car's part names, so a rename there must be copied
-        // here too.
+        // The engine block matches the sports car's part names except the gearbox, so a rename there
+        // must be copied here too.
         mUnits.Add(new UnitData("S_Akumulator", "Y", new string[] { }));
         mUnits.Add(new UnitData("S_Alternator", "X", new string[] { "S_RozrzPasekV6" }));
         mUnits.Add(new UnitData("S_FiltrOleju", "Y", new string[] { "S_FiltrOlejuPokrywa" }));

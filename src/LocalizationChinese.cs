@@ -14,10 +14,8 @@ public class LocalizationChinese : Localization
 	/// </summary>
 	public static void Prepare()
 	{
-		// The length must stay one above the highest index assigned here (383 + 1 = 384). Adding
-		// an entry at 384 without raising the size throws IndexOutOfRangeException, and any slot
-		// left unassigned stays null.
-		mText = new string[384];
+		// One slot per ETranslate key; a slot never assigned stays null.
+		mText = new string[(int)ETranslate.count];
 		mText[0] = "加载";
 		mText[1] = "图形质量";
 		mText[2] = "低";

@@ -13,10 +13,8 @@ public class LocalizationEnglish : Localization
 	/// </summary>
 	public static void Prepare ()
 	{
-		// The size must be one more than the highest index written below, which is 383. A smaller
-		// size throws IndexOutOfRangeException here, and a larger size leaves null slots that Get
-		// returns as they are.
-		mText = new string[384];	
+		// One slot per ETranslate key; a slot never assigned stays null.
+		mText = new string[(int)ETranslate.count];	
 		// Options
 		mText[0] = "Loading...";
 		mText[1] = "Graphics quality";

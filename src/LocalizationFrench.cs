@@ -13,10 +13,8 @@ public class LocalizationFrench : Localization
     /// </summary>
     static public void Prepare()
     {
-        // Fixes the size at 384 entries, so the valid indices are 0 to 383. Reading 384 or more
-        // throws an IndexOutOfRangeException. A new entry needs a larger size here as well as a
-        // new assignment. A slot that is never assigned stays null.
-        mText = new string[384];
+        // One slot per ETranslate key; a slot never assigned stays null.
+        mText = new string[(int)ETranslate.count];
         // The comment after each entry gives the English meaning of the same index and helps keep
         // the tables aligned. Changing a French text must not move it to another index.
         mText[0] = "Chargement...";  /* Loading..."" */
@@ -417,8 +415,6 @@ public class LocalizationFrench : Localization
         mText[349] = "Il est temps d'aller à la boutique. Elle propose des trucs très intéressants.";  /* It’s time to go into shop. There are very interesting things. */
         mText[350] = "Nous Achetons maintenant les pièces. En achétant en avance nous obtiendrons une réduction. Le client paye le montant en entier et nous gagnerons sur la différence.";  /* We buy new parts now.Purchasing in advance we will get a discount. Client pay the whole amount and we make profit on the difference. */
         mText[351] = "Pour le moment nous pouvons achéter seulement la roue. En augmentant le Niveau du Joueur nous aurons accès à d'autres pièces.";  /* For the moment we can buy only wheels. By increasing player\'s level we will have access to next parts. */
-        // This is the last valid index. A text added after it needs the array size above raised to
-        // at least one more than its index.
         mText[352] = "Tu peux Achèter chaque pièce avec les Coins, tu n'auras pas à attendre la livraison. Tu peux toujours accélérer la livraison.";  /* You can buy each part for the Coins and you don\'t have to wait for delivery. You can always speed up a delivery. */
         mText[353] = "À tout moment tu peux avoir connaissance des statistiques de ta carrière.";  /* You can always check your statistics. */
         mText[354] = "C'est tout ce qui est nécessaire, pour commencer l'aventure de mécanicien automobile.\nBonne Chance!";  /* It\'s all necessary for you to start adventure with mechanical jobs. Good luck! */

@@ -9,10 +9,8 @@ public class LocalizationGerman : Localization
   /// </summary>
   public static void Prepare()
   {
-    // The array length must stay one more than the highest index assigned below (383 gives 384).
-    // Adding a text means enlarging this, or the new assignment throws IndexOutOfRangeException.
-    // Any slot never assigned stays null.
-    mText = new string[384];
+    // One slot per ETranslate key; a slot never assigned stays null.
+    mText = new string[(int)ETranslate.count];
     
     // Entries 1 to 11 are the settings screen: a quality heading, its four levels, control
     // options, then the music and sound toggles.

@@ -12,10 +12,8 @@ public class LocalizationPolish : Localization
 	/// </summary>
 	public static void Prepare()
 	{
-		// The size has to be the highest index used plus one. The last slot written is 383, so
-		// 384. Adding a text means raising this size, or the new assignment throws
-		// IndexOutOfRangeException.
-		Localization.mText = new string[384];
+		// One slot per ETranslate key; a slot never assigned stays null.
+		Localization.mText = new string[(int)ETranslate.count];
 		// Slots 0 to 11 are the settings screen: the loading label, the four graphics quality
 		// levels in rising order (2 to 5), camera options, then music and sound.
 		Localization.mText[0] = "Ładowanie...";

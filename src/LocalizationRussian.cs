@@ -7,11 +7,9 @@ public class LocalizationRussian : Localization
 {
 	public static void Prepare()
 	{
-		// A fresh 384-slot array replaces the whole table on each call, so texts left by a
-		// language prepared earlier are dropped. Valid indices run from 0 to 383. Adding a text
-		// means raising this size first, because writing to index 384 throws
-		// IndexOutOfRangeException. Any slot never assigned stays null.
-		mText = new string[384];
+		// A fresh array with one slot per ETranslate key replaces the whole table on each call, so
+		// texts left by a language prepared earlier are dropped. Any slot never assigned stays null.
+		mText = new string[(int)ETranslate.count];
 		mText[0] = "Загрузка...";
 		mText[1] = "Качество изображ.";
 		// A multi-line credits block in which "\n\n" separates the sections. Only the section
@@ -403,8 +401,6 @@ public class LocalizationRussian : Localization
 		mText[351] = "Пока что можем купить только колесо. При повышении уровня игрока получаем доступ к следующим частям.";
 		mText[352] = "Можно купить все части за Coins, не нужно будет ждать доставку; ее тоже можно ускорить.";
 		mText[353] = "В любое время вы можете посмотреть подробную статистику своей карьеры.";
-		// This is the last valid index. It must stay below the array size set at the top of the
-		// method.
 		mText[354] = "Это все, что вам нужно, чтобы начать карьеру автомеханика.\nУдачи!";
 		mText[355] = "Теперь выполним вулканизацию колеса. Наезжайте на обод и крутите вправо, пока шина не снимется.";
 		mText[356] = "Нужно установить новую шину. Крутим в противопол. сторону.";

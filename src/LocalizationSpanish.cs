@@ -10,10 +10,8 @@ public class LocalizationSpanish : Localization
 	/// </summary>
 	public static void Prepare()
 	{
-		// The size is one more than the highest index written below (383 + 1 = 384). A new entry
-		// needs this size raised with it, or its assignment throws IndexOutOfRangeException. Any
-		// slot left unassigned stays null.
-		Localization.mText = new string[384];
+		// One slot per ETranslate key; a slot never assigned stays null.
+		Localization.mText = new string[(int)ETranslate.count];
 		
 		Localization.mText[0] = "Cargando";
 		Localization.mText[1] = "Calidad de gráfica";

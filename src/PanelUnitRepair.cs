@@ -118,7 +118,7 @@ public class PanelUnitRepair : PanelSide
 
    public void onCoins()
    {
-      // Reset coins
+      // Remove coins
 
       Player.SetCoins(-Player.mCoinsDelivery);
 
@@ -126,7 +126,7 @@ public class PanelUnitRepair : PanelSide
 
       UnitRepair.mUnit.SetStatus(100);
 
-      // Delivered
+      // Repaired
 
       Player.mCar.SetRepaired(UnitRepair.mUnit);
 

@@ -92,11 +92,11 @@ public class PanelUnitWrench : PanelSide
 
    void CoinsOk()
    {
-      // Reset coins
+      // Remove coins
 
       Player.SetCoins(-Player.mCoinsDelivery);
 
-      // Delivered
+      // Unscrewed
 
       Player.mToolScrew.Done();
    }

@@ -97,11 +97,11 @@ public class PanelVulcanization : PanelSide
 
    void CoinsOk()
    {
-      // Reset coins
+      // Remove coins
 
       Player.SetCoins(-Player.mCoinsDelivery);
 
-      // Delivered
+      // Vulcanized
 
       Player.mVulcanization.Done();
    }

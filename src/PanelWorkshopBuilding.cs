@@ -31,10 +31,10 @@ public class PanelWorkshopBuilding : PanelMain
 
    public override void Set()
    {
-      mBuilding1.Set(Career.mList[6]);
-      mBuilding2.Set(Career.mList[7]);
-      mBuilding3.Set(Career.mList[8]);
-      mBuilding4.Set(Career.mList[9]);
+      mBuilding1.Set(Career.mList[(int)ECareer.Building1]);
+      mBuilding2.Set(Career.mList[(int)ECareer.Building2]);
+      mBuilding3.Set(Career.mList[(int)ECareer.Building3]);
+      mBuilding4.Set(Career.mList[(int)ECareer.Building4]);
    }
 
    public override void Back()

@@ -46,15 +46,15 @@ public class PanelWorkshopEquipment : PanelMain
    {
       // Toolbox
 
-      mToolbox1.Set(Career.mList[10]);
-      mToolbox2.Set(Career.mList[11]);
-      mToolbox3.Set(Career.mList[12]);
+      mToolbox1.Set(Career.mList[(int)ECareer.Toolbox1]);
+      mToolbox2.Set(Career.mList[(int)ECareer.Toolbox2]);
+      mToolbox3.Set(Career.mList[(int)ECareer.Toolbox3]);
 
       // Vulcanization
 
-      mVulcanization1.Set(Career.mList[13]);
-      mVulcanization2.Set(Career.mList[14]);
-      mVulcanization3.Set(Career.mList[15]);
+      mVulcanization1.Set(Career.mList[(int)ECareer.Vulcanization1]);
+      mVulcanization2.Set(Career.mList[(int)ECareer.Vulcanization2]);
+      mVulcanization3.Set(Career.mList[(int)ECareer.Vulcanization3]);
    }
 
    public override void Back()

@@ -20,7 +20,7 @@ public class PanelWorkshopLicenses : PanelMain
 
       gameObject.SetActive(true);
 
-      // Pages
+      // Licences
 
       mLicence1 = transform.Find("Licence1").GetComponent<CareerItem>();
       mLicence2 = transform.Find("Licence2").GetComponent<CareerItem>();
@@ -41,12 +41,12 @@ public class PanelWorkshopLicenses : PanelMain
 
    public override void Set()
    {
-      mLicence1.Set(Career.mList[0]);
-      mLicence2.Set(Career.mList[1]);
-      mLicence3.Set(Career.mList[2]);
-      mLicence4.Set(Career.mList[3]);
-      mLicence5.Set(Career.mList[4]);
-      mLicence6.Set(Career.mList[5]);
+      mLicence1.Set(Career.mList[(int)ECareer.Licence1]);
+      mLicence2.Set(Career.mList[(int)ECareer.Licence2]);
+      mLicence3.Set(Career.mList[(int)ECareer.Licence3]);
+      mLicence4.Set(Career.mList[(int)ECareer.Licence4]);
+      mLicence5.Set(Career.mList[(int)ECareer.Licence5]);
+      mLicence6.Set(Career.mList[(int)ECareer.Licence6]);
    }
 
    public override void Back()

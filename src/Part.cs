@@ -223,7 +223,8 @@ public class Part
 	}
 
 	/// <summary>
-	/// Ends the running delivery at once; the callers take the coins.
+	/// Ends the running delivery at once: when its time runs out, or from the coin dialogs, whose
+	/// callers take the coins.
 	/// </summary>
 	public void DeliveryFaster()
 	{

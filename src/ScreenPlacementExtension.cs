@@ -120,6 +120,6 @@ public static class ScreenPlacementExtension {
 		
 		// A ScreenPosition value not handled above leaves the result at zero, which puts the
 		// target at the world origin.
-		target.transform.position = newScreenPosition;
+		target.position = newScreenPosition;
 	}
 }

@@ -69,7 +69,6 @@ namespace UnityEngine
 		static List<Coroutine> mCoroutines = new List<Coroutine>();
 		static List<Object> mDestroy = new List<Object>();
 		static List<KeyValuePair<GameObject, string>> mEvents = new List<KeyValuePair<GameObject, string>>();
-		static List<Action> mLater = new List<Action>();
 		static List<InvokeEntry> mInvokes = new List<InvokeEntry>();
 		internal static int mFrame;
 
@@ -87,7 +86,6 @@ namespace UnityEngine
 			mCoroutines.Clear();
 			mDestroy.Clear();
 			mEvents.Clear();
-			mLater.Clear();
 			mInvokes.Clear();
 			mFrame = 0;
 			Time.Reset();
@@ -467,9 +465,6 @@ namespace UnityEngine
 			if (g.activeInHierarchy) mEvents.Add(new KeyValuePair<GameObject, string>(g, message));
 		}
 
-		/// <summary>Runs an action at the start of the next frame (used by the Android bridge's runOnUiThread).</summary>
-		internal static void Later(Action action) { mLater.Add(action); }
-
 		// ---- coroutines and invokes ----
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
@@ -579,13 +574,6 @@ namespace UnityEngine
 			mFrame++;
 			Time.Advance();
 			Input.BeginFrame();
-
-			var later = mLater.ToArray();
-			mLater.Clear();
-			foreach (Action a in later)
-			{
-				try { a(); } catch (Exception ex) { Report(a.Target ?? (object)"runnable", "run", ex); }
-			}
 
 			var events = mEvents.ToArray();
 			mEvents.Clear();

@@ -322,7 +322,7 @@ namespace UnityEngine
 		/// <summary>An integer from min (inclusive) to max (exclusive); min when max is not above it.</summary>
 		public static int Range(int min, int max) { return max <= min ? min : mRandom.Next(min, max); }
 
-		/// <summary>A float from min to max, both inclusive.</summary>
+		/// <summary>A float from min (inclusive) to max (exclusive).</summary>
 		public static float Range(float min, float max) { return min + (float)mRandom.NextDouble() * (max - min); }
 
 		public static float value { get { return (float)mRandom.NextDouble(); } }
