@@ -55,7 +55,7 @@ public class OrderItem : MonoBehaviour
         mAvailableTime     = transform.Find("AvailableTime").GetComponent<Text>();
         mAvailableTimeAnim = mAvailableTime.GetComponent<Animator>();
 
-        for (int i = 0; i < 3; i++) mServices[i].gameObject.SetActive(false);
+        for (int i = 0; i < mServices.Length; i++) mServices[i].gameObject.SetActive(false);
         mServicesStart = mServices[0].localPosition;
     }
 
@@ -65,7 +65,7 @@ public class OrderItem : MonoBehaviour
 
         // The slots are hidden again because the item is reused, so groups from the previous
         // service do not stay visible.
-        for (int i = 0; i < 3; i++) mServices[i].gameObject.SetActive(false);
+        for (int i = 0; i < mServices.Length; i++) mServices[i].gameObject.SetActive(false);
 
         mCar.sprite = Content.GetCar(mService.mCar, false);
         mCarColor.sprite = Content.GetCar(mService.mCar, true);

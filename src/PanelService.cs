@@ -74,7 +74,7 @@ public class PanelService : PanelMain
 
         mClient = transform.Find("Client").GetComponent<Image>();
 
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < mServices.Length; i++)
         {
             mServices[i].gameObject.SetActive(false);
         }
@@ -92,7 +92,7 @@ public class PanelService : PanelMain
 
         mItems.Clear();
 
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < mServices.Length; i++)
         {
             mServices[i].gameObject.SetActive(false);
         }

@@ -128,13 +128,13 @@ public class ServiceData
     {
         if (name.StartsWith("P_"))
         {
-            return 0;
+            return (int)EPartGroup.Chassis;
         }
         if (name.StartsWith("S_"))
         {
-            return 1;
+            return (int)EPartGroup.Engine;
         }
-        return 2;
+        return (int)EPartGroup.Wheel;
     }
 
     /// <summary>

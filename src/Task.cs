@@ -278,9 +278,9 @@ public class Task
 
         switch (ServiceData.GetGroup(unit.name))
         {
-            case 0: Count(ETaskCyclic.RepaireChassisUnits, 1); break;
-            case 1: Count(ETaskCyclic.RepaireEngineUnits, 1); break;
-            case 2: Count(ETaskCyclic.RepaireWheelUnits, 1); break;
+            case (int)EPartGroup.Chassis: Count(ETaskCyclic.RepaireChassisUnits, 1); break;
+            case (int)EPartGroup.Engine: Count(ETaskCyclic.RepaireEngineUnits, 1); break;
+            case (int)EPartGroup.Wheel: Count(ETaskCyclic.RepaireWheelUnits, 1); break;
         }
     }
 
@@ -290,9 +290,9 @@ public class Task
 
         switch (ServiceData.GetGroup(unit.name))
         {
-            case 0: Count(ETaskCyclic.ReplaceChassisUnits, 1); break;
-            case 1: Count(ETaskCyclic.ReplaceEngineUnits, 1); break;
-            case 2: Count(ETaskCyclic.ReplaceWheelUnits, 1); break;
+            case (int)EPartGroup.Chassis: Count(ETaskCyclic.ReplaceChassisUnits, 1); break;
+            case (int)EPartGroup.Engine: Count(ETaskCyclic.ReplaceEngineUnits, 1); break;
+            case (int)EPartGroup.Wheel: Count(ETaskCyclic.ReplaceWheelUnits, 1); break;
         }
     }
 
