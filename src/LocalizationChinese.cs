@@ -59,7 +59,6 @@ public class LocalizationChinese : Localization
 		mText[38] = "Coins不够的!\n你想购买吗？";
 		mText[39] = "快递服务\n费 %vcoins.\n你想加快吗？";
 		mText[40] = "更快的训练\n%vCoins.\n你想加快吗？";
-		// Licences come as name/description pairs: 55/56, 57/58, 59/60, 61/62, 63/64.
 		mText[41] = "更快的广告\n%vCoins成本。\n你想加快吗？";
 		mText[42] = "更快的装配\n 费%v coins.\n你想不想做？";
 		mText[43] = "自动的硫化\n 费%v.coins.\n你想不想做？";
@@ -70,24 +69,23 @@ public class LocalizationChinese : Localization
 		mText[48] = "你想取消\n这项服务？\n\n你想做这个？";
 		mText[49] = "禁用广告";
 		mText[50] = "你想禁用在游戏中的广告吗？";
-		// Workshop levels follow as name/description pairs from 65 to 72, with the confirmation
-		// prompt at 73.
 		mText[51] = "更新";
 		mText[52] = "你确定你要购买它吗？";
 		mText[53] = "扳手不正确!";
 		mText[54] = "按点击任意位置以继续";
+		// Licences come as name/description pairs: 55/56, 57/58, 59/60, 61/62, 63/64.
 		mText[55] = "基本执照";
 		mText[56] = "这授权服务的小车";
 		mText[57] = "第一类执照";
 		mText[58] = "这辆小车的授权服务";
 		mText[59] = "第二类执照";
-		// Repair tools are pairs 74/75 to 78/79, with their prompt at 80. The vulcanization levels
-		// use pairs 81/82 to 85/86, with their prompt at 87.
 		mText[60] = "这辆车的授权服务";
 		mText[61] = "跑车执照";
 		mText[62] = "这辆跑车的授权服务";
 		mText[63] = "越野车资格";
 		mText[64] = "取得越野车维修资格";
+		// Workshop levels follow as name/description pairs from 65 to 72, with the confirmation
+		// prompt at 73.
 		mText[65] = "基本生产车间";
 		mText[66] = "在这里，你开始了机械师的职业生涯。虽然小，但作为刚开始是足够的了。\n祝你好运！";
 		mText[67] = "半专业产车间";
@@ -97,8 +95,8 @@ public class LocalizationChinese : Localization
 		mText[71] = "专业维修厂";
 		mText[72] = "公司潜力不断提升。专业的维修意味着收益的大幅增加。\n\n奖金：40% 增加工资.";
 		mText[73] = "你想选择这个车间？";
-		// Training and advertising are name/description pairs from 88 to 99. Identical texts such
-		// as 89, 91 and 93 still hold separate indices and must not be merged.
+		// Repair tools are pairs 74/75 to 78/79, with their prompt at 80. The vulcanization levels
+		// use pairs 81/82 to 85/86, with their prompt at 87.
 		mText[74] = "修复工具";
 		mText[75] = "没有这些工具连最简单的维修都做不了";
 		mText[76] = "半专业修复工具";
@@ -111,9 +109,10 @@ public class LocalizationChinese : Localization
 		mText[83] = "半专业的硫化";
 		mText[84] = "速度更快，结果一样的好.\n\n奖金：20%更快地换车轮";
 		mText[85] = "专业的硫化";
-		// Career statistic labels run from 100 to 117.
 		mText[86] = "时间就是金钱。快速，灵敏，毫不费力.\n\n 奖金：自动轮胎动平衡";
 		mText[87] = "你想选择这个进行硫化？";
+		// Training and advertising are name/description pairs from 88 to 99. Identical texts such
+		// as 89, 91 and 93 still hold separate indices and must not be merged.
 		mText[88] = "职业生涯培训";
 		mText[89] = "提高水平玩家 %v 分";
 		mText[90] = "训练场";
@@ -126,12 +125,11 @@ public class LocalizationChinese : Localization
 		mText[97] = "提高车间 %v 分";
 		mText[98] = "电视广告";
 		mText[99] = "提高服务 %v 分";
+		// Career statistic labels run from 100 to 117.
 		mText[100] = "总分";
 		mText[101] = "已完成了的任务数量";
 		mText[102] = "已完成了的服务数量";
 		mText[103] = "完成了快和重要的服务数量";
-		// 118 is the award banner. From 119 to 152 each achievement is a title at the odd index
-		// followed by its condition at the even one.
 		mText[104] = "完成了的服务车数量";
 		mText[105] = "完成了的服务篷车数量";
 		mText[106] = "完成了的服务汽车数量";
@@ -146,6 +144,8 @@ public class LocalizationChinese : Localization
 		mText[115] = "完成硫化数量";
 		mText[116] = "完成汽车的诊断数量";
 		mText[117] = "总时间游戏";
+		// 118 is the award banner. From 119 to 152 each achievement is a title at the odd index
+		// followed by its condition at the even one.
 		mText[118] = "你拿到了奖品！";
 		mText[119] = "完美主义者";
 		mText[120] = "完成了100的执行作业。";
@@ -167,8 +167,6 @@ public class LocalizationChinese : Localization
 		mText[136] = "收入$1.000.000。";
 		mText[137] = "收藏家";
 		mText[138] = "赢了5.000 Coins";
-		// Customer complaints run from 153 to 198. Several are repeated word for word, for example
-		// 165/166 and 173/174, and each copy keeps its own index.
 		mText[139] = "工作狂";
 		mText[140] = "赢了10.000 分";
 		mText[141] = "头面人物";
@@ -183,6 +181,8 @@ public class LocalizationChinese : Localization
 		mText[150] = "完成了10.000 诊断的部件";
 		mText[151] = "激烈的玩家";
 		mText[152] = "连续玩游戏10天。";
+		// Customer complaints run from 153 to 198. Several are repeated word for word, for example
+		// 165/166 and 173/174, and each copy keeps its own index.
 		mText[153] = "我不知道，我的车有什么问题，现在车开得不舒服。";
 		mText[154] = "您可以检查出我的汽车？我觉得有问题。";
 		mText[155] = "我打算旅行，我要对全车进行进行检查。";
@@ -215,7 +215,6 @@ public class LocalizationChinese : Localization
 		mText[182] = "这款车不直行。有时它转向右边。";
 		mText[183] = "这款车不直行。有时他转向左边。我必须修正方向。";
 		mText[184] = "这款车不直行。有时他转向左边。";
-		// Mission goals run from 199 to 227.
 		mText[185] = "现在不能停下车。您可以检查出我的汽车？";
 		mText[186] = "我差点出了车祸 。我不知道为什么，可能是刹车或轮胎有问题。";
 		mText[187] = "方向盘可以感觉到轻微的震动。有时候小，但是非常频繁";
@@ -230,6 +229,7 @@ public class LocalizationChinese : Localization
 		mText[196] = "道路不平我听到底盘后面发出大声。";
 		mText[197] = "在车内的汽车尾气污染很大，甚至窗口都是关闭的。";
 		mText[198] = "车的汽车尾气污染很严重。这是难以接受的。";
+		// Mission goals run from 199 to 227.
 		mText[199] = "做%v 修理";
 		mText[200] = "做%v 修理在指定的时间";
 		mText[201] = "换%v 损坏部件";
@@ -245,8 +245,6 @@ public class LocalizationChinese : Localization
 		mText[211] = "诊断%v部件";
 		mText[212] = "赢%v玩家 分";
 		mText[213] = "赢%v 修理厂分";
-		// Part names run from 228 to 317. The same word can appear at more than one index, for
-		// example 277 and 290, and each index is a distinct entry.
 		mText[214] = "做%v硫化";
 		mText[215] = "赢%v玩家级别";
 		mText[216] = "赢%v修理厂级别";
@@ -261,6 +259,8 @@ public class LocalizationChinese : Localization
 		mText[225] = "购物 半专业的修理厂";
 		mText[226] = "购物 专业的修理厂";
 		mText[227] = "购买专业维修厂";
+		// Part names run from 228 to 317. The same word can appear at more than one index, for
+		// example 277 and 290, and each index is a distinct entry.
 		mText[228] = "内拉杆球";
 		mText[229] = "催化";
 		mText[230] = "外拉杆求";
@@ -337,7 +337,6 @@ public class LocalizationChinese : Localization
 		mText[301] = "进气口管 A";
 		mText[302] = "进气口管";
 		mText[303] = "四驱车变速器";
-		// Tutorial hints run from 318 to 364.
 		mText[304] = "减震器 A (右前）";
 		mText[305] = "减震器 A (左前）";
 		mText[306] = "减震器  (后）";
@@ -352,6 +351,7 @@ public class LocalizationChinese : Localization
 		mText[315] = "减震器 B 左前";
 		mText[316] = "跑车的轮";
 		mText[317] = "四驱车轮胎";
+		// Tutorial hints run from 318 to 364.
 		mText[318] = "按点击可用作业列表";
 		mText[319] = "按点击第一个订单";
 		mText[320] = "按点击后退按钮";

@@ -21,14 +21,10 @@ public class LocalizationEnglish : Localization
 		mText[2] = "Low";
 		mText[3] = "Normal";
 		mText[4] = "Good";
-		// %v marks where Get(ETranslate, int) inserts the number. For example, a value of 5 gives
-		// "New Player Level: 5".
 		mText[5] = "High";
 		mText[6] = "Faster rotation";
 		mText[7] = "Faster zooming";
 		mText[8] = "Automatic zoom on parts";
-		// The number replaces %v as plain digits with no unit, so the surrounding text has to
-		// supply any meaning.
 		mText[9] = "Tap twice to reset part’s position";
 		mText[10] = "Music";
 		mText[11] = "Sound";
@@ -40,11 +36,15 @@ public class LocalizationEnglish : Localization
 		// Congratulations
 		mText[16] = "Congratulations!";
 		mText[17] = "Congratulations!\nTask completed:";
+		// %v marks where Get(ETranslate, int) inserts the number. For example, a value of 5 gives
+		// "New Player Level: 5".
 		mText[18] = "Congratulations!\nNew Player Level: %v";
 		mText[19] = "Congratulations!\nNew Workshop Level: %v";
 		mText[20] = "New parts available:";
 		mText[21] = "New options available:";
 		// Service
+		// The number replaces %v as plain digits with no unit, so the surrounding text has to
+		// supply any meaning.
 		mText[22] = "Complete %v of services";
 		mText[23] = "Do you want to start the service?";
 		mText[24] = "Do you want to continue the service?";
@@ -98,9 +98,6 @@ public class LocalizationEnglish : Localization
 		mText[65] = "Basic workshop";
 		mText[66] = "Here you begin your career as a mechanic. Small, but sufficient for a start. \nGood luck!";
 		mText[67] = "Expanded workshop";
-		// The three training entries (and the three advertisement entries below) share the same
-		// wording but keep separate indices. Each one can then be translated or changed on its
-		// own.
 		mText[68] = "Business is growing, so you need a more prestigious workshop.\n\nBonus: 15% more repair income.";
 		mText[69] = "Professional workshop";
 		mText[70] = "Your renown grows along with your income. Nothing can stop you now.\n\nBonus: 30% more income.";
@@ -123,22 +120,21 @@ public class LocalizationEnglish : Localization
 		mText[85] = "Professional vulcanization";
 		mText[86] = "Time is money. Quick, efficient and without any special effort.\n\nBonus: Automatic tire balancing.";
 		mText[87] = "Do you want to choose this vulcanization?";
-		// Advertising
+		// Training
+		// The three training entries (and the three advertisement entries below) share the same
+		// wording but keep separate indices. Each one can then be translated or changed on its
+		// own.
 		mText[88] = "Basic training";
 		mText[89] = "Raises the Level of the Player by %v points.";
 		mText[90] = "Factory training";
 		mText[91] = "Raises the Level of the Player by %v points.";
 		mText[92] = "Licensed training";
 		mText[93] = "Raises the Level of the Player by %v points.";
+		// Advertising
 		mText[94] = "Newspaper advertisement";
-		// Titles and descriptions alternate in pairs. An even index holds the award name and the
-		// next odd index holds its condition. Inserting an entry here would shift every later
-		// pair.
 		mText[95] = "Raises the Level of the Workshop by %v points.";
 		mText[96] = "Internet advertisement";
 		mText[97] = "Raises the Level of the Workshop by %v points.";
-		// Thousands use a dot separator in the text itself. Get never formats these figures, so
-		// they appear exactly as written.
 		mText[98] = "TV advertisement";
 		mText[99] = "Raises the Level of the Workshop by %v points.";
 		// Statistics
@@ -163,15 +159,18 @@ public class LocalizationEnglish : Localization
 		// Testimonial
 		mText[118] = "You earned a prize!";
 		// Statistics rewards
+		// Titles and descriptions alternate in pairs. An odd index holds the award name and the
+		// next even index holds its condition. Inserting an entry here would shift every later
+		// pair.
 		mText[119] = "Perfectionist";
 		mText[120] = "For completing 100 tasks.";
 		mText[121] = "Service Virtuoso";
+		// Thousands use a dot separator in the text itself. Get never formats these figures, so
+		// they appear exactly as written.
 		mText[122] = "For completing 1.000 services.";
 		mText[123] = "Fast and Furious";
 		mText[124] = "For completing 100 special services.";
 		mText[125] = "City Legend";
-		// Customer complaints come in pairs of two wordings for the same fault. Index 153/154 form
-		// one pair, 155/156 the next, and so on.
 		mText[126] = "For completing 100 city car services.";
 		mText[127] = "Courier";
 		mText[128] = "For completing 150 van services.";
@@ -208,6 +207,8 @@ public class LocalizationEnglish : Localization
 		mText[158] = "I want to sell this car. Please check, if everything is fine with it.";
 		mText[159] = "I'm having a lot of long business trips. Please check, if everything is ok..";
 		mText[160] = "Police recovered my car after the theft. I need a detailed check of its condition.";
+		// Customer complaints come in pairs of two wordings for the same fault. Index 161/162 form
+		// one pair, 163/164 the next, and so on.
 		mText[161] = "I'm having problems starting the engine. I need a few attempts before it finally succeeds.";
 		mText[162] = "I finally managed to come here. Despite many attempts the car would not start.";
 		mText[163] = "When I start the engine, all the lights on the board dim. And that's all, the engine is silent.";
@@ -228,7 +229,6 @@ public class LocalizationEnglish : Localization
 		mText[178] = "While braking, the right rear wheel squeaks terribly. It's unbearable.";
 		mText[179] = "While braking, squeak is heard clearly on the left rear wheel.";
 		mText[180] = "While braking, left rear wheel squeaks terribly. It's unbearable.";
-		// The dollar sign sits in front of %v, so a value of 500 displays as "Earn $500".
 		mText[181] = "While driving the car pulls to the right. I have to constantly correct its trajectory.";
 		mText[182] = "The car is not going straight. It pulls to the right all the time.";
 		mText[183] = "While driving, the car pulls to the left. I have to constantly control it.";
@@ -258,6 +258,7 @@ public class LocalizationEnglish : Localization
 		mText[206] = "Repair %v engine parts";
 		mText[207] = "Repair %v chassis parts";
 		mText[208] = "Repair %v wheels parts";
+		// The dollar sign sits in front of %v, so a value of 500 displays as "Earn $500".
 		mText[209] = "Earn $%v";
 		mText[210] = "Buy %v parts";
 		mText[211] = "Diagnostics of %v parts";
@@ -338,8 +339,6 @@ public class LocalizationEnglish : Localization
 		mText[285] = "Spark plug";
 		mText[286] = "Ignition module";
 		mText[287] = "Ignition wires";
-		// Short tutorial prompts for buttons (318–327) come before the longer explanation steps
-		// (328–354).
 		mText[288] = "V6 air Intake duct";
 		mText[289] = "V6 Plastic engine cover";
 		mText[290] = "V6 Starter";
@@ -371,13 +370,14 @@ public class LocalizationEnglish : Localization
 		mText[316] = "Sport wheel";
 		mText[317] = "Wheel 4x4";
 		// Tutorial
+		// Short tutorial prompts for buttons (318–327) come before the longer explanation steps
+		// (328–354).
 		mText[318] = "Click for a list of available jobs";
 		mText[319] = "Click on the first job";
 		mText[320] = "Click the back button";
 		mText[321] = "Click on the service";
 		mText[322] = "Start diagnostics";
 		mText[323] = "Click detach button";
-		// The second tutorial block continues at 355 and ends at 364.
 		mText[324] = "Click the detached parts button";
 		mText[325] = "Click on the list of available tasks";
 		mText[326] = "Click shop";
@@ -410,6 +410,7 @@ public class LocalizationEnglish : Localization
 		mText[353] = "You can always check detailed statistics of your career.";
 		mText[354] = "That's all you need to get started with your adventure as a car mechanic.\nGood luck!";
 		// Tutorial 2
+		// The second tutorial block continues at 355 and ends at 364.
 		mText[355] = "We can vulcanize the wheel. Touch the rim and spin it clockwise until the tire is detached.";
 		mText[356] = "We have to put on a new tire. Now we have to spin in the opposite direction.";
 		mText[357] = "Fill it up with air. Pressure gauge must stop at the green field.";

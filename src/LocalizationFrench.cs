@@ -25,9 +25,6 @@ public class LocalizationFrench : Localization
         mText[3] = "Classique";  /* Normal?*/
         mText[4] = "Bonne";  /* High?*/
         mText[5] = "Supérieure";  /* Maximum?*/
-        // "%v" marks where a value is inserted into the text, so it has to survive translation
-        // unchanged. Here level 7 would show "Nouveau Niveau du Joueur: 7". The same rule holds
-        // for every entry below that carries "%v".
         mText[6] = "Rotation Rapide";  /* Speed*/
         mText[7] = "Zoom Rapide";  /* Speed*/
         mText[8] = "Zoom automatique des pièces";  /* Parts auto zoom */
@@ -42,10 +39,10 @@ public class LocalizationFrench : Localization
         mText[15] = "Travaux";  /* Jobs */
         mText[16] = "Félicitations!";  /* Congratulations!*/
         mText[17] = "Félicitations!\nTravaux accomplis :";  /* Congratulations!\nJobs completed: */
+        // "%v" marks where a value is inserted into the text, so it has to survive translation
+        // unchanged. Here level 7 would show "Nouveau Niveau du Joueur: 7". The same rule holds
+        // for every entry below that carries "%v".
         mText[18] = "Félicitations!\nNouveau Niveau du Joueur: %v";  /* Congratulations!\nNew player level: %v */
-        // Entries 31 to 45 are confirmation prompts that show a Coin price through "%v". Their
-        // "\n" breaks size the dialog. For example, 40 with a value of 25 reads "coûte 25 Coins."
-        // on its own line.
         mText[19] = "Félicitations!\nNouveau Niveau D'Atelier: %v";  /* Congratulations!\nNew garage level: %v */
         mText[20] = "Nouvelles Pièces Disponibles:";  /* New parts\nare available: */
         mText[21] = "Nouvelles Possibilités Disponibles:";  /* New possibilities\nare available: */
@@ -58,13 +55,13 @@ public class LocalizationFrench : Localization
         mText[28] = "Temps:";  /* Time:*/
         mText[29] = "Atelier:";  /* Garage*/
         mText[30] = "Récapitulation:";  /* Summary*/
+        // Entries 31, 32 and 39 to 45 are confirmation prompts that show a Coin price through
+        // "%v". Their "\n" breaks size the dialog. For example, 40 with a value of 25 reads
+        // "coûte 25 Coins." on its own line.
         mText[31] = "Diagnostic Complet\ncoûte %v Coins.\n\nVeux-tu l'effectuer?";  /* Diagnostic costs %v coins.\nDo You want to start it?*/
         mText[32] = "Diagnostic partiel\ncoûte %v Coins.\n\nVeux-tu l'effectuer?";  /* Quick diagnostic costs %v coins.\nDo You want to start it?*/
         mText[33] = "Diagnostic fini!";  /* Diagnostic is complete!*/
         mText[34] = "Réparation faite!";  /* Repair is complete!*/
-        // Only the first "%v" is the value. The "%" that follows is a literal percent sign, so a
-        // value of 15 shows "Réduction: 15%". Removing that trailing "%" drops the sign from the
-        // shown discount.
         mText[35] = "Monte d'abord\ncette pièce!";  /* First mount\nthis part.*/
         mText[36] = "Démonte d’abord\ncette pièce!";  /* First remove\nthis part.*/
         mText[37] = "Veux-tu vraiment\nacheter %v Coins?";  /* Do you really want\nto buy %v coins?*/
@@ -73,37 +70,35 @@ public class LocalizationFrench : Localization
         mText[40] = "La Formation Accélérée\ncoûte %v Coins.\nVeux-tu l'accélérée?";  /* Fast course costs %v coins, do you want?*/
         mText[41] = "La Publicité Rapide\ncoûte %v Coins.\nVeux-tu l'accélérée?";  /* Fast announcement costs %v coins, do you want?*/
         mText[42] = "Le Montage Rapide de toutes les pièces\ncoûte %v Coins.\nVeux-tu le faire?";  /* Fast mounting costs %v coins, do you want?*/
-        // Entries 55 to 64 come in pairs: an even index holds a licence name and the next odd
-        // index its description. Keep each pair adjacent and in this order.
         mText[43] = "La vulcanisation pneumatique Automatique\ncoûte %v Coins.\nVeux-tu la faire?";  /* Automatic replacement of tyres costs %v coins, do you want?*/
         mText[44] = "La Réparation Automatique\ncoûte %v Coins.\nVeux-tu la faire?";  /* Automatic repair costs %v coins, do you want?*/
         mText[45] = "La Réservation\ncoûte %v Coins.\nVeux-tu l'effectuée?";  /* Book costs %v coins, do you want?*/
         mText[46] = "Tu n'as pas suffisamment d'argent!\nLe client a payé pour cette pièce.";  /* You haven't the money. The customer has paid the price of this part. */
+        // Only the first "%v" is the value. The "%" that follows is a literal percent sign, so a
+        // value of 15 shows "Réduction: 15%". Removing that trailing "%" drops the sign from the
+        // shown discount.
         mText[47] = "Réduction: %v%";  /* Discount: %v% */
         mText[48] = "Veux-tu annuler\nce service?\n\nTu perdras toutes les pièces montées.";  /* Do you want to cancel this service? You will loose all allready mounted parts. */
         mText[49] = "Désactivation de la Publicité";  /* Deactivation of advertising */
         mText[50] = "Veux-tu désactiver l'émission de la pub pendant le jeu?";  /* Do you want to deactivate the display of adverts */
         mText[51] = "Renouveler";  /* Prolong */
         mText[52] = "Veux-tu vraiment l'acheter?";  /* Do you want to buy it? */
-        // Entries 65 to 72 pair each garage name with its description. The bonus percentages are
-        // only displayed wording; nothing in this table applies them.
         mText[53] = "La clef est incorrecte!";  /* The key is incorrect! */
         mText[54] = "Touche n'importe où pour continuer";  /* Tap The Screen To Continue */
+        // Entries 55 to 64 come in pairs: an odd index holds a licence name and the next even
+        // index its description. Keep each pair adjacent and in this order.
         mText[55] = "Licence de base";  /* Licence Basic */
         mText[56] = "Donne droit à la réparation des petites voitures citadines.";  /* Repair of small town cars. */
         mText[57] = "Licence Classe 1";  /* Licence Rank 1 */
         mText[58] = "Doone droit à la réparation des voitures de livraison.";  /* Repair of delivery vans. */
         mText[59] = "Licence Classe 2";  /* Licence Rank 2 */
         mText[60] = "Donne droit à la réparation des voitures personnelles moyennes.";  /* Repair of average family cars. */
-        // Confirmation for choosing a garage. It sits after the garage pairs and before the tool
-        // entries, so inserting texts here would shift every later index.
         mText[61] = "Licence Sportive";  /* Licence Sports */
-        // Entries 74 to 79 pair tool sets with their descriptions. Entries 81 to 86 do the same
-        // for tyre sets. Entries 80 and 87 are the matching confirmation prompts, placed between
-        // the groups.
         mText[62] = "Donne droit à la réparation des voitures sportives.";  /* Repair of sports cars */
         mText[63] = "Licence Tout-terrain";  /* Licence 4x4 */
         mText[64] = "Donne droit à la réparation des voitures tout-terrain.";  /* Repair of 4x4 cars. */
+        // Entries 65 to 72 pair each garage name with its description. The bonus percentages are
+        // only displayed wording; nothing in this table applies them.
         mText[65] = "Atelier de Base";  /* Garage Basic */
         mText[66] = "Ta carrière de mécanicien commence ici. Petit, mais suffisant pour un départ. \nBonne Chance!";  /* The start of Your mechanic\'s career. Small but enough for an initial start. Good luck! */
         mText[67] = "Un Large Atelier";  /* Spacious Garage */
@@ -112,12 +107,14 @@ public class LocalizationFrench : Localization
         mText[70] = "La popularité de l'atelier tout comme son revenu sont en constante croissance. Rien ne peut maintenant t'arrêter.\n\nBonus: 30% plus de revenus.";  /* The garage has raised popularity and income. Now nothing can stop it. Bonus: 30% more income. */
         mText[71] = "Garage spécial";  /* Special Garage*/
         mText[72] = "Les possibilités de la société sont de plus en plus grande. Les réparations spécialisées donnent des profits importants.\n\nBonus:. 40% plus de revenus.";  /* Company\'s opportunities are growing. Specialized repairs brings profits. Bonus: 40% more income. */
+        // Confirmation for choosing a garage. It sits after the garage pairs and before the tool
+        // entries, so inserting texts here would shift every later index.
         mText[73] = "Veux-tu choisir cet atelier?";  /* Do You want this garage? */
+        // Entries 74 to 79 pair tool sets with their descriptions. Entries 81 to 86 do the same
+        // for tyre sets. Entries 80 and 87 are the matching confirmation prompts, each placed
+        // right after its group.
         mText[74] = "Forfait des outils de base";  /* Basic Tools Set */
         mText[75] = "Sans ceux-ci il est impossible de réparer quoi que ce soit.";  /* Without it you cannot repair anything. */
-        // Entries 88 to 99 pair a course or advert name with a description taking "%v" points. The
-        // descriptions repeat the same wording but keep separate indices, so each can be changed
-        // alone.
         mText[76] = "Les outils semi-professionnels";  /* Semi Professional Tools */
         mText[77] = "Maintenant aucune réparation ne te causera de problème.\n\nBonus: 10% plus de rapidité sur la réparation.";  /* No repair will be a problem for You now. Bonus: 10% faster repair. */
         mText[78] = "Les Outils Professionnels";  /* Professional Tools */
@@ -130,7 +127,9 @@ public class LocalizationFrench : Localization
         mText[85] = "Vulcanisation pneumatique professionnelle";  /* Professional Set For Replacement Of Tyres */
         mText[86] = "Le  temps c'est de l'argent. Rapidité, efficacité et sans grand effort.\n\nBonus: Équilibrage automatique.";  /* Time is money. More speed and efficiency with less effort. Bonus: Auto balancer of tyres. */
         mText[87] = "Veux-tu choisir cette vulcanisation pneumatique?";  /* Do you want to use this tyre set? */
-        // Entries 100 to 117 label the statistics screen, one label per counter.
+        // Entries 88 to 99 pair a course or advert name with a description taking "%v" points. The
+        // descriptions repeat the same wording but keep separate indices, so each can be changed
+        // alone.
         mText[88] = "Formation de base";  /* Basic course */
         mText[89] = "Augmente le niveau du joueur de %v points.";  /* Increases player\'s level by %v points. */
         mText[90] = "Formation en entreprise";  /* Company course */
@@ -143,6 +142,7 @@ public class LocalizationFrench : Localization
         mText[97] = "Augmente le niveau de l'atelier de %v points.";  /* Increases garages level by %v points. */
         mText[98] = "La Publicité à La Télé";  /* TV advertisment */
         mText[99] = "Augmente le niveau de l'atelier de %v points.";  /* Increases garages level by %v points. */
+        // Entries 100 to 117 label the statistics screen, one label per counter.
         mText[100] = "Somme Des Points";  /* Total score */
         mText[101] = "Nombre de travaux accomplis";  /* Quantity of services completed */
         mText[102] = "Quantité de tous les services réalisés";  /* Number of all services completed */
@@ -150,9 +150,6 @@ public class LocalizationFrench : Localization
         mText[104] = "Quantité de services réalisés sur des voitures citadines";  /* Number of repairs completed for small town cars */
         mText[105] = "Quantité de services réalisés sur des voitures de livraison";  /* Number of repairs completed for delivery vans */
         mText[106] = "Quantité de services réalisés sur des voitures familiales";  /* Number of repairs completed for family cars */
-        // Entries 119 to 152 pair award titles with their descriptions. The counts written inside
-        // the descriptions are plain text: changing them here does not change when an award is
-        // given.
         mText[107] = "Quantité de services réalisés sur des voitures sportives";  /* Number of repairs completed for sports cars */
         mText[108] = "Quantité de services réalisés sur des voitures tout-terrain";  /* Number of repairs completed for 4x4 cars */
         mText[109] = "L'argent gagné";  /* Amount of earned money */
@@ -165,13 +162,14 @@ public class LocalizationFrench : Localization
         mText[116] = "Nombre de diagnostic fait";  /* Number of diagnostic */
         mText[117] = "Temps de Jeu Total";  /* Total gameplay time */
         mText[118] = "Tu as gagné un prix!";  /* You got a price! */
+        // Entries 119 to 152 pair award titles with their descriptions. The counts written inside
+        // the descriptions are plain text: changing them here does not change when an award is
+        // given.
         mText[119] = "Perfectionniste";  /* Perfectionist */
         mText[120] = "Pour les 100 travaux accomplis.";  /* For the completion of 100 services. */
         mText[121] = "Virtuose des Services";  /* Service virtuoso */
         mText[122] = "Pour les 1.000 services accomplis.";  /* For the completion of 1000 services. */
         mText[123] = "Rapidité et Rage";  /* Speed and fury */
-        // The dollar sign and the dot-grouped digits are part of the displayed wording, not a
-        // number format applied at run time.
         mText[124] = "Pour la réalisation de 100 services spéciaux.";  /* For the completion of 100 fast services. */
         mText[125] = "Charognard De La Ville";  /* City scavenger */
         mText[126] = "Pour les 100 services réalisés sur les voitures citadines.";  /* For the completion of 100 services of small town cars. */
@@ -184,13 +182,13 @@ public class LocalizationFrench : Localization
         mText[133] = "Maître de voitures tout-terrain";  /* 4x4 maniac */
         mText[134] = "Pour faire 300 services des voitures tout-terrain.";  /* For the completion of 300 services of 4x4 cars. */
         mText[135] = "Businessmen";  /* Businessmen */
+        // The dollar sign and the dot-grouped digits are part of the displayed wording, not a
+        // number format applied at run time.
         mText[136] = "Pour le $1.000.000 gagné.";  /* For earning $1.000.000. */
         mText[137] = "Collectionneur";  /* Collector */
         mText[138] = "Pour les 5.000 Coins acquis.";  /* For collecting 5.000 coins. */
         mText[139] = "Titan Du Travail";  /* Work titan */
         mText[140] = "Pour les 10.000 points de Joueur acquis.";  /* For reaching the points level of a player equal 10.000. */
-        // Entries 153 to 198 are customer complaints. They mostly come in pairs of two wordings
-        // for the same fault, such as the brake squeak per wheel in 173 to 180.
         mText[141] = "Gros Poisson";  /* Big fish */
         mText[142] = "Pour les 1.000 points d'atelier acquis.";  /* For reaching a level of 1.000 points for the workshop. */
         mText[143] = "Main en Or";  /* Golden Hand */
@@ -203,6 +201,8 @@ public class LocalizationFrench : Localization
         mText[150] = "Pour les 10.000 diagnostics des pièces automobiles réalisés.";  /* For completing 10.000 diagnostics for car parts. */
         mText[151] = "Joueur Acharné";  /* Gaming fanatic */
         mText[152] = "Pour avoir joué pendant 10 jours.";  /* For playing for 10 days. */
+        // Entries 153 to 198 are customer complaints. They mostly come in pairs of two wordings
+        // for the same fault, such as the brake squeak per wheel in 173 to 180.
         mText[153] = "Je ne sais pas, ce qui se passe avec ma voiture, elle ne roule plus aussi bien qu'avant.";  /* Something strange happens with my car. It doesn\'t work as good as before. */
         mText[154] = "Peux-tu vérifier ma voiture? J'ai l'impression que quelque chose ne fonctionne pas normalement.";  /* Can you check my car? I have a feeling that something is wrong. */
         mText[155] = "Je planifie un long voyage, j'aimerais faire un diagnostic de la voiture entière.";  /* I have a long trip planned, I would like a complete diagnostic of my car. */
@@ -237,8 +237,6 @@ public class LocalizationFrench : Localization
         mText[184] = "La voiture ne roule pas droit. Elle a tendance à se diriger vers la gauche.";  /* The car doesn’t drive straight ahead. It has a tendency to the left. */
         mText[185] = "Je ne peux pas m'arrêter normalement comme auparavant. Peux-tu regarder cela?";  /* I couldn’t stop together as before. Can You check it? */
         mText[186] = "J'ai presque foncé sur une autre voiture.  Je ne sais pas s'il s'agit des freins ou alors je dois changer des pneus.";  /* I almost hit another car. I don’t know if it the problem with the brakes or should I change the tires. */
-        // Entries 199 to 216 are special task goals, each with a "%v" count or level. Entries 217
-        // to 227 are purchase goals without a value.
         mText[187] = "Je ressens des petites vibrations sur le volant. Elles sont souvent très petites, mais très gênants.";  /* I can feel small vibrations on wheel, that makes me fell uncomfortable.  */
         mText[188] = "Le volant vibre pendant la conduit, parfois peu sensible. C'est a la fois énervant et distractif.";  /* I can feel small vibrations on wheel, that makes me fell uncomfortable. */
         mText[189] = "Veuillez vérifier les roues de ma voiture.";  /* Please check the wheels in my car. */
@@ -251,6 +249,8 @@ public class LocalizationFrench : Localization
         mText[196] = "Une petite imperfection de la route est suffisante pour entendre le cognement sous la voiture. Le bruit provient de la partie arrière.";  /* Just a small bump on the road is enough to hear a bang under my car. Sound come from the rear part. */
         mText[197] = "Le gaz de l'échappement sent dans la voiture, même avec des vitres fermées.";  /* Exhaust gases penetrate inside, despite closed windows. */
         mText[198] = "On sent nettement le gaz d'échappement à l'intérieur. C'est insupportable.";  /* The exhaust gases can be smelled clearly in the car. It\'s unacceptable. */
+        // Entries 199 to 216 are special task goals, each with a "%v" count or level. Entries 217
+        // to 227 are purchase goals without a value.
         mText[199] = "Effectue %v réparation";  /* Perform %v repairs. */
         mText[200] = "Effectue %v réparation dans le temps indiqué";  /* Perform %v repairs in speedy time. */
         mText[201] = "Change %v pièces usées";  /* Replace %v worn out parts. */
@@ -268,8 +268,6 @@ public class LocalizationFrench : Localization
         mText[213] = "Acquiers %v points d'Atelier";  /* Acquire %v garage\'s points. */
         mText[214] = "Effectue %v vulcanisations";  /* Complete the valcanization %v times. */
         mText[215] = "Acquiers %v Niveau de Joueur";  /* Reach player’s level %v. */
-        // Entries 228 to 317 are part names. The letters A and B and the side or position marks
-        // tell apart parts that would otherwise share a name, so they must stay distinct.
         mText[216] = "Acquiers %v Niveau d'Atelier";  /* Reach the garage’s level %v. */
         mText[217] = "Achète la Licence Classe 1";  /* Buy the Licence of Rank 1 */
         mText[218] = "Achète la Licence Classe 2";  /* Buy the Licence of Rank 2 */
@@ -282,6 +280,8 @@ public class LocalizationFrench : Localization
         mText[225] = "Achète un large Atelier";  /* Buy the Spacious Garage */
         mText[226] = "Achète un Atelier Professionnel";  /* Buy the Professional Garage */
         mText[227] = "Achète le garage Spécial";  /* Buy the Special Garage */
+        // Entries 228 to 317 are part names. The letters A and B and the side or position marks
+        // tell apart parts that would otherwise share a name, so they must stay distinct.
         mText[228] = "Int. crémaillère de direction";  /* Inner steering rack. */
         mText[229] = "catalyseur";  /* Catalitic converter. */
         mText[230] = "Ext. crémaillère de direction";  /* Outer steering rack. */
@@ -293,8 +293,6 @@ public class LocalizationFrench : Localization
         mText[236] = "Bras transversal (D.-avant)";  /* Upper (front right) control arm. */
         mText[237] = "Bras transversal A (G.-arrière)";  /* Lower rear (left) control arm A. */
         mText[238] = "Bras transversal A (D.-arrière)";  /* Lower rear (right) control arm A. */
-        // Entries 251 to 257 and 288 to 296 are the V6 and turbo variants of earlier parts. They
-        // keep their own indices even where the French name matches a plain part.
         mText[239] = "Bague bras oscillant";  /* Control arms bushing. */
         mText[240] = "Collecteur d'échappement";  /* Exaust collector. */
         mText[241] = "Tuyau d'échappement arrière";  /* Rear exaust pipe. */
@@ -307,6 +305,8 @@ public class LocalizationFrench : Localization
         mText[248] = "Bras transversal B (G.-arrière)";  /* Lower rear (left) control arm B. */
         mText[249] = "Bras transversal B (D.-arrière)";  /* Lower rear (right) control arm B. */
         mText[250] = "Arbre d'entraînement";  /* Drive shaft. */
+        // Entries 251 to 257 and 288 to 296 are the V6, turbo and RWD variants of earlier parts.
+        // They keep their own indices even where the French name matches a plain part.
         mText[251] = "Collecteur d'échappement du moteur V6";  /* V6 exaust collector. */
         mText[252] = "Tuyau d'échappement central V6";  /* V6 center exaust pipe. */
         mText[253] = "Tuyau d'échappement avant V6";  /* V6 front exaust pipe. */
@@ -362,9 +362,6 @@ public class LocalizationFrench : Localization
         mText[303] = "Boite de vitesse 4x4";  /* 4x4 gearbox. */
         mText[304] = "Amortisseur A (droit-avant)";  /* Shock absorber A (right front). */
         mText[305] = "Amortisseur A (gauche-avant)";  /* Shock absorber A (left front). */
-        // Entries 318 to 327 are short tutorial instructions, and 328 onward are the longer
-        // tutorial lines. 318 and 325 have nearly the same text but are separate steps, so neither
-        // can be removed in favour of the other.
         mText[306] = "Amortisseur (arrière)";  /* Rear shock absorber. */
         mText[307] = "Plaquette de frein A";  /* Brake pad A. */
         mText[308] = "Plaquette de frein B";  /* Brake pad B. */
@@ -375,9 +372,11 @@ public class LocalizationFrench : Localization
         mText[313] = "Disque de frein";  /* Brake disc. */
         mText[314] = "Amortisseur B (droit-avant)";  /* Shock absorber B (right front). */
         mText[315] = "Amortisseur B (gauche-avant)";  /* Shock absorber B (left front). */
-        // The tutorial text starts here. Its "\n" places the game title on a second line.
         mText[316] = "Roue Sport";  /* Sport Wheel. */
         mText[317] = "Roue 4x4";  /* 4x4 Wheel. */
+        // Entries 318 to 327 are short tutorial instructions, and 328 onward are the longer
+        // tutorial lines. 318 and 325 have nearly the same text but are separate steps, so neither
+        // can be removed in favour of the other.
         mText[318] = "Clique sur la liste des Travaux disponibles";  /* Click on the list of available tasks. */
         mText[319] = "Clique sur la première Tâche";  /* Tap on the first task. */
         mText[320] = "Clique sur le bouton Retourner";  /* Click on the Back button. */
@@ -388,6 +387,7 @@ public class LocalizationFrench : Localization
         mText[325] = "Clique sur la liste des travaux disponibles";  /* Click on the list of available tasks. */
         mText[326] = "Clique sur la Boutique";  /* Click on the Shop. */
         mText[327] = "Clique sur le panneau haut";  /* Click on the top panel. */
+        // The longer tutorial text starts here. Its "\n" places the game title on a second line.
         mText[328] = "Bienvenue sur le Jeu\nCar Mechanic Simulator 2014.";  /* Welcome to the game\nCar Mechanic Simulator 2014. */
         mText[329] = "Le panneau haut contient les informations sur l'argent gagné, le Niveau du Joueur, Le Niveau de l'Atelier et le nombre de Coins conquis.";  /* Top panel contains information about money, player\'s level, garage\'s level and Coins. */
         mText[330] = "Ne perdons pas de temps, les premiers clients attendent déjà.";  /* Let’s not waste time, the customers are waiting. */
@@ -403,13 +403,10 @@ public class LocalizationFrench : Localization
         mText[340] = "Pour changer la roue il faut d'abord la tirer.";  /* To change the wheel, we first have to remove it. */
         mText[341] = "Toutes les pièces démontées se trouvent à la même place.";  /* All the removed parts are at the same place. */
         mText[342] = "Nous pouvons ici changer les pièces en nouvelles ou les réparer. Seule une pièce sans défaut peut-être réutilisée.";  /* Here we can change parts for new or repair. Only parts without flaws can be reassembled. */
-        // Entries 355 to 358 walk through the tyre steps in the order they are carried out.
         mText[343] = "Marque la roue, échange la et monte la nouvelle à sa place.";  /* Mark the wheel, change it and mount the new one. */
         mText[344] = "Génial!\nPour cette réparation en dehors de l'argent tu obtiendra des Points de Joueur et des Points d'Atelier.";  /* Great! For this repair beside the money you also get Player\'s and Garage\'s points. */
         mText[345] = "Dans les prochains travaux tu pourras obtenir un bonus supplémentaire lié à la rapidité du service.";  /* In the future tasks you can get extra bonus connected with time of repair. */
         mText[346] = "Rappelle-toi!\nPour terminer la réparation il faut changer ou réparer toutes les pièces endommagées.";  /* Remember! To finish the repair you need to change or repair all the damaged parts. */
-        // Entries 359 to 364 guide tool use and repair. The colours named here, red, green and
-        // yellow, have to match the colours shown in play for the hints to make sense.
         mText[347] = "Pendant le jeu tu peux accomplir des Travaux Spéciaux.";  /* During the game you can undertake special tasks. */
         mText[348] = "À chaque Tâche Spéciale accomplie tu obtient des Coins qui te faliciteront le jeux.";  /* With each completed special tasks you can obtain Coins, which will make the game easier. */
         mText[349] = "Il est temps d'aller à la boutique. Elle propose des trucs très intéressants.";  /* It’s time to go into shop. There are very interesting things. */
@@ -418,10 +415,13 @@ public class LocalizationFrench : Localization
         mText[352] = "Tu peux Achèter chaque pièce avec les Coins, tu n'auras pas à attendre la livraison. Tu peux toujours accélérer la livraison.";  /* You can buy each part for the Coins and you don\'t have to wait for delivery. You can always speed up a delivery. */
         mText[353] = "À tout moment tu peux avoir connaissance des statistiques de ta carrière.";  /* You can always check your statistics. */
         mText[354] = "C'est tout ce qui est nécessaire, pour commencer l'aventure de mécanicien automobile.\nBonne Chance!";  /* It\'s all necessary for you to start adventure with mechanical jobs. Good luck! */
+        // Entries 355 to 358 walk through the tyre steps in the order they are carried out.
         mText[355] = "Nous allons maintenant faire la vucanisation des pneus. Va sur la jante et tourne la vers la droite jusqu'à ce que la roue s'enlève.";  /* We are going to replace the tyres. Proceed to the wheel rims and turn your right, until you remove the rim attachments. */
         mText[356] = "Nous devons monter un nouveau pneu. Tourner dans le sens inverse.";  /* Now we need to mount new tyre. Turn to the left. */
         mText[357] = "Gonfler les pneus. L'indicateur de la pression doit s'arrêter sur la zone verte.";  /* Inflate the tyres. Pressure should be adjust to the green area (the central point). */
         mText[358] = "La roue est sur l'équilibreuse. Vas sur la roue et tire la vers le bas pour qu'elle commence à tourner.";  /* The wheel is on the watch balancer. Approach to the watch and pull it down to start rotating. */
+        // Entries 359 to 364 guide tool use and repair. The colours named here, red and yellow,
+        // have to match the colours shown in play for the hints to make sense.
         mText[359] = "Parfois il est indispensable d'utiliser les outils pour démonter la pièce. Tu dois choisir la qualité et la dimension appropriée de la clef.";  /* We need the tools to remove some parts. You need to pick the appropriate one (in terms of quality and size). */
         mText[360] = "Marquez la clef en rouge pour aller dans l'armoire à outils.";  /* Mark those tools with red that you need to access them in your tool closet. */
         mText[361] = "Tirez la bonne clef du tiroir supérieur ou du milieu.";  /* Choose and drag the tools you need to from either top left or middle drawer. */

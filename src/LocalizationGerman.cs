@@ -12,16 +12,14 @@ public class LocalizationGerman : Localization
     // One slot per ETranslate key; a slot never assigned stays null.
     mText = new string[(int)ETranslate.count];
     
-    // Entries 1 to 11 are the settings screen: a quality heading, its four levels, control
-    // options, then the music and sound toggles.
     mText[0] = "Ladevorgang...";
     
+    // Entries 1 to 11 are the settings screen: a quality heading, its four levels, control
+    // options, then the music and sound toggles.
     mText[1] = "Grafikqualität";
 
     mText[2] = "Niedrig";
 
-    // Every %v in this table is a placeholder kept verbatim in the text. The German wording must
-    // keep it, or the value it stands for has nowhere to appear.
     mText[3] = "Normal";
 
     mText[4] = "Gut";
@@ -54,6 +52,8 @@ public class LocalizationGerman : Localization
 
     mText[17] = "Glückwunsch!\nAufgabe abgeschlossen:";
 
+    // Every %v in this table is a placeholder kept verbatim in the text. The German wording must
+    // keep it, or the value it stands for has nowhere to appear.
     mText[18] = "Glückwunsch!\nNeue Spielerstufe: %v";
 
     mText[19] = "Glückwunsch!\nNeues Werkstattsstufe: %v";
@@ -74,16 +74,12 @@ public class LocalizationGerman : Localization
 
     mText[27] = "Bonus:";
 
-    // The bonus percentages in these descriptions are plain text. Nothing in this file ties them
-    // to the amounts the game applies, so changing the number here changes only what is displayed.
     mText[28] = "Zeit:";
 
     mText[29] = "Werkstatt:";
 
     mText[30] = "Gesamt:";
 
-    // Tool kits pair as name then description from 74 to 79, and tyre-fitting upgrades from 81 to
-    // 86. Entries 73, 80 and 87 are the single "choose this?" prompts between the groups.
     mText[31] = "Vollständige Diagnose\nkostet %v Coins.\nVorgang ausführen?";
 
     mText[32] = "Teilweise Diagnose\nkostet %v Coins.\nVorgang ausführen?";
@@ -98,8 +94,6 @@ public class LocalizationGerman : Localization
 
     mText[37] = "Bist du sicher dass du \n%v Coins kaufen willst?";
 
-    // Training courses and advertising pair as name then "raises by %v points" from 88 to 99. The
-    // point amount comes in through %v, not from this text.
     mText[38] = "Du hast nicht genug Coins!\nWillst du weitere kaufen?";
     
     mText[39] = "Schnellere Lieferung\nkostet %v Coins. \nVorgang fortsetzen?";
@@ -112,8 +106,6 @@ public class LocalizationGerman : Localization
 
     mText[43] = "Automatische Vulkanisierung\nkostet %v Coins. \nVorgang fortsetzen?";
 
-    // Entries 100 to 117 are statistics row labels. They carry no placeholder, so any value is
-    // shown beside them rather than inside the string.
     mText[44] = "Automatische  Reparatur\nkostet %v Coins. \nVorgang fortsetzen?";
 
     mText[45] = "Reservierung\nkostet %v Coin. \nVorgang fortsetzen?";
@@ -150,8 +142,6 @@ public class LocalizationGerman : Localization
 
     mText[61] = "Sportlizenz";
 
-    // The dollar sign and the German dot grouping are literal characters here; no number
-    // formatting is applied to this string.
     mText[62] = "Das berechtigst dich dazu, die Sportautos zu reparieren.";
 
     mText[63] = "Geländelizenz";
@@ -164,6 +154,8 @@ public class LocalizationGerman : Localization
 
     mText[67] = "Ausgebauten Werkstatt";
 
+    // The bonus percentages in these descriptions are plain text. Nothing in this file ties them
+    // to the amounts the game applies, so changing the number here changes only what is displayed.
     mText[68] = "Dein Gewerbe wächst. Du brauchst eine repräsentativere Werkstatt.\n\nBonus: 15% erhöhtes Reparatureinkommen.";
 
     mText[69] = "Professionelle Werkstatt";
@@ -174,6 +166,8 @@ public class LocalizationGerman : Localization
 
     mText[72] = "Die Möglichkeiten der Firma wachsen ständig. Spezialistische Reparaturen bedeuten erhebliche Gewinne.\n\nBonus: 40% erhöhte Einnahmen.";
 
+    // Tool kits pair as name then description from 74 to 79, and tyre-fitting upgrades from 81 to
+    // 86. Entries 73, 80 and 87 are the single "choose this?" prompts between the groups.
     mText[73] = "Willst du diese Werkstatt wählen?";
 
     mText[74] = "Grundwerkzeugkasten";
@@ -204,6 +198,8 @@ public class LocalizationGerman : Localization
 
     mText[87] = "Willst du diese Vulkanisierung wählen?";
 
+    // Training courses and advertising pair as name then "raises by %v points" from 88 to 99. The
+    // point amount comes in through %v, not from this text.
     mText[88] = "Grundkurs";
 
     mText[89] = "Hebt die Spielerstufe um %v Punkte an.";
@@ -228,6 +224,8 @@ public class LocalizationGerman : Localization
 
     mText[99] = "Hebt die Werkstattstufe um %v Punkte an.";
 
+    // Entries 100 to 117 are statistics row labels. They carry no placeholder, so any value is
+    // shown beside them rather than inside the string.
     mText[100] = "Gesamtpunktezahl";
 
     mText[101] = "Erledigte Aufgaben";
@@ -244,8 +242,6 @@ public class LocalizationGerman : Localization
 
     mText[107] = "Erledigte Sportautoreparaturen";
 
-    // Part names run from 228 to 317, one per index with no pairing. Letter suffixes and side
-    // labels in brackets tell apart parts that would otherwise share a name.
     mText[108] = "Anzahl von durchgeführten Servicearbeiten des Gelängewagens";
 
     mText[109] = "Gesammeltes Geld";
@@ -302,6 +298,8 @@ public class LocalizationGerman : Localization
 
     mText[135] = "Businessman";
 
+    // The dollar sign and the German dot grouping are literal characters here; no number
+    // formatting is applied to this string.
     mText[136] = "Für das erwirtschaften von  $1.000.000.";
 
     mText[137] = "Sammler";
@@ -336,8 +334,6 @@ public class LocalizationGerman : Localization
 
     mText[152] = "Für das Spielen von 10 Tagen.";
 
-    // Short tutorial prompts run from 318 to 327. Some name buttons in German quotation marks, and
-    // those names should match the button captions so the player can find them.
     mText[153] = "Ich weiß nicht, was mit meinem Auto los ist – es fährt sich irgendwie nicht wie sonst.";
 
     mText[154] = "Kannst du mein Auto checken? Es scheint, dass etwas nicht in Ordnung ist.";
@@ -348,8 +344,6 @@ public class LocalizationGerman : Localization
 
     mText[157] = "Das Auto habe ich von einem Bekannten gekauft. Ich denke, es ist eine gute Idee, es vollständig überprüfen zu lassen.";
 
-    // Longer tutorial hints start here and run to 364. Within a hint, \n starts a new line on
-    // screen; the space after some \n is part of the text.
     mText[158] = "Ich möchte dieser Auto verkaufen. Überprüfen Sie bitte, ob alles richtig funktioniert.";
 
     mText[159] = "Ich habe demnächst viele Arbeitsreisen. Gucken Sie bitte, ob alles in Ordnung ist.";
@@ -490,6 +484,8 @@ public class LocalizationGerman : Localization
 
     mText[227] = "Kaufe Fachwerkstatt";
 
+    // Part names run from 228 to 317, one per index with no pairing. Letter suffixes and side
+    // labels in brackets tell apart parts that would otherwise share a name.
     mText[228] = "Innere Spurstange";
 
     mText[229] = "Katalysator";
@@ -670,6 +666,8 @@ public class LocalizationGerman : Localization
 
     mText[317] = "Rad 4x4";
 
+    // Short tutorial prompts run from 318 to 327. Some name buttons in German quotation marks, and
+    // those names should match the button captions so the player can find them.
     mText[318] = "Klicke für die Liste mit verfügbaren Angeboten";
 
     mText[319] = "Klicke auf das erste Angebot";
@@ -690,6 +688,8 @@ public class LocalizationGerman : Localization
 
     mText[327] = "Klicke auf das Bedienungsfeld";
 
+    // Longer tutorial hints start here and run to 364. Within a hint, \n starts a new line on
+    // screen; the space after some \n is part of the text.
     mText[328] = "Wilkommen im \nCar Mechanic Simulator 2014";
 
     mText[329] = "Das Bedienungsfeld zeigt dir Infos über dein verdientes Geld, die Spielerstufe, die Werkstattstufe und die gesammelten Coins.";

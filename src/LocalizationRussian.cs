@@ -12,31 +12,29 @@ public class LocalizationRussian : Localization
 		mText = new string[(int)ETranslate.count];
 		mText[0] = "Загрузка...";
 		mText[1] = "Качество изображ.";
-		// A multi-line credits block in which "\n\n" separates the sections. Only the section
-		// headings need translating here.
 		mText[2] = "Низкое";
 		mText[3] = "Нормальное";
 		mText[4] = "Хорошее";
 		mText[5] = "Высокое";
 		mText[6] = "Быстрый поворот";
 		mText[7] = "Быстрое увеличение";
-		// Every text holding %v must keep that token unchanged. The surrounding words may move
-		// around it, but the token itself must not be translated or split.
 		mText[8] = "Автоматическое сближение частей";
 		mText[9] = "Двойной щелчок — возврат к начальной позиции части";
 		mText[10] = "Музыка";
 		mText[11] = "Звуки";
+		// A multi-line credits block in which "\n\n" separates the sections. Only the section
+		// headings need translating here.
 		mText[12] = "Продюсер\nPiotr Nowak\n\nКоманда\nMarek Lis\nPaweł Zając\nJakub Wrona\n\nМузыка\nMichał Kruk\n\nОтдельная благодарность\nExample Studio\nAdam Sowa";
 		mText[13] = "Магазин";
 		mText[14] = "Сервис";
 		mText[15] = "Задания";
 		mText[16] = "Поздравляем!";
 		mText[17] = "Поздравляем!\nЗадание выполнено:";
+		// Every text holding %v must keep that token unchanged. The surrounding words may move
+		// around it, but the token itself must not be translated or split.
 		mText[18] = "Поздравляем!\nНовый уровень игрока: %v";
 		mText[19] = "Поздравляем!\nНовый уровень мастерской: %v";
 		mText[20] = "Доступны новые части:";
-		// "Coins" stays in Latin letters in every text of this table. Keep it that way when
-		// editing, so the currency reads the same everywhere.
 		mText[21] = "Доступны новые возможности:";
 		mText[22] = "Проведите %v сервисов.";
 		mText[23] = "Вы хотите начать сервис?";
@@ -47,14 +45,14 @@ public class LocalizationRussian : Localization
 		mText[28] = "Время:";
 		mText[29] = "Мастерская:";
 		mText[30] = "Итого:";
+		// "Coins" stays in Latin letters in every text of this table. Keep it that way when
+		// editing, so the currency reads the same everywhere.
 		mText[31] = "Полная диагностика\nстоит %v Coins.\n\nПровести ее?";
 		mText[32] = "Частичная диагностика\nстоит %v Coins.\n\nПровести ее?";
 		mText[33] = "Готово!";
 		mText[34] = "Отремонтировано!";
 		mText[35] = "Сначала установите\nэту часть!";
 		mText[36] = "Сначала снимите\nэту часть!";
-		// The final % is a literal percent sign written right after the %v token, not a second
-		// token.
 		mText[37] = "Вы точно хотите\nкупить %v Coins?";
 		mText[38] = "Не хватает Coins!\nДокупить?";
 		mText[39] = "Более быстрая доставка\nстоит %v Coins.\nУскорить?";
@@ -63,9 +61,10 @@ public class LocalizationRussian : Localization
 		mText[42] = "Быстрый монтаж всех частей\nстоит %v Coins.\nВыполнить?";
 		mText[43] = "Автоматическая вулканизация\nстоит %v Coins.\nВыполнить?";
 		mText[44] = "Автоматический ремонт\nстоит %v Coins.\nВыполнить?";
-		// From here to 64, each item name sits at one index and its description at the next.
 		mText[45] = "Бронь\nстоит %v Coins.\nЗаказать?";
 		mText[46] = "Не хватает денег!\nКлиент оплатит покупку этой части.";
+		// The final % is a literal percent sign written right after the %v token, not a second
+		// token.
 		mText[47] = "Скидка: %v%";
 		mText[48] = "Аннулировать\nэтот сервис?\n\nВы потеряете все установленные части.";
 		mText[49] = "Выключить рекламу";
@@ -74,7 +73,7 @@ public class LocalizationRussian : Localization
 		mText[52] = "Вы уверены, что хотите купить это?";
 		mText[53] = "Неправильный ключ!";
 		mText[54] = "Нажмите в людом месте для продолжения";
-		// Workshop name and description pairs follow, then the confirmation text at 73.
+		// From here to 64, each item name sits at one index and its description at the next.
 		mText[55] = "Базовая лицензия";
 		mText[56] = "Дает право на сервис городских авто.";
 		mText[57] = "Лицензия 1-го класса";
@@ -84,9 +83,8 @@ public class LocalizationRussian : Localization
 		mText[61] = "Спортивная лицензия";
 		mText[62] = "Дает право на сервис спортивных авто.";
 		mText[63] = "Внедорожная лицензия";
-		// Tools and vulcanization items also come as name and description pairs. Their
-		// confirmation texts sit at 80 and 87, each kept at its own index.
 		mText[64] = "Дает право на обслуживание внедорожных автомобилей.";
+		// Workshop name and description pairs follow, then the confirmation text at 73.
 		mText[65] = "Базовая мастерская";
 		mText[66] = "Здесь начинается ваша карьера механика. Небольшая, но для начала хватит. \nУдачи!";
 		mText[67] = "Расширенная мастерская";
@@ -96,13 +94,13 @@ public class LocalizationRussian : Localization
 		mText[71] = "Специализированный сервис";
 		mText[72] = "Возможности фирмы постоянно растут. Специализированный ремонт означает существенный доход.\n\nБонус: доход выше на 40%.";
 		mText[73] = "Хотите выбрать эту мастерскую?";
+		// Tools and vulcanization items also come as name and description pairs. Their
+		// confirmation texts sit at 80 and 87, each kept at its own index.
 		mText[74] = "Набор базовых инструментов";
 		mText[75] = "Без них нельзя починить даже самые простые вещи.";
 		mText[76] = "Полупрофессиональные инструменты";
 		mText[77] = "Теперь любая поломка — не проблема.\n\nБонус: ремонт быстрее на 10%.";
 		mText[78] = "Профессиональные инструменты";
-		// The same description is repeated at 91, 93, 95, 97 and 99. Each item still needs its own
-		// index, so these duplicates must not be merged.
 		mText[79] = "Такие инструменты в руках специалиста вершат чудеса.\n\nБонус: ремонт быстрее на 20%.";
 		mText[80] = "Хотите выбрать эти инструменты?";
 		mText[81] = "Базовая вулканизация";
@@ -113,8 +111,9 @@ public class LocalizationRussian : Localization
 		mText[86] = "Время — деньги. Быстро, надежно и без особых усилий.\n\nБонус: Автобалансировка.";
 		mText[87] = "Хотите выбрать эту вулканизацию?";
 		mText[88] = "Базовые курсы";
+		// The description at 89 is repeated at 91 and 93, and the one at 95 at 97 and 99; each item
+		// keeps its own index, so these duplicates must not be merged.
 		mText[89] = "Повышает уровень игрока на %v очков.";
-		// Labels for the statistics screen run from 100 to 117.
 		mText[90] = "Фабричное обучение";
 		mText[91] = "Повышает уровень игрока на %v очков.";
 		mText[92] = "Лицензированное обучение";
@@ -125,6 +124,7 @@ public class LocalizationRussian : Localization
 		mText[97] = "Повышает уровень мастерской на %v очков.";
 		mText[98] = "Реклама на ТВ";
 		mText[99] = "Повышает уровень мастерской на %v очков.";
+		// Labels for the statistics screen run from 100 to 117.
 		mText[100] = "Общее кол-во очков";
 		mText[101] = "Выполнено заданий";
 		mText[102] = "Всего выполнено сервисов";
@@ -134,9 +134,6 @@ public class LocalizationRussian : Localization
 		mText[106] = "Всего выполнено сервисов семейного авто";
 		mText[107] = "Всего выполнено сервисов спортивного авто";
 		mText[108] = "количество выполненных обслуживаний внедорожного автомобиля ";
-		// Awards run from 119 to 152, each as a title followed by its requirement. The numbers in
-		// the requirements are plain text written with dots as thousands separators, for example
-		// 1.000.000, so editing them does not change any actual goal.
 		mText[109] = "Заработано денег";
 		mText[110] = "Собрано Coins";
 		mText[111] = "Получено очков игрока";
@@ -147,6 +144,9 @@ public class LocalizationRussian : Localization
 		mText[116] = "Выполнено диагностик";
 		mText[117] = "Общее время игры";
 		mText[118] = "Вы получили награду!";
+		// Awards run from 119 to 152, each as a title followed by its requirement. The numbers in
+		// the requirements are plain text written with dots as thousands separators, for example
+		// 1.000.000, so editing them does not change any actual goal.
 		mText[119] = "Перфекционист";
 		mText[120] = "За выполнение 100 заданий.";
 		mText[121] = "Виртуоз сервиса";
@@ -154,8 +154,6 @@ public class LocalizationRussian : Localization
 		mText[123] = "Быстрый и бешеный";
 		mText[124] = "За выполнение 100 спецсервисов.";
 		mText[125] = "Городской супермен";
-		// The dollar sign follows the amount here, while the task text at 209 places it before %v.
-		// Each text is shown exactly as written.
 		mText[126] = "За выполнение 100 сервисов городского авто.";
 		mText[127] = "Курьер";
 		mText[128] = "За выполнение 150 сервисов грузового авто.";
@@ -166,6 +164,8 @@ public class LocalizationRussian : Localization
 		mText[133] = "Мастер внедорожный";
 		mText[134] = "За обслуживание внедорожного автомобиля 300 раз.";
 		mText[135] = "Бизнесмен";
+		// The dollar sign follows the amount here, while the task text at 209 places it before %v.
+		// Each text is shown exactly as written.
 		mText[136] = "Заработано 1.000.000$.";
 		mText[137] = "Коллекционер";
 		mText[138] = "Получено 5.000 Coins.";
@@ -173,8 +173,6 @@ public class LocalizationRussian : Localization
 		mText[140] = "Получено 10.000 очков игрока.";
 		mText[141] = "Большая шишка";
 		mText[142] = "Получено 1.000 очков мастерской.";
-		// Customer complaints run from 153 to 198. The opening ones ask for a general check; after
-		// that, consecutive entries mostly describe the same fault in two wordings.
 		mText[143] = "Золотые руки";
 		mText[144] = "За выполнение 1.000 ремонтов авточастей.";
 		mText[145] = "Терминатор";
@@ -185,6 +183,8 @@ public class LocalizationRussian : Localization
 		mText[150] = "За выполнение 10.000 диагностик авточастей.";
 		mText[151] = "Азартный игрок";
 		mText[152] = "За игру в течение 10 дней.";
+		// Customer complaints run from 153 to 198. The opening ones ask for a general check; after
+		// that, consecutive entries mostly describe the same fault in two wordings.
 		mText[153] = "Не знаю, что с моим авто, его вести уже не так удобно, как раньше.";
 		mText[154] = "Можете проверить мое авто? Мне кажется,  с ним что-то  не так.";
 		mText[155] = "Я планирую долгое путешествие, нужно проверить всю машину.";
@@ -221,8 +221,6 @@ public class LocalizationRussian : Localization
 		mText[186] = "Я почти врезался в другую машину. Не знаю, то ли что-то с тормозами, то ли шины надо заменить.";
 		mText[187] = "На руле чувствуются легкие рывки. Иногда это очень мешает.";
 		mText[188] = "Руль дергается при движении, иногда еле заметно. Это очень раздражает и отвлекает.";
-		// Task texts run from 199 to 227. The ones at 217 and later name an item to buy and take
-		// no %v.
 		mText[189] = "Проверьте, пожалуйста, колеса в моей машине.";
 		mText[190] = "Колеса кажутся очень изношенными. Пора их заменить.";
 		mText[191] = "Чувствуются рывки всей машины, трудно ее вести. Особенно на большой скорости.";
@@ -233,6 +231,8 @@ public class LocalizationRussian : Localization
 		mText[196] = "Даже на небольших неровностях слышен стук сзади в корпусе машины.";
 		mText[197] = "В авто слышен запах выхлопных газов, даже при закрытых окнах.";
 		mText[198] = "В салоне явно чувствуется запах выхлопных газов. Так невозможно жить!";
+		// Task texts run from 199 to 227. The ones at 217 and later name an item to buy and take
+		// no %v.
 		mText[199] = "Проведите %v ремонтов";
 		mText[200] = "Проведите %v ремонтов за данное время";
 		mText[201] = "Замените %v неиспр. частей";
@@ -252,8 +252,6 @@ public class LocalizationRussian : Localization
 		mText[215] = "Получите %v уровень игрока";
 		mText[216] = "Получите %v уровень мастерской";
 		mText[217] = "Купите лицензию 1-го класса";
-		// Part names run from 228 to 317. Suffixes such as V6, 4x4, A and B set apart variants
-		// that share a base name, so each suffix must stay attached to its own index.
 		mText[218] = "Купите лицензию 2-го класса";
 		mText[219] = "Купите спортивную лицензию";
 		mText[220] = "Приобретение внедорожной лицензии";
@@ -264,6 +262,8 @@ public class LocalizationRussian : Localization
 		mText[225] = "Купите расширенную мастерскую";
 		mText[226] = "Купите профессиональную мастерскую";
 		mText[227] = "Приобретение специализированный сервис";
+		// Part names run from 228 to 317. Suffixes such as V6, 4x4, A and B set apart variants
+		// that share a base name, so each suffix must stay attached to its own index.
 		mText[228] = "Внутр. рулевая тяга";
 		mText[229] = "Катализатор";
 		mText[230] = "Внешн. рулевая тяга";
@@ -279,8 +279,6 @@ public class LocalizationRussian : Localization
 		mText[240] = "Выпускной коллектор двигателя";
 		mText[241] = "Задняя выпускная труба";
 		mText[242] = "Средняя выпускная труба";
-		// This text is identical to the one at 243, yet it remains a separate entry because
-		// callers look it up by index.
 		mText[243] = "Передняя выпускная труба";
 		mText[244] = "Задний глушитель";
 		mText[245] = "Средний глушитель А";
@@ -291,6 +289,8 @@ public class LocalizationRussian : Localization
 		mText[250] = "Карданный вал";
 		mText[251] = "Выпускной коллектор двигателя V6";
 		mText[252] = "Средняя выпускная труба V6";
+		// This text is identical to the one at 243, yet it remains a separate entry because
+		// callers look it up by index.
 		mText[253] = "Передняя выпускная труба";
 		mText[254] = "Задний глушитель (правый)";
 		mText[255] = "Задний глушитель (левый)";
@@ -346,8 +346,6 @@ public class LocalizationRussian : Localization
 		mText[305] = "Амортизатор A (левый-перед.)";
 		mText[306] = "Амортизатор (задн.)";
 		mText[307] = "Тормозная колодка A";
-		// Short tutorial prompts run from 318 to 327, and the longer tutorial hints run from 328
-		// to 364.
 		mText[308] = "Тормозная колодка B";
 		mText[309] = "Колесо";
 		mText[310] = "Соединитель стабилизатора";
@@ -358,6 +356,8 @@ public class LocalizationRussian : Localization
 		mText[315] = "Амортизатор B (левый-перед.)";
 		mText[316] = "Колесо Спорт";
 		mText[317] = "Колесо 4x4";
+		// Short tutorial prompts run from 318 to 327, and the longer tutorial hints run from 328
+		// to 364.
 		mText[318] = "Кликните на список доступных заказов";
 		mText[319] = "Кликните на первый заказ";
 		mText[320] = "Кликните кнопку возврата";
@@ -368,25 +368,26 @@ public class LocalizationRussian : Localization
 		mText[325] = "Кликните на список доступных заданий";
 		mText[326] = "Кликните на магазин";
 		mText[327] = "Кликните на верхнюю панель";
-		// The colour names in this text must match the colours the diagnosis shows: red for
-		// replace, yellow for repair, green for a working part. The hint at 363 relies on yellow
-		// in the same way.
+		// The tutorial hints follow one another in the order of the walkthrough steps, but each step
+		// looks its text up by its own key, so the order of indices here has no meaning beyond lookup.
+		// Most longer hints have no embedded line breaks, while short confirmations, the greeting at
+		// 328 and the hints at 344, 346 and 354 use "\n" to lay out their lines. Keep the existing
+		// breaks when rewording a text.
 		mText[328] = "Добро пожаловать в игру\nCar Mechanic Simulator 2014.";
 		mText[329] = "На верхней панели находится информация о заработанных деньгах, уровнях игрока и мастерской, полученных Coins.";
 		mText[330] = "Не теряйте время, первые клиенты уже ждут.";
 		mText[331] = "Выберите первый заказ, прочтите просьбу клиента и примите.";
 		mText[332] = "Авто уже в мастерской. Выберите его, чтобы начать сервис.";
-		// The tutorial texts follow one another in the order of the walkthrough steps, so the
-		// order of indices here has meaning beyond lookup.
 		mText[333] = "Части для ремонта делятся на 3 группы: колеса, двигатель и рама. У этой машины проблема с колесами.";
 		mText[334] = "Просмотрите информацию об актуальном ремонта. Там видно поврежденные части, если они были диагностированы.";
 		mText[335] = "Пока не знаем, какое колесо повреждено, нужно его найти.";
 		mText[336] = "Выберите любой колесо. Можно поворачивать части и приближать их, чтобы облегчить выбор одной их них.";
 		mText[337] = "Прекрасно, теперь запустите диагностику выбранной части.";
+		// The colour names in this text must match the colours the diagnosis shows: red for
+		// replace, yellow for repair, green for a working part. The hint at 363 relies on yellow
+		// in the same way.
 		mText[338] = "Это колесо нужно заменить — оно красное. Исправная часть зеленая; та, которую нужно отремонтировать, — желтая.";
 		mText[339] = "Диагностику можно проводить также для выбранных групп и всего авто.";
-		// Longer hints have no embedded line breaks, while short confirmations and the greeting at
-		// 328 use "\n" to lay out their lines. Keep the existing breaks when rewording a text.
 		mText[340] = "Чтобы заменить колесо, нужно его снять.";
 		mText[341] = "Все демонтированные части находятся в одном месте.";
 		mText[342] = "Тут можно менять части на новые или ремонтировать их. Установить назад можно только исправную часть.";

@@ -18,8 +18,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[2] = "Baja";
 		Localization.mText[3] = "Normal";
 		Localization.mText[4] = "Buena";
-		// The player level and workshop level messages differ only in their last words. Both
-		// insert the new level through "%v".
 		Localization.mText[5] = "Alta";
 		Localization.mText[6] = "Rotación Rápida";
 		Localization.mText[7] = "Ampliación Rápida";
@@ -35,9 +33,8 @@ public class LocalizationSpanish : Localization
 		Localization.mText[15] = "Pedidos";
 		Localization.mText[16] = "¡Enhorabuena !";
 		Localization.mText[17] = "¡Enhorabuena!\nTarea cumplida :";
-		// "%v" marks where a runtime value is inserted, here a price in Coins. The placeholder
-		// must stay in the translated text, or the number will not appear. "\n" forces line
-		// breaks, and the layout of the dialog depends on them.
+		// The player level and workshop level messages differ only in their last words. Both
+		// insert the new level through "%v".
 		Localization.mText[18] = "¡Enhorabuena !\nNuevo Nivel del Jugador: %v";
 		Localization.mText[19] = "¡Enhorabuena !\nNuevo Nivel del Taller: %v";
 		Localization.mText[20] = "Nuevos repuestos disponibles:";
@@ -51,6 +48,9 @@ public class LocalizationSpanish : Localization
 		Localization.mText[28] = "Tiempo:";
 		Localization.mText[29] = "Taller:";
 		Localization.mText[30] = "Total:";
+		// "%v" marks where a runtime value is inserted, here a price in Coins. The placeholder
+		// must stay in the translated text, or the number will not appear. "\n" forces line
+		// breaks, and the layout of the dialog depends on them.
 		Localization.mText[31] = "Plena revisión\ncuesta %v Coins.\n\n¿Quieres realizarla?";
 		Localization.mText[32] = "Revisión parcial\ncuesta %v Coins.\n\n¿Quieres realizarla?";
 		Localization.mText[33] = "Listo";
@@ -62,9 +62,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[39] = "Entrega más rápida\ncuesta %v Coins.\n¿Quieres acelerarla?";
 		Localization.mText[40] = "Entrenamiento más rápido\ncuesta %v Coins.\n¿Quieres acelerarlo?";
 		Localization.mText[41] = "Publicidad más rápida\ncuesta %v Coins.\n¿Quieres acelerarla?";
-		// The licences are stored as name/description pairs, with the name at the odd index and
-		// its description right after it (55/56 through 63/64). The same pairing holds for
-		// workshops, tools, tyre fitting gear and courses below.
 		Localization.mText[42] = "Ensamblaje rápido de todas las piezas\ncuesta %v Coins.\n¿Quieres hacerlo?";
 		Localization.mText[43] = "Vulcanizado automático\ncuesta %v Coins.\n¿Quieres hacerlo?";
 		Localization.mText[44] = "Reparación automática\ncuesta %v Coins.\n¿Quieres hacerla?";
@@ -82,6 +79,9 @@ public class LocalizationSpanish : Localization
 		Localization.mText[53] = "¡Se ha elegido una llave incorrecta!";
 		Localization.mText[54] = "Toca para continuar";
 			
+		// The licences are stored as name/description pairs, with the name at the odd index and
+		// its description right after it (55/56 through 63/64). The same pairing holds for
+		// workshops, tools, tyre fitting gear and courses below.
 		Localization.mText[55] = "Licencia básica";
 		Localization.mText[56] = "Autoriza a hacer revisiones de pequeños turismos.";
 		Localization.mText[57] = "Licencia de 1a clase";
@@ -103,8 +103,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[70] = "La fama del taller va creciendo y con ella los beneficios. Ahora nada te puede parar.\n\nBonus: el 30% más ingreso.";
 		Localization.mText[71] = "Taller especial";
 		Localization.mText[72] = "Las posibilidades de la sociedad son cada vez mayores. Reparaciones especializadas ofrecen las gancias significativas\n\nBonus: el 40% más ingreso.";
-		// Each course or advert has its own description index even where the text is identical.
-		// This lets each item get distinct wording later without changing any lookup.
 		Localization.mText[73] = "¿Quieres elegir este taller?";
 			
 		Localization.mText[74] = "Paquete de herramientas básicas";
@@ -116,15 +114,14 @@ public class LocalizationSpanish : Localization
 		Localization.mText[80] = "¿Quieres elegir estas herramientas?";
 		Localization.mText[81] = "Vulcanizado básico";
 		Localization.mText[82] = "Reparación y cambio de pneumáticos es lo básico en cada taller.";
-		// Statistics labels run from 100 to 117. The award entries (118 onward) follow the same
-		// order of categories, so an award's title and requirement sit next to each other as
-		// title/description pairs from 119/120 to 151/152.
 		Localization.mText[83] = "Vulcanizado semi profesional";
 		Localization.mText[84] = "Más rápido y el efecto es igual de bueno que antes. \n\nBonus: el cambio de pneumáticos un 20% más rápido.";
 		Localization.mText[85] = "Vulcanizado profesional";
 		Localization.mText[86] = "El tiempo es oro. Rápido, eficiente y sin mayor esfuerzo.\n\nBonus: Equilibramiento automático.";
 		Localization.mText[87] = "¿Quieres elegir este vulcanizado?";
 			
+		// Each course or advert has its own description index even where the text is identical.
+		// This lets each item get distinct wording later without changing any lookup.
 		Localization.mText[88] = "Cursos básicos";
 		Localization.mText[89] = "Aumenta Nivel del Jugador en un %v puntos.";
 		Localization.mText[90] = "Curso en la fábrica";
@@ -138,9 +135,10 @@ public class LocalizationSpanish : Localization
 		Localization.mText[98] = "Anuncio en la tele";
 		Localization.mText[99] = "Aumenta el Nivel del Taller en %v puntos.";
 			
+		// Statistics labels run from 100 to 117. The award entries (118 onward) follow the same
+		// order of categories, so an award's title and requirement sit next to each other as
+		// title/description pairs from 119/120 to 151/152.
 		Localization.mText[100] = "Puntuación total";
-		// The award thresholds are written into the text. They are not derived from the values the
-		// game checks when it grants an award.
 		Localization.mText[101] = "Número de tareas realizadas";
 
 		Localization.mText[102] = "Número de las revisiones realizadas";
@@ -163,6 +161,8 @@ public class LocalizationSpanish : Localization
 		Localization.mText[117] = "Duración total del juego";
 
 		Localization.mText[118] = "¡Has ganado un premio!";
+		// The award thresholds are written into the text. They are not derived from the values the
+		// game checks when it grants an award.
 		Localization.mText[119] = "Perfeccionista";
 		Localization.mText[120] = "Por realizar 100 tareas.";
 		Localization.mText[121] = "Virtuoso de la Revisión";
@@ -174,8 +174,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[127] = "Mensajero";
 		Localization.mText[128] = "Por hacer 150 revisiones de las furgonetas.";
 		Localization.mText[129] = "Amigo de Familia";
-		// Customer complaints follow from here. Pairs such as 173/174 describe the same fault in
-		// two wordings, one pair for each wheel position and side.
 		Localization.mText[130] = "Por hacer 200 revisiones de los coches familiares.";
 		Localization.mText[131] = "Maniático de Carreras";
 		Localization.mText[132] = "Por hacer 250 revisiones de los coches deportivos.";
@@ -200,6 +198,8 @@ public class LocalizationSpanish : Localization
 		Localization.mText[151] = "Jugador Empedernido";
 		Localization.mText[152] = "Por jugar durante 10 días";
 			
+		// Customer complaints follow from here. Pairs such as 173/174 describe the same fault in
+		// two wordings, one pair for each wheel position and side.
 		Localization.mText[153] = "No sé qué está pasando con mi coche, ya no va como antes.";
 		Localization.mText[154] = "¿Puedes revisar mi coche? Creo que algo está fallando.";
 		Localization.mText[155] = "Pienso hacer un largo viaje, por tanto necesito hacer una revisión completa de mi coche.";
@@ -222,8 +222,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[172] = "Cuando meto la marcha atrás se oyen unos crujidos raros.";
 		Localization.mText[173] = "Al frenar claramente se oye un chillido en la rueda delantera derecha.";
 		Localization.mText[174] = "La rueda delantera derecha chilla horriblemente al frenar. Es insoportable.";
-		// Task descriptions begin here. Most contain one "%v" for the target count or amount. The
-		// licence, tool and workshop purchase tasks (217–227) take no value.
 		Localization.mText[175] = "Al frenar claramente se oye un chillido en la rueda delantera izquierda.";
 		Localization.mText[176] = "La rueda delantera izquierda chilla horriblemente al frenar. Es insoportable.";
 		Localization.mText[177] = "Al frenar claramente se oye un chillido en la rueda trasera derecha.";
@@ -234,7 +232,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[182] = "El coche no va recto. Todo el tiempo se va hacia la derecha.";
 		Localization.mText[183] = "Al conducir  el coche se va hacia la izquierda. Tengo que estar corrigiendo constantemente la trayectoria.";
 		Localization.mText[184] = "El coche no va recto. Todo el tiempo se va hacia la izquierda.";
-		// The "$" is literal text placed before the inserted amount, so 500 reads "Gana $500".
 		Localization.mText[185] = "No freno tan seguro como antes. ¿Me lo puedes mirar?";
 		Localization.mText[186] = "Casi choco contra otro coche. No sé si es algún problema con los frenos o es que hay que cambiar los pneumáticos.";
 		Localization.mText[187] = "En el volante se notan unas ligeras vibraciones. A veces son pequeñas, pero molestan mucho.";
@@ -250,18 +247,19 @@ public class LocalizationSpanish : Localization
 		Localization.mText[197] = "En el coche huele a gases de escape, incluso con las ventanas cerradas.";
 		Localization.mText[198] = "El olor de los gases de escape dentro del coche es muy fuerte. Es insoportable.";
 		
+		// Task descriptions begin here. Most contain one "%v" for the target count or amount. The
+		// licence, tool and workshop purchase tasks (217–227) take no value.
 		Localization.mText[199] = "Realiza %v de las reparaciones";
 		Localization.mText[200] = "Realiza %v de las reparaciones en el tiempo indicado";
 		Localization.mText[201] = "Arregla %v de los repuestos rotos";
 		Localization.mText[202] = "Arregla %v de los repuestos";
-		// Part names start here. Several names repeat under different indices, and each index
-		// keeps its own slot because parts are looked up by position, not by text.
 		Localization.mText[203] = "Cambia %v de las piezas defectuosas del motor";
 		Localization.mText[204] = "Cambia %v de las piezas defectuosas del chasis";
 		Localization.mText[205] = "Cambia %v de las piezas defectuosas de las ruedas";
 		Localization.mText[206] = "Arregla %v de los repuestos del motor";
 		Localization.mText[207] = "Arregla %v de los repuestos del chasis";
 		Localization.mText[208] = "Arregla %v de los repuestos en los pneumáticos";
+		// The "$" is literal text placed before the inserted amount, so 500 reads "Gana $500".
 		Localization.mText[209] = "Gana $%v";
 		Localization.mText[210] = "Compra %v de las piezas";
 		Localization.mText[211] = "Diagnóstico de %v de los repuestos";
@@ -282,6 +280,8 @@ public class LocalizationSpanish : Localization
 		Localization.mText[226] = "Compra Taller profesional";
 		Localization.mText[227] = "Compre Taller especial";
 		
+		// Part names start here. Several names repeat under different indices, and each index
+		// keeps its own slot because parts are looked up by position, not by text.
 		Localization.mText[228] = "Cremallera de dirección int.";
 		Localization.mText[229] = "Catalizador";
 		Localization.mText[230] = "Cremallera de dirección ext.";
@@ -346,8 +346,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[289] = "Protección del motor plástica V6";
 		Localization.mText[290] = "Moto de arranque V6";
 		Localization.mText[291] = "Polea tensora V6";
-		// Short tutorial prompts telling the player what to tap, followed at 328 by the longer
-		// tutorial explanations shown step by step.
 		Localization.mText[292] = "Polea del árbol de levas V6";
 		Localization.mText[293] = "Caja de cambios V6";
 		Localization.mText[294] = "Caja de cambios RWD";
@@ -358,8 +356,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[299] = "Colector de escape del motor (turbo)";
 		Localization.mText[300] = "Radiador intermedio (turbo)";
 		Localization.mText[301] = "Tubo de acceso del aire A (turbo)";
-		// The tutorial text runs from 328 to 364. The steps are read by index in a fixed sequence,
-		// so inserting a step means shifting every later index in all language tables.
 		Localization.mText[302] = "Tubo de acceso del aire (filtro turbo)";
 		Localization.mText[303] = "Caja de cambios";
 		Localization.mText[304] = "Amortiguador A (derecho-delante)";
@@ -370,8 +366,6 @@ public class LocalizationSpanish : Localization
 		Localization.mText[309] = "Rueda";
 		Localization.mText[310] = "Conector del estabilizador";
 		Localization.mText[311] = "Muelle (delante)";
-		// Describes the colour coding of the part diagnosis: green for working, yellow for
-		// defective, red for needing replacement.
 		Localization.mText[312] = "Pinza de freno";
 		Localization.mText[313] = "Disco de freno";
 		Localization.mText[314] = "Amortiguador B (derecho-delante)";
@@ -379,6 +373,8 @@ public class LocalizationSpanish : Localization
 		Localization.mText[316] = "Rueda Deporte";
 		Localization.mText[317] = "Rueda 4x4";
 			
+		// Short tutorial prompts telling the player what to tap, followed at 328 by the longer
+		// tutorial explanations shown step by step.
 		Localization.mText[318] = "Haz click en la lista de los encargos disponibles";
 		Localization.mText[319] = "Haz click en el primer encargo";
 		Localization.mText[320] = "Haz click en Volver";
@@ -390,6 +386,8 @@ public class LocalizationSpanish : Localization
 		Localization.mText[326] = "Haz click en Tienda";
 		Localization.mText[327] = "Haz click en el panel superior";
 			
+		// The tutorial text runs from 328 to 364. The steps are read by index in a fixed sequence,
+		// so inserting a step means shifting every later index in all language tables.
 		Localization.mText[328] = "Bienvenido al juego\nCar Mechanic Simulator 2014.";
 		Localization.mText[329] = "El panel superior informa sobre el dinero ganado, Nivel del Jugador, Nivel del Taller y los Coins conseguidos.";
 		Localization.mText[330] = "No perdamos tiempo, los primeros clientes están esperando.";
@@ -400,6 +398,8 @@ public class LocalizationSpanish : Localization
 		Localization.mText[335] = "De momento no se sabe cuál de las ruedas está rota, tenemos que encontrarla.";
 		Localization.mText[336] = "Marca una rueda. Puedes girar las partes y acercarlas para poder elegir una de ellas más fácilmente.";
 		Localization.mText[337] = "Estupendo, ahora activa el diagnóstico de una sola parte.";
+		// Describes the colour coding of the part diagnosis: green for working, yellow for
+		// defective, red for needing replacement.
 		Localization.mText[338] = "Hay que cambiar esta rueda porque es de color rojo. La parte que funciona es verde, la defectuosa es amarilla.";
 		Localization.mText[339] = "Puedes hacer el diagnóstico tanto a un grupo de repuestos como a un coche entero.";
 		Localization.mText[340] = "Para cambiar una rueda primero hay que quitarla.";
