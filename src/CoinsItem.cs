@@ -8,7 +8,7 @@ public class CoinsItem : MonoBehaviour
 {
     private Text    mPrice;
     private Text    mCount;
-    private string  mPriceCash = string.Empty;
+    private string  mPriceText = string.Empty;
 
     private Payment mData;
     private bool    mInit;
@@ -25,7 +25,7 @@ public class CoinsItem : MonoBehaviour
     }
 
     public void Set(Payment data) { mData = data; mData.mItem = this; Set(); }
-    public void SetPrice(string price) { mPriceCash = price; Set(); }
+    public void SetPrice(string price) { mPriceText = price; Set(); }
 
     public void Set()
 	{
@@ -34,9 +34,9 @@ public class CoinsItem : MonoBehaviour
 		if (mData != null)
         	mCount.text = Helper.ToNumber(mData.mCount);
 
-		if (mPriceCash != string.Empty)
+		if (mPriceText != string.Empty)
 		{
-			mPrice.text = mPriceCash;
+			mPrice.text = mPriceText;
 			mPrice.gameObject.SetActive(true);
 		}
 		else

@@ -144,10 +144,10 @@ public static class GameInput
         }
         else
         {
-            bool deltaPosition = (Mathf.Abs(mLastPosition.x - Input.mousePosition.x) > FLOATZERO
+            bool moved = (Mathf.Abs(mLastPosition.x - Input.mousePosition.x) > FLOATZERO
                                || Mathf.Abs(mLastPosition.y - Input.mousePosition.y) > FLOATZERO) ? true : false;
             mLastPosition = Input.mousePosition;
-            return deltaPosition;
+            return moved;
         }
     }
 

@@ -17,7 +17,7 @@ public class PanelCoins : Panel
 	public Part mPart;
 	[System.NonSerialized]
 	public Career mCareer;
-	private bool mInfo = true;
+	private bool mAsking = true;
 
 	private EventCoins onOk;
 	private EventCoins onCancel;
@@ -70,11 +70,11 @@ public class PanelCoins : Panel
 		Set(ETranslate.CoinsNotEnought, false, null, cancel, false, 0);
 	}
 
-	private void Set(ETranslate translate, bool info, EventCoins ok, EventCoins cancel, bool time, int count)
+	private void Set(ETranslate translate, bool asking, EventCoins ok, EventCoins cancel, bool time, int count)
 	{
 		// A count of zero or less always shows the not-enough-coins text.
 		mQuestion.text = count > 0 ? Localization.Get(translate, count) : Localization.Get(ETranslate.CoinsNotEnought);
-		mInfo = info;
+		mAsking = asking;
 		onOk = ok;
 		onCancel = cancel;
 		mCount = count;
@@ -109,7 +109,7 @@ public class PanelCoins : Panel
 
 	public void OnCoins()
 	{
-		if (mInfo)
+		if (mAsking)
 		{
 			// With too few coins, the same panel turns into the not-enough notice; a second press
 			// opens the coin shop.
@@ -125,7 +125,7 @@ public class PanelCoins : Panel
 			}
 			else
 			{
-				mInfo = false;
+				mAsking = false;
 				mQuestion.text = Localization.Get(ETranslate.CoinsNotEnought);
 			}
 		}
