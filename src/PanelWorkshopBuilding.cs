@@ -31,10 +31,10 @@ public class PanelWorkshopBuilding : PanelMain
 
    public override void Set()
    {
-      mBuilding1.Set(Career.mList[(int)ECareer.Building1]);
-      mBuilding2.Set(Career.mList[(int)ECareer.Building2]);
-      mBuilding3.Set(Career.mList[(int)ECareer.Building3]);
-      mBuilding4.Set(Career.mList[(int)ECareer.Building4]);
+      mBuilding1.Set(Career.Get(ECareer.Building1));
+      mBuilding2.Set(Career.Get(ECareer.Building2));
+      mBuilding3.Set(Career.Get(ECareer.Building3));
+      mBuilding4.Set(Career.Get(ECareer.Building4));
    }
 
    public override void Back()

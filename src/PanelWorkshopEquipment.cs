@@ -46,15 +46,15 @@ public class PanelWorkshopEquipment : PanelMain
    {
       // Toolbox
 
-      mToolbox1.Set(Career.mList[(int)ECareer.Toolbox1]);
-      mToolbox2.Set(Career.mList[(int)ECareer.Toolbox2]);
-      mToolbox3.Set(Career.mList[(int)ECareer.Toolbox3]);
+      mToolbox1.Set(Career.Get(ECareer.Toolbox1));
+      mToolbox2.Set(Career.Get(ECareer.Toolbox2));
+      mToolbox3.Set(Career.Get(ECareer.Toolbox3));
 
       // Vulcanization
 
-      mVulcanization1.Set(Career.mList[(int)ECareer.Vulcanization1]);
-      mVulcanization2.Set(Career.mList[(int)ECareer.Vulcanization2]);
-      mVulcanization3.Set(Career.mList[(int)ECareer.Vulcanization3]);
+      mVulcanization1.Set(Career.Get(ECareer.Vulcanization1));
+      mVulcanization2.Set(Career.Get(ECareer.Vulcanization2));
+      mVulcanization3.Set(Career.Get(ECareer.Vulcanization3));
    }
 
    public override void Back()

@@ -41,12 +41,12 @@ public class PanelWorkshopLicenses : PanelMain
 
    public override void Set()
    {
-      mLicence1.Set(Career.mList[(int)ECareer.Licence1]);
-      mLicence2.Set(Career.mList[(int)ECareer.Licence2]);
-      mLicence3.Set(Career.mList[(int)ECareer.Licence3]);
-      mLicence4.Set(Career.mList[(int)ECareer.Licence4]);
-      mLicence5.Set(Career.mList[(int)ECareer.Licence5]);
-      mLicence6.Set(Career.mList[(int)ECareer.Licence6]);
+      mLicence1.Set(Career.Get(ECareer.Licence1));
+      mLicence2.Set(Career.Get(ECareer.Licence2));
+      mLicence3.Set(Career.Get(ECareer.Licence3));
+      mLicence4.Set(Career.Get(ECareer.Licence4));
+      mLicence5.Set(Career.Get(ECareer.Licence5));
+      mLicence6.Set(Career.Get(ECareer.Licence6));
    }
 
    public override void Back()

@@ -62,12 +62,12 @@ public class PanelWorkshopOffice : PanelMain
 
    public override void Set()
    {
-      mTraining1.Set(Career.mList[(int)ECareer.Training1]);
-      mTraining2.Set(Career.mList[(int)ECareer.Training2]);
-      mTraining3.Set(Career.mList[(int)ECareer.Training3]);
-      mAdvertisement1.Set(Career.mList[(int)ECareer.Advertisement1]);
-      mAdvertisement2.Set(Career.mList[(int)ECareer.Advertisement2]);
-      mAdvertisement3.Set(Career.mList[(int)ECareer.Advertisement3]);
+      mTraining1.Set(Career.Get(ECareer.Training1));
+      mTraining2.Set(Career.Get(ECareer.Training2));
+      mTraining3.Set(Career.Get(ECareer.Training3));
+      mAdvertisement1.Set(Career.Get(ECareer.Advertisement1));
+      mAdvertisement2.Set(Career.Get(ECareer.Advertisement2));
+      mAdvertisement3.Set(Career.Get(ECareer.Advertisement3));
 
       SetTraining();
       SetAdvertisement();

@@ -31,7 +31,7 @@ public class PlayerCareerTests
 		EngineHost.Wait(1);
 
 		Assert.Equal(10000, Player.mCash);
-		Assert.True(Career.mList[(int)ECareer.Licence2].mBought);
+		Assert.True(Career.Get(ECareer.Licence2).mBought);
 		Assert.DoesNotContain(task, Task.mList);
 		Assert.Equal(coins + task.mCoins, Player.mCoins);
 		Assert.True(Interface.mPanelTaskComplete.gameObject.activeSelf);
@@ -46,7 +46,7 @@ public class PlayerCareerTests
 		int points = Statistics.mPlayerPoints;
 
 		BuyWithCash("Office", "Training1");
-		Assert.Same(Career.mList[(int)ECareer.Training1], Career.mTraining);
+		Assert.Same(Career.Get(ECareer.Training1), Career.mTraining);
 		Assert.Equal(0, Player.mCash);
 		EngineHost.Wait(2);
 		Assert.Contains(Helper.ToTime(178), TestScene.Show(Workshop + "PanelWorkshopOffice/Training"));
@@ -117,7 +117,7 @@ public class PlayerCareerTests
 		BuyWithCash("Building", "Building2");
 		BuyWithCash("Equipment", "Toolbox2");
 		BuyWithCash("Equipment", "Vulcanization2");
-		Career.mList[(int)ECareer.Training1].Bought();
+		Career.Get(ECareer.Training1).Bought();
 		Assert.Equal(2, Player.mWorkshopSet);
 		Level.Save();
 
@@ -127,9 +127,9 @@ public class PlayerCareerTests
 		Assert.Equal(3, Player.mGameNewCMSPro);
 		Assert.Equal(2, Player.mWorkshopSet);
 		Assert.Equal("Warsztat_2", Player.mWorkshop.name);
-		Assert.True(Career.mList[(int)ECareer.Building2].mBought);
-		Assert.False(Career.mList[(int)ECareer.Building3].mBought);
-		Assert.Same(Career.mList[(int)ECareer.Training1], Career.mTraining);
+		Assert.True(Career.Get(ECareer.Building2).mBought);
+		Assert.False(Career.Get(ECareer.Building3).mBought);
+		Assert.Same(Career.Get(ECareer.Training1), Career.mTraining);
 
 		// An owned set not in use asks to switch to its own kind.
 		TestScene.Call("UI/CanvasInterface/PanelTop", "OnWorkshop");
