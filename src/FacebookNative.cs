@@ -120,9 +120,10 @@ public class FacebookNative : MonoBehaviour
         }
     }
 
+    // The SDK passes true when the game is shown again, and false while its own content covers it.
     private static void OnHideUnity(bool state)
     {
-        Time.timeScale = (state) ? 0 : 1;
+        Time.timeScale = (state) ? 1 : 0;
     }
 
     // Login

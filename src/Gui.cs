@@ -713,10 +713,10 @@ public class Gui : MonoBehaviour
 	{
 		HidePopup(mLevel);
 		
-		if(mLevel.mWorkshop)
+		if(mLevel.mWorkshop && mLevel.mItems.mList.Count > 0)
 		{
 			// The first letter of the first level item's Career code picks the workshop tab. Other
-			// letters keep the current tab.
+			// letters keep the current tab. A level with no new items opens nothing.
 			GuiLevelItem item = (GuiLevelItem)mLevel.mItems.mList[0];
 			
 			switch(((Career)item.mTag).mCode[0])

@@ -68,8 +68,9 @@ public class Tutorial : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each call adds a new GameObject carrying this component. Awake marks it to survive scene
-	/// loads, so the guide keeps running across scenes.
+	/// The first call adds a GameObject carrying this component; a guide started again while it
+	/// runs keeps it, so one tap moves one step. Awake marks it to survive scene loads, so the guide
+	/// keeps running across scenes.
 	/// </summary>
 	public static void Init () {
 
@@ -79,7 +80,9 @@ public class Tutorial : MonoBehaviour {
 		// at.
 		Interface.mPanelTop.SetButtons	(false);
 
-		mTutorial = new GameObject ("Tutorial").AddComponent <Tutorial>();
+		if (mTutorial == null) {
+			mTutorial = new GameObject ("Tutorial").AddComponent <Tutorial>();
+		}
 	}
 
 	/// <summary>

@@ -264,7 +264,12 @@ public class ServiceWorkTests
 		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnRepair");
 		Assert.True(Tutorial.mActive);
 
+		// Leaving for the list and choosing Repair again starts the guide over, and a tap still
+		// moves it one step.
+		TestScene.Call("UI/CanvasInterface/PanelCar", "OnDetached");
+		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnRepair");
 		EngineHost.Touch(Interface.mPanelTutorial.gameObject);
+		Assert.Contains(Localization.Get(ETranslate.TutorialRepair), TestScene.Show("UI/CanvasInterface/PanelTutorial"));
 		EngineHost.Touch(Interface.mPanelTutorial.gameObject);
 		for (int i = 0; i < 5; i++) EngineHost.Touch(Player.mCar.gameObject);
 		EngineHost.Wait(1);
