@@ -62,19 +62,9 @@ public class StatisticsItem : MonoBehaviour
 	
 	public void SetTime(int value)
 	{
+		// The achievement is shown as in SetCount; only the count reads as hours.
+		SetCount(value);
 		mCount.text = Helper.ToHoursTime(value);
-		
-		// As in SetCount, with no achievement or a done one, the completed icon is shown and the
-		// percent hidden.
-		if (mAchievement != null && mAchievement.mDone == 0)
-		{
-			mPercent.text = Helper.ToPercent(mAchievement.mPercent);
-		}
-		else
-		{
-			mAchievementIcon.sprite = Content.mIconAchievement;
-			mPercent.gameObject.SetActive(false);
-		}
 	}
 	
 	public void OnClick()

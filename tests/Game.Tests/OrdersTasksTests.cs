@@ -52,7 +52,7 @@ public class OrdersTasksTests
 		// The row's start is where the prefab places the chassis icon, before any order moves it.
 		Vector3 start = Content.mPrefabOrderItem.transform.Find("Services/Chassis").localPosition;
 		// Engine before chassis, as ServiceInfo2 lists them, moves the chassis icon off the row's start.
-		service.mGroups = new int[] { 1, 0, 0 };
+		service.mGroups = new int[] { (int)EPartGroup.Engine, (int)EPartGroup.Chassis, 0 };
 		service.mGroupsCount = 2;
 		item.Set(service);
 		service.mAvailableTime = 3;

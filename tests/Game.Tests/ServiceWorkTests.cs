@@ -95,7 +95,6 @@ public class ServiceWorkTests
 		Service service = Player.mCar.mService;
 		int cash = Player.mCash;
 		int points = Player.mLevelProgress;
-		const string Row = "UI/CanvasInterface/PanelDetached/Items/Viewport/Content/DetachedItem";
 
 		// A sound unit taken off and put back leaves the list with nothing picked, so Attach waits.
 		Unit sound = Player.mCar.mUnits.Find(u => u != red && u.mService != null && u.mRequired.Count == 0 && u.mWrench == EPartWrench.None);
@@ -106,14 +105,13 @@ public class ServiceWorkTests
 			EngineHost.Wait(1);
 		}
 		Assert.True(red.mDetached);
-		TestScene.Call("UI/CanvasInterface/PanelCar", "OnDetached");
-		TestScene.Call(Row + "[0]", "OnClick");
+		OpenDetached();
 		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnAttach");
 		EngineHost.Wait(1);
 		Assert.False(sound.mDetached);
 		TestScene.Call("UI/CanvasInterface/PanelCar", "OnDetached");
 		Assert.Contains("disabled", Assert.Throws<System.InvalidOperationException>(() => TestScene.Call("UI/CanvasInterface/PanelDetached", "OnAttach")).Message);
-		TestScene.Call(Row, "OnClick");
+		TestScene.Call("UI/CanvasInterface/PanelDetached/Items/Viewport/Content/DetachedItem", "OnClick");
 		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnDiagnostics");
 		EngineHost.Wait(1);
 		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnReplace");
