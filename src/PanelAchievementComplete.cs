@@ -11,10 +11,6 @@ public class PanelAchievementComplete : Panel
 	private Text mTitle;
 	private Text mInfo;
 
-	public PanelAchievementComplete()
-	{
-	}
-
 	public override void Awake()
 	{
 		base.Awake();

@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -13,10 +11,6 @@ public class PanelOptionsMain : PanelMain
     public Image mRank;
     [System.NonSerialized]
     public Image mFacebook;
-
-    public PanelOptionsMain() : base()
-    {
-    }
 
     public override void Awake()
     {

@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -17,10 +15,6 @@ public class PanelOptionsMusic : PanelMain
     private Text mSoundTitle;
     private Text mMusicPercent;
     private Text mSoundPercent;
-
-    public PanelOptionsMusic() : base()
-    {
-    }
 
     public override void Awake()
     {

@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -17,10 +15,6 @@ public class PanelOptionsParameters : PanelMain
     private Text mGraphicsValue;
     private Text mTapTwiceTitle;
     private Text mAdvertisementTitle;
-
-    public PanelOptionsParameters() : base()
-    {
-    }
 
     public override void Awake()
     {

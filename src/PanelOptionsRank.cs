@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -8,10 +6,6 @@ using UnityEngine.UI;
 /// </summary>
 public class PanelOptionsRank : PanelMain
 {
-    public PanelOptionsRank() : base()
-    {
-    }
-
     /// <summary>
     /// Yellow means connecting, green means connected, red means disconnected; other states leave
     /// the colour unchanged.

@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -26,10 +24,6 @@ public class PanelOrderInfo : Panel
     private Text mInfo;
 
     private Image mButtonServiceIcon;
-
-    public PanelOrderInfo() : base()
-    {
-    }
 
     public override void Awake()
     {

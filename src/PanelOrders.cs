@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -12,10 +10,6 @@ public class PanelOrders : PanelMain
     public RectTransform mContent;
     [System.NonSerialized]
     public List<OrderItem> mItems = new List<OrderItem>();
-
-    public PanelOrders() : base()
-    {
-    }
 
     public override void Awake()
     {

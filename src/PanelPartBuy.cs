@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -43,10 +41,6 @@ public class PanelPartBuy : Panel
 
     private EventPartBuy onOk;
     private EventPartBuy onCancel;
-
-    public PanelPartBuy() : base()
-    {
-    }
 
     public override void Awake()
     {

@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -21,10 +19,6 @@ public class PanelPartClientBuy : Panel
 
     private EventPartClientBuy onOk;
     private EventPartClientBuy onCancel;
-
-    public PanelPartClientBuy() : base()
-    {
-    }
 
     public override void Awake()
     {

@@ -1,5 +1,3 @@
-#define FORMAT_INDENT_SPACE_TAB
-
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -37,10 +35,6 @@ public class PanelService : PanelMain
     private List<ServiceItem> mItems = new List<ServiceItem>();
     
     private bool mSetContent;
-
-    public PanelService() : base()
-    {
-    }
 
     public override void Awake()
     {
