@@ -14,7 +14,7 @@ public class DetachedItem : MonoBehaviour
     /// <summary>
     /// Remaining diagnostic progress; 0 means no diagnosis is running.
     /// </summary>
-    private float   mDiagnostics = 0f;
+    private float   mDiagnosticsLeft = 0f;
     private int     mCount;
 
 	void Awake()
@@ -28,18 +28,18 @@ public class DetachedItem : MonoBehaviour
 
     void Update()
     {
-        if (mDiagnostics == 0f) return;
+        if (mDiagnosticsLeft == 0f) return;
         // Counts down at 70 points per second, so a status of 35 finishes in 0.5 s.
-        mDiagnostics -= Time.deltaTime * 70f;
-        if (mDiagnostics <= 0f)
+        mDiagnosticsLeft -= Time.deltaTime * 70f;
+        if (mDiagnosticsLeft <= 0f)
         {
             mUnit.SetDiagnosed();
             Set();
             Interface.mPanelDetached.SetSelectedStatus();
         }
-        // Shows progress up to mStatus; after it finishes, mDiagnostics is 0 again, so the full
+        // Shows progress up to mStatus; after it finishes, mDiagnosticsLeft is 0 again, so the full
         // status is shown.
-        mPercent.text = (mUnit.mStatus - (int)mDiagnostics).ToString() + "%";
+        mPercent.text = (mUnit.mStatus - (int)mDiagnosticsLeft).ToString() + "%";
     }
 
     public void Set(Unit unit)
@@ -55,7 +55,7 @@ public class DetachedItem : MonoBehaviour
 
     public void Set()
     {
-        mDiagnostics = 0f;
+        mDiagnosticsLeft = 0f;
 
         if (mUnit.mStatusType != EUnitStatus.Unknown)
         {
@@ -133,7 +133,7 @@ public class DetachedItem : MonoBehaviour
     {
         // Starts from the status value so the countdown ends at exactly that percent; a status of 0
         // still starts a countdown, since 0 means no diagnosis is running.
-        mDiagnostics = Mathf.Max(mUnit.mStatus, 0.01f);
+        mDiagnosticsLeft = Mathf.Max(mUnit.mStatus, 0.01f);
         mPercent.gameObject.SetActive(true);
         mPercent.text = "0%";
     }

@@ -121,9 +121,9 @@ public class FacebookNative : MonoBehaviour
     }
 
     // The SDK passes true when the game is shown again, and false while its own content covers it.
-    private static void OnHideUnity(bool state)
+    private static void OnHideUnity(bool isUnityShown)
     {
-        Time.timeScale = (state) ? 1 : 0;
+        Time.timeScale = (isUnityShown) ? 1 : 0;
     }
 
     // Login

@@ -51,8 +51,8 @@ public class Level : MonoBehaviour
             Task.Add();
         }
 
-        // mTutorial false means the tutorial is not finished: tutorial services are queued instead
-        // of the normal three.
+        // mTutorial false means the tutorial is not finished: the tutorial service is queued with
+        // two normal ones, and the guide starts.
         if (!Player.mTutorial)
         {
             Service.AddTutorial();

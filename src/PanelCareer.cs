@@ -39,9 +39,9 @@ public class PanelCareer : Panel
 		mCancel = transform.Find("Cancel").GetComponent<Button>();
 	}
 
-	public void Set(CareerItem career)
+	public void Set(CareerItem item)
 	{
-		mCareerItem = career;
+		mCareerItem = item;
 
 		mName.text = Localization.Get(mCareerItem.mCareer.mName);
 		// A zero count means the info text is taken without a number argument.

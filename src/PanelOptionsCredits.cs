@@ -17,10 +17,10 @@ public class PanelOptionsCredits : PanelMain
         base.Awake();
         mPanelRect = transform.Find("PanelRect").GetComponent<RectTransform>();
         mInfoRect = transform.Find("PanelRect/ScrollRect").GetComponent<RectTransform>();
-        mPublisher = mInfoRect.transform.Find("Publisher").GetComponent<Text>();
-        mTeam = mInfoRect.transform.Find("Team").GetComponent<Text>();
-        mMusic = mInfoRect.transform.Find("Music").GetComponent<Text>();
-        mSpecial = mInfoRect.transform.Find("Special").GetComponent<Text>();
+        mPublisher = mInfoRect.Find("Publisher").GetComponent<Text>();
+        mTeam = mInfoRect.Find("Team").GetComponent<Text>();
+        mMusic = mInfoRect.Find("Music").GetComponent<Text>();
+        mSpecial = mInfoRect.Find("Special").GetComponent<Text>();
     }
 
     public override void Start()

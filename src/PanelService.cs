@@ -138,7 +138,7 @@ public class PanelService : PanelMain
 
     private void AddUnit(Unit unit)
     {
-        GameObject obj = PoolManager.CreateServiceItem(mContent.transform);
+        GameObject obj = PoolManager.CreateServiceItem(mContent);
         ServiceItem item = obj.GetComponent<ServiceItem>();
         item.Set(unit);
 

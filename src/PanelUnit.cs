@@ -13,7 +13,7 @@ public class PanelUnit : PanelSide
 	Text mPercent;
 
 	Unit mUnit;
-	float mDiagnosticUnits;
+	float mDiagnosticPercent;
 
     public override void Awake ()
     {
@@ -33,7 +33,7 @@ public class PanelUnit : PanelSide
 		if (mUnit != unit)
 		{
 			StopAllCoroutines ();
-			mDiagnosticUnits = 0f;
+			mDiagnosticPercent = 0f;
 		}
 
 		mUnit = unit;
@@ -47,7 +47,7 @@ public class PanelUnit : PanelSide
 			mPercent.text = mUnit.mStatus.ToString () + "%";
 			mPercent.color = mUnit.GetStatusColor ();
 		}
-		else if (mDiagnosticUnits == 0f)
+		else if (mDiagnosticPercent == 0f)
 		{
 			mDiagnostics.gameObject.SetActive (true);
 			mPercent.gameObject.SetActive (false);
@@ -58,7 +58,7 @@ public class PanelUnit : PanelSide
 	{
 		mDiagnostics.gameObject.SetActive (false);
 		mPercent.gameObject.SetActive (true);
-		mDiagnosticUnits = 0f;
+		mDiagnosticPercent = 0f;
 
 		mPercent.gameObject.SetActive (true);
 		mPercent.text = "0%";
@@ -70,16 +70,16 @@ public class PanelUnit : PanelSide
 	IEnumerator Diagnosing ()
 	{
 		mPercent.color = Color.cyan;
-		while (mDiagnosticUnits < mUnit.mStatus)
+		while (mDiagnosticPercent < mUnit.mStatus)
 		{
 			// Counts up at 100% per second, so a status of 60 takes about 0.6 s.
-			mDiagnosticUnits += Time.deltaTime * 100;
-			mPercent.text = ((int)mDiagnosticUnits).ToString () + "%";
+			mDiagnosticPercent += Time.deltaTime * 100;
+			mPercent.text = ((int)mDiagnosticPercent).ToString () + "%";
 			yield return null;
 		}
 
 		mUnit.SetDiagnosed ();
-		mDiagnosticUnits = 0f;
+		mDiagnosticPercent = 0f;
 		mPercent.text = mUnit.mStatus.ToString () + "%";
 		mPercent.color = mUnit.GetStatusColor ();
 	}

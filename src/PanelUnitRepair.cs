@@ -76,10 +76,10 @@ public class PanelUnitRepair : PanelSide
 
    // Buttons
 
-   void SetButtons(bool repair)
+   void SetButtons(bool reposition)
    {
-      mRepair.gameObject.SetActive(repair);
-      mReposition.gameObject.SetActive(!repair);
+      mRepair.gameObject.SetActive(reposition);
+      mReposition.gameObject.SetActive(!reposition);
    }
 
    // Events

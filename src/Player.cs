@@ -280,21 +280,21 @@ public class Player {
 		GameObject go = (GameObject)UnityEngine.Object.Instantiate(resource);
 		go.name = name;
 
-		mVulcanization.gameObject.transform.parent = null;
-		mToolbox.gameObject.transform.parent = null;
+		mVulcanization.transform.parent = null;
+		mToolbox.transform.parent = null;
 		if(mWorkshop != null) {
 			UnityEngine.Object.DestroyObject(mWorkshop.gameObject);
 			UnityEngine.Resources.UnloadUnusedAssets();
 		}
 
 		mWorkshop = go.AddComponent(typeof(Workshop)) as Workshop;
-		mVulcanization.gameObject.transform.parent = go.transform;
-		mToolbox.gameObject.transform.parent = go.transform;
+		mVulcanization.transform.parent = go.transform;
+		mToolbox.transform.parent = go.transform;
 
 		foreach(Transform marker in go.transform) {
 			switch(marker.name) {
-				case "Narzedzia_poz": mToolbox.gameObject.transform.position = marker.position; mToolbox.gameObject.transform.rotation = marker.rotation; break;
-				case "Wulkanizacja_poz": mVulcanization.gameObject.transform.position = marker.position; mVulcanization.gameObject.transform.rotation = marker.rotation; break;
+				case "Narzedzia_poz": mToolbox.transform.position = marker.position; mToolbox.transform.rotation = marker.rotation; break;
+				case "Wulkanizacja_poz": mVulcanization.transform.position = marker.position; mVulcanization.transform.rotation = marker.rotation; break;
 				case "Swiatlo1_poz": 
 					GameObject light = GameObject.Find("Light1");
 					if(light != null) {

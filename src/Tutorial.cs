@@ -128,21 +128,21 @@ public class Tutorial : MonoBehaviour {
 	/// Advances only when the event name exactly equals the token the current state expects. Events
 	/// fired by other screens are ignored until their step comes up.
 	/// </summary>
-	public static void SetNext (string data) {
+	public static void SetNext (string eventName) {
 		
-		if (data == mContinue) {
+		if (eventName == mContinue) {
 			mState++;
 			SetData ();
 		}
 	}
 
 	/// <summary>
-	/// Unlike SetNext, this advances on a substring match. For example, the token "SelectUnit"
-	/// matches any event string that contains it.
+	/// Unlike SetNext, this advances on a substring match. For example, the token "Kolo" matches the
+	/// name of any wheel unit.
 	/// </summary>
-	public static void SelectUnit (string data) {
+	public static void SelectUnit (string eventName) {
 		
-		if (data.IndexOf (mContinue) != -1) {
+		if (eventName.IndexOf (mContinue) != -1) {
 			mState++;
 			SetData ();
 		}
@@ -261,7 +261,7 @@ public class Tutorial : MonoBehaviour {
 
 			Interface.mPanelBottom.mBack.interactable = true;
 
-			ShowArrowLeft ( Interface.mScreenCenter.transform );
+			ShowArrowLeft ( Interface.mScreenCenter );
 
 			break;
 		/*7*/
@@ -273,7 +273,7 @@ public class Tutorial : MonoBehaviour {
 			Player.mCar.mService.mTime = 0;
 			Interface.mPanelMessage.mCancel.interactable = false;
 
-			ShowArrowLeft ( Interface.mPanelMessage.transform.FindChild("Ok").transform );
+			ShowArrowLeft ( Interface.mPanelMessage.transform.FindChild("Ok") );
 
 			break;
 		/*8*/
@@ -913,7 +913,7 @@ public class Tutorial : MonoBehaviour {
 
 			mContinue = "Toolbox";
 			// This is the only arrow placed with an offset, shifted left of screen centre.
-			ShowArrowLeft ( Interface.mScreenCenter.transform, -150, 0);
+			ShowArrowLeft ( Interface.mScreenCenter, -150, 0);
 
 			Player.mToolScrew.enabled = true;
 
@@ -1026,32 +1026,32 @@ public class Tutorial : MonoBehaviour {
 		
 	}
 
-	static void ShowArrowUp (Transform transform) {
-		ShowArrow (transform, 0, 0, Interface.mArrowUp );
+	static void ShowArrowUp (Transform target) {
+		ShowArrow (target, 0, 0, Interface.mArrowUp );
 	}
-	static void ShowArrowUp (Transform transform, int x, int y) {
-		ShowArrow (transform, x, y, Interface.mArrowUp);
-	}
-
-	static void ShowArrowDown (Transform transform) {
-		ShowArrow (transform, 0, 0, Interface.mArrowDown );
-	}
-	static void ShowArrowDown (Transform transform, int x, int y) {
-		ShowArrow (transform, x, y, Interface.mArrowDown);
+	static void ShowArrowUp (Transform target, int x, int y) {
+		ShowArrow (target, x, y, Interface.mArrowUp);
 	}
 
-	static void ShowArrowLeft (Transform transform) {
-		ShowArrow (transform, 0, 0, Interface.mArrowLeft );
+	static void ShowArrowDown (Transform target) {
+		ShowArrow (target, 0, 0, Interface.mArrowDown );
 	}
-	static void ShowArrowLeft (Transform transform, int x, int y) {
-		ShowArrow (transform, x, y, Interface.mArrowLeft);
+	static void ShowArrowDown (Transform target, int x, int y) {
+		ShowArrow (target, x, y, Interface.mArrowDown);
 	}
 
-	static void ShowArrowRight (Transform transform) {
-		ShowArrow (transform, 0, 0, Interface.mArrowRight );
+	static void ShowArrowLeft (Transform target) {
+		ShowArrow (target, 0, 0, Interface.mArrowLeft );
 	}
-	static void ShowArrowRight (Transform transform, int x, int y) {
-		ShowArrow (transform, x, y, Interface.mArrowRight);
+	static void ShowArrowLeft (Transform target, int x, int y) {
+		ShowArrow (target, x, y, Interface.mArrowLeft);
+	}
+
+	static void ShowArrowRight (Transform target) {
+		ShowArrow (target, 0, 0, Interface.mArrowRight );
+	}
+	static void ShowArrowRight (Transform target, int x, int y) {
+		ShowArrow (target, x, y, Interface.mArrowRight);
 	}
 
 	/// <summary>
@@ -1059,9 +1059,9 @@ public class Tutorial : MonoBehaviour {
 	/// For example, (-150, 0) puts the arrow 150 units left of the screen centre. The arrows are
 	/// hidden only after the move, so exactly one direction is left visible.
 	/// </summary>
-	static void ShowArrow (Transform transform, int x, int y, Image arrow) {
+	static void ShowArrow (Transform target, int x, int y, Image arrow) {
 		
-		Interface.mArrows.SetParent (transform, false);
+		Interface.mArrows.SetParent (target, false);
 		Interface.mArrows.anchoredPosition = new Vector2 (x, y);
 		HideArrows ();
 		arrow.gameObject.SetActive (true);

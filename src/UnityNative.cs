@@ -9,7 +9,7 @@ public class UnityNative : MonoBehaviour
 {
     public delegate void EventUnityNative();
     public delegate void EventUnityNativeData(string data);
-    public delegate void EventUnityNativeDetails(string data1, string data2);
+    public delegate void EventUnityNativeDetails(string id, string price);
     public delegate void EventUnityNativeList(string[] data);
 
     /// <summary>
@@ -350,7 +350,6 @@ public class UnityNative : MonoBehaviour
             activity.Call("runOnUiThread", new AndroidJavaRunnable(() =>
             {
                 activity.Call(methodName, args);
-                return;
             }));
         }
         catch (Exception ex)
