@@ -14,8 +14,8 @@ public class OrderItem : MonoBehaviour
     /// <summary>
     /// Index 0, 1 and 2 are chassis, engine and wheel; mService.mGroups holds these indices.
     /// </summary>
-    private RectTransform[] mServices = new RectTransform[3];
-    private Text[]          mServicesCount = new Text[3];
+    private RectTransform[] mServices = new RectTransform[(int)EPartGroup.Count];
+    private Text[]          mServicesCount = new Text[(int)EPartGroup.Count];
     private Transform       mBonusTime;
     private Text            mBonusTimeCount;
     private Image           mPlayer, mWorkshop;
@@ -37,12 +37,12 @@ public class OrderItem : MonoBehaviour
         mClient            = transform.Find("Client").GetComponent<Image>();
         mFast              = transform.Find("Fast").GetComponent<Image>();
 
-        mServices[0]       = transform.Find("Services/Chassis").GetComponent<RectTransform>();
-        mServicesCount[0]  = transform.Find("Services/Chassis/Count").GetComponent<Text>();
-        mServices[1]       = transform.Find("Services/Engine").GetComponent<RectTransform>();
-        mServicesCount[1]  = transform.Find("Services/Engine/Count").GetComponent<Text>();
-        mServices[2]       = transform.Find("Services/Wheel").GetComponent<RectTransform>();
-        mServicesCount[2]  = transform.Find("Services/Wheel/Count").GetComponent<Text>();
+        mServices[(int)EPartGroup.Chassis] = transform.Find("Services/Chassis").GetComponent<RectTransform>();
+        mServicesCount[(int)EPartGroup.Chassis] = transform.Find("Services/Chassis/Count").GetComponent<Text>();
+        mServices[(int)EPartGroup.Engine] = transform.Find("Services/Engine").GetComponent<RectTransform>();
+        mServicesCount[(int)EPartGroup.Engine] = transform.Find("Services/Engine/Count").GetComponent<Text>();
+        mServices[(int)EPartGroup.Wheel] = transform.Find("Services/Wheel").GetComponent<RectTransform>();
+        mServicesCount[(int)EPartGroup.Wheel] = transform.Find("Services/Wheel/Count").GetComponent<Text>();
         mBonusTime         = transform.Find("Services/BonusTime");
         mBonusTimeCount    = transform.Find("Services/BonusTime/Count").GetComponent<Text>();
 

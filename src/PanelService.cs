@@ -22,8 +22,8 @@ public class PanelService : PanelMain
     /// <summary>
     /// Indices 0, 1 and 2 are chassis, engine and wheel; mGroups values index into these arrays.
     /// </summary>
-    private RectTransform[] mServices = new RectTransform[3];
-    private Text[] mServicesCount = new Text[3];
+    private RectTransform[] mServices = new RectTransform[(int)EPartGroup.Count];
+    private Text[] mServicesCount = new Text[(int)EPartGroup.Count];
 
     private RectTransform mScroll;
     private RectTransform mContent;
@@ -40,12 +40,12 @@ public class PanelService : PanelMain
     {
         base.Awake();
 
-        mServices[0] = transform.Find("Services/Chassis").GetComponent<RectTransform>();
-        mServicesCount[0] = transform.Find("Services/Chassis/Count").GetComponent<Text>();
-        mServices[1] = transform.Find("Services/Engine").GetComponent<RectTransform>();
-        mServicesCount[1] = transform.Find("Services/Engine/Count").GetComponent<Text>();
-        mServices[2] = transform.Find("Services/Wheel").GetComponent<RectTransform>();
-        mServicesCount[2] = transform.Find("Services/Wheel/Count").GetComponent<Text>();
+        mServices[(int)EPartGroup.Chassis] = transform.Find("Services/Chassis").GetComponent<RectTransform>();
+        mServicesCount[(int)EPartGroup.Chassis] = transform.Find("Services/Chassis/Count").GetComponent<Text>();
+        mServices[(int)EPartGroup.Engine] = transform.Find("Services/Engine").GetComponent<RectTransform>();
+        mServicesCount[(int)EPartGroup.Engine] = transform.Find("Services/Engine/Count").GetComponent<Text>();
+        mServices[(int)EPartGroup.Wheel] = transform.Find("Services/Wheel").GetComponent<RectTransform>();
+        mServicesCount[(int)EPartGroup.Wheel] = transform.Find("Services/Wheel/Count").GetComponent<Text>();
 
         mPlayer = transform.Find("Player").GetComponent<Image>();
         mPlayerPoints = transform.Find("Player/Points").GetComponent<Text>();

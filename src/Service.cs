@@ -38,7 +38,7 @@ public class Service
     /// <summary>
     /// Groups to fix (0 chassis, 1 engine, 2 wheel), the first mGroupsCount entries are used.
     /// </summary>
-    public int[] mGroups = new int[3];
+    public int[] mGroups = new int[(int)EPartGroup.Count];
     public int mGroupsCount;
     /// <summary>
     /// The units of the car the complaint points at, each with its status; the ones below mYellow

@@ -30,19 +30,19 @@ public class ServiceData
     {
         mList.Clear();
 
-        int[] chassis = new int[] { 0 };
-        int[] engine = new int[] { 1 };
-        int[] wheel = new int[] { 2 };
+        int[] chassis = new int[] { (int)EPartGroup.Chassis };
+        int[] engine = new int[] { (int)EPartGroup.Engine };
+        int[] wheel = new int[] { (int)EPartGroup.Wheel };
 
         // General complaints: a look over whole groups.
-        mList.Add(new ServiceData(ETranslate.ServiceInfo1, new int[] { 0, 2 }, new string[] { }));
-        mList.Add(new ServiceData(ETranslate.ServiceInfo2, new int[] { 1, 0 }, new string[] { }));
-        mList.Add(new ServiceData(ETranslate.ServiceInfo3, new int[] { 0, 1, 2 }, new string[] { }));
-        mList.Add(new ServiceData(ETranslate.ServiceInfo4, new int[] { 0, 2 }, new string[] { }));
-        mList.Add(new ServiceData(ETranslate.ServiceInfo5, new int[] { 0, 1, 2 }, new string[] { }));
-        mList.Add(new ServiceData(ETranslate.ServiceInfo6, new int[] { 0, 1, 2 }, new string[] { }));
-        mList.Add(new ServiceData(ETranslate.ServiceInfo7, new int[] { 1, 2 }, new string[] { }));
-        mList.Add(new ServiceData(ETranslate.ServiceInfo8, new int[] { 0, 1, 2 }, new string[] { }));
+        mList.Add(new ServiceData(ETranslate.ServiceInfo1, new int[] { (int)EPartGroup.Chassis, (int)EPartGroup.Wheel }, new string[] { }));
+        mList.Add(new ServiceData(ETranslate.ServiceInfo2, new int[] { (int)EPartGroup.Engine, (int)EPartGroup.Chassis }, new string[] { }));
+        mList.Add(new ServiceData(ETranslate.ServiceInfo3, new int[] { (int)EPartGroup.Chassis, (int)EPartGroup.Engine, (int)EPartGroup.Wheel }, new string[] { }));
+        mList.Add(new ServiceData(ETranslate.ServiceInfo4, new int[] { (int)EPartGroup.Chassis, (int)EPartGroup.Wheel }, new string[] { }));
+        mList.Add(new ServiceData(ETranslate.ServiceInfo5, new int[] { (int)EPartGroup.Chassis, (int)EPartGroup.Engine, (int)EPartGroup.Wheel }, new string[] { }));
+        mList.Add(new ServiceData(ETranslate.ServiceInfo6, new int[] { (int)EPartGroup.Chassis, (int)EPartGroup.Engine, (int)EPartGroup.Wheel }, new string[] { }));
+        mList.Add(new ServiceData(ETranslate.ServiceInfo7, new int[] { (int)EPartGroup.Engine, (int)EPartGroup.Wheel }, new string[] { }));
+        mList.Add(new ServiceData(ETranslate.ServiceInfo8, new int[] { (int)EPartGroup.Chassis, (int)EPartGroup.Engine, (int)EPartGroup.Wheel }, new string[] { }));
 
         // Hard start: ignition and starter.
         string[] start = new string[] { "S_Swieca", "S_ZapModul", "S_ZapPrzewody", "S_Rozrusznik" };
