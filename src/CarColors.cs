@@ -9,8 +9,7 @@ public class CarColors {
     public static List<Color> mColors = new List<Color>();
 
     /// <summary>
-    /// Adds to the list without clearing it, so a second call appends all 20 colours again and
-    /// doubles each one's chance.
+    /// Adds the 20 colours to the list without clearing it; Service.Init empties the list first.
     /// </summary>
     public static void Init()
     {

@@ -189,7 +189,7 @@ public class Career
 
     #endregion
 
-	#region Static Peristent
+	#region Static Persistent
 
 	public static void Save()
 	{

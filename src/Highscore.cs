@@ -7,7 +7,7 @@ public class Highscore
 {
     /// <summary>
     /// Each player point counts 1, each workshop point 10, each task 50 and each reached
-    /// achievement 500. Only a changed score is reported; the glue sends it only while connected.
+    /// achievement 500. Only a changed score is reported; UnityNative and FacebookNative send it only while connected.
     /// </summary>
     public static void Set()
     {

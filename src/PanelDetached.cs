@@ -97,10 +97,10 @@ public class PanelDetached : Panel
         DetachedItem item = obj.GetComponent<DetachedItem>();
         // Set
         item.Set(unit);
-        // The car panel is told about detached units only on the first item, so it is switched
-        // once, not for every added unit.
         mItems.Add(item);
         // Car
+        // The car panel is told about detached units only on the first item, so it is switched
+        // once, not for every added unit.
         if (mItems.Count == 1)
             Interface.mPanelCar.SetDetached(true);
     }

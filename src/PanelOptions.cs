@@ -16,7 +16,7 @@ public class PanelOptions : PanelMain
     {
         // Base
         base.Awake();
-        // Turned back on so its children can be found here; Start turns it off again.
+        // Turned back on until Start, so the child panels wake up; Start turns it off again.
         gameObject.SetActive(true);
         // Panels
         mMain = transform.Find("PanelOptionsMain").GetComponent<PanelMain>();

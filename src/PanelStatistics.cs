@@ -36,7 +36,6 @@ public class PanelStatistics : PanelMain
 
     public override void Awake ()
     {
-		// Child references are looked up before base.Awake, in case the base setup needs them.
 		mMain = transform.Find ("Main").GetComponent <PanelStatisticsMain>();
 		mInfo = transform.Find ("Info").GetComponent <PanelStatisticsInfo>();
 		mItemsContent = transform.Find ("Main/Items/Viewport/Content").GetComponent <RectTransform>();

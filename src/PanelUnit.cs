@@ -60,7 +60,6 @@ public class PanelUnit : PanelSide
 		mPercent.gameObject.SetActive (true);
 		mDiagnosticPercent = 0f;
 
-		mPercent.gameObject.SetActive (true);
 		mPercent.text = "0%";
 
 		StartCoroutine (Diagnosing ());

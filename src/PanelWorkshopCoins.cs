@@ -41,7 +41,7 @@ public class PanelWorkshopCoins : PanelMain
 
    public void OnCoins(int index)
    {
-      // The coins come only from the store, as with the packs' own buttons.
+      // Buys the pack from the store, as the packs' own buttons do.
       UnityNative.Purchase(Payment.Get(PaymentState.Coins_1 + index - 1).mId);
    }
 

@@ -61,7 +61,6 @@ public class PartItem : MonoBehaviour
 		mPriceCount.text = Helper.ToNumber(mPart.mPrice);
 		
 		Set();
-		SetCount();
 	}
 	
 	/// <summary>

@@ -50,7 +50,7 @@ public class UnitRepair : MonoBehaviour
 		{
 			if (!mReposition)
 			{
-				// Player.mRepairingSpeed 100 takes ten taps.
+				// Each tap adds a tenth of Player.mRepairingSpeed (10 at 100).
 				mUnit.SetStatus(Mathf.Min(100, mUnit.mStatus + Player.mRepairingSpeed / 10));
 				Interface.mPanelUnitRepair.SetStatus(mUnit);
 				Audio.Play(SoundType.Tap);
