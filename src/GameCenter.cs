@@ -53,24 +53,24 @@ public class GameCenter
 		}
 		else
 		{
-			SA_Singleton<GooglePlayConnection>.instance.addEventListener ("player_connected", OnAndroidGooglePlayConnected);
-		    SA_Singleton<GooglePlayManager>.instance.addEventListener("achievements_loaded", OnAndroidAchievementsLoaded);
-		    SA_Singleton<GooglePlayConnection>.instance.connect();
+			GooglePlayConnection.instance.addEventListener ("player_connected", OnAndroidGooglePlayConnected);
+		    GooglePlayManager.instance.addEventListener("achievements_loaded", OnAndroidAchievementsLoaded);
+		    GooglePlayConnection.instance.connect();
 		}
 	}
 	
-	public static void SetScore(int count)
+	public static void SetScore(int score)
 	{
 		if (Application.platform == RuntimePlatform.IPhonePlayer) 
 		{
 			// The leaderboard id here must match the one set up in Game Center.
-			GameCenterManager.reportScore(count, "com.belrora.CMSMobile.highscore");
+			GameCenterManager.reportScore(score, "com.belrora.CMSMobile.highscore");
 		}
 		else
 		{
 			// The score is sent to the leaderboard named "Highscore", the same one ShowLeaderboard
 			// opens.
-			SA_Singleton<GooglePlayManager>.instance.submitScore("Highscore", count);
+			GooglePlayManager.instance.submitScore("Highscore", score);
 		}
 	}
 	
@@ -122,7 +122,7 @@ public class GameCenter
 	{
 		// Google Play achievements count up in steps. The value passed is added to the stored
 		// progress, so the same call made twice counts twice.
-		SA_Singleton<GooglePlayManager>.instance.incrementAchievement(name, numsteps);
+		GooglePlayManager.instance.incrementAchievement(name, numsteps);
 	}
 	
 	public static void ShowLeaderboard()
@@ -133,7 +133,7 @@ public class GameCenter
 		}
 		else
 		{
-			SA_Singleton<GooglePlayManager>.instance.showLeaderBoard("Highscore");
+			GooglePlayManager.instance.showLeaderBoard("Highscore");
 		}
 	}
 	
@@ -145,13 +145,13 @@ public class GameCenter
 		}
 		else
 		{
-			SA_Singleton<GooglePlayManager>.instance.showAchievementsUI();
+			GooglePlayManager.instance.showAchievementsUI();
 		}
 	}
 	
 	private static void OnAndroidGooglePlayConnected() 
 	{
-		SA_Singleton<GooglePlayManager>.instance.loadAchievements();
+		GooglePlayManager.instance.loadAchievements();
 	}
 	
 	private static void OnAndroidAchievementsLoaded(CEvent e) 
@@ -160,7 +160,7 @@ public class GameCenter
 		
 		if(result.isSuccess) 
 		{
-		    foreach(KeyValuePair<string, GPAchievement> entry in SA_Singleton<GooglePlayManager>.instance.achievements) 
+		    foreach(KeyValuePair<string, GPAchievement> entry in GooglePlayManager.instance.achievements) 
 			{
 		        Achievement achievement = Achievement.GetAndroid(entry.Key);
 				
@@ -172,7 +172,7 @@ public class GameCenter
 			        // the server adds 2.
 			        if (achievement.mNumsteps < achievement.mPercent) 
 					{
-			            SA_Singleton<GooglePlayManager>.instance.incrementAchievement(achievement.mName, achievement.mPercent - achievement.mNumsteps);
+			            GooglePlayManager.instance.incrementAchievement(achievement.mName, achievement.mPercent - achievement.mNumsteps);
 			        }
 				}
 		    }

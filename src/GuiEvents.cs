@@ -1,5 +1,5 @@
 /// <summary>
-/// Workshop's message button handlers have this shape.
+/// Handler of a GuiButton's onClick: the button pressed and its tag.
 /// </summary>
 public delegate void EventButtonOnClick(GuiButton sender, object tag);
 

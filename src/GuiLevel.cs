@@ -278,8 +278,8 @@ public class GuiLevel : GuiWindow
     {
         base.SetHided();
 
-        // Once fully hidden, Gui.HidePopupInfo is called so the popup is dismissed only after the
-        // shrink finishes.
+        // Once fully hidden, Gui.HidePopupInfo is called, so the next queued info popup opens only
+        // after the shrink finishes.
         Gui.HidePopupInfo();
     }
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Driving-licence page: five licence buttons, three in a top row and two centred beneath them.
+/// Workshop licence page: five licence buttons, three in a top row and two centred beneath them.
 /// </summary>
 public class GuiLicences : GuiWindow
 {
@@ -15,12 +15,11 @@ public class GuiLicences : GuiWindow
     {
         SetPosition(0, 0, (int)window.mRect.width, (int)window.mRect.height);
 
-        // Career entries 0 to 4 are taken as licences 1 to 5, in order.
-        mButtonLicence1 = Career.CreateButton(Career.mList[0]);
-        mButtonLicence2 = Career.CreateButton(Career.mList[1]);
-        mButtonLicence3 = Career.CreateButton(Career.mList[2]);
-        mButtonLicence4 = Career.CreateButton(Career.mList[3]);
-        mButtonLicence5 = Career.CreateButton(Career.mList[4]);
+        mButtonLicence1 = Career.CreateButton(Career.Get(ECareer.Licence1));
+        mButtonLicence2 = Career.CreateButton(Career.Get(ECareer.Licence2));
+        mButtonLicence3 = Career.CreateButton(Career.Get(ECareer.Licence3));
+        mButtonLicence4 = Career.CreateButton(Career.Get(ECareer.Licence4));
+        mButtonLicence5 = Career.CreateButton(Career.Get(ECareer.Licence5));
 
         // The top row is spaced one button width plus 10 pixels apart.
         int columnSpacing = mButtonLicence1.GetWidth() + 10;

@@ -14,9 +14,6 @@ public class GuiMessage : GuiWindow
     public GuiButton mButtonOk;
     public GuiButton mButtonCancel;
 
-    /// <summary>
-    /// mIndex and mValue are public fields that this class never reads or writes.
-    /// </summary>
     public int mIndex;
     public int mValue;
 

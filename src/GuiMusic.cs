@@ -88,7 +88,7 @@ public class GuiMusic : GuiWindow
     private void onChangeSound(GuiItem sender, int value)
     {
         mSoundPercent.SetPercent(value);
-        // Sound volume is saved through Player.SetSound instead of being set directly like music.
+        // Sound volume is stored and applied through Player.SetSound, while music is set directly above.
         Player.SetSound(value);
     }
 }

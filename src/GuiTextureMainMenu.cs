@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Atlas over the "Textures/MainMenu" sheet. Each GuiFrame takes the texture and then, judging by
-/// how neighbouring frames abut, left, top, width and height in sheet pixels.
+/// Atlas over the "Textures/MainMenu" sheet. Each GuiFrame takes the texture, then left, top,
+/// width and height in sheet pixels.
 /// </summary>
 public class GuiTextureMainMenu : GuiTexture
 {
@@ -158,8 +158,6 @@ public class GuiTextureMainMenu : GuiTexture
 		mFrames[98] = new GuiFrame(mTexture, 33.0f, 413.0f, 160.0f, 32.0f);		
 		mFrames[99] = new GuiFrame(mTexture, 1.0f, 413.0f, 32.0f, 32.0f);		
 		mFrames[100] = new GuiFrame(mTexture, 193.0f, 413.0f, 32.0f, 32.0f);		
-		// The many 16x22 frames (44, 59, 67, 79, 81, 107) are same-sized cells scattered near y
-		// 700 rather than kept in a run of indices.
 		mFrames[101] = new GuiFrame(mTexture, 433.0f, 820.0f, 42.0f, 42.0f);		
 
 		mFrames[102] = new GuiFrame(mTexture, 303.0f, 286.0f, 48.0f, 68.0f);		

@@ -56,7 +56,7 @@ public static class ScreenPlacementExtension {
 	
 	private static void DoScreenPlacement(this Transform target, ScreenPosition position, Vector2 pixelsFromEdge, Camera renderingCamera)
 	{
-		Vector3 newScreenPosition = Vector3.zero;
+		Vector3 newWorldPosition = Vector3.zero;
 		// The depth passed to ScreenToWorldPoint is the distance from the camera, so the target
 		// keeps its world z. For example, a camera at z -10 and a target at z 0 give a depth of
 		// 10.
@@ -67,19 +67,19 @@ public static class ScreenPlacementExtension {
 	        case(ScreenPosition.UpperLeft):          
 	            // Screen y grows upward from the bottom. Subtracting from Screen.height therefore
 	            // makes a positive y offset move an upper anchor down, onto the screen.
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, screenDepth));
 	            break;			
 			
 			case(ScreenPosition.UpperMiddle):
 	            // On the middle column the x offset is added, shifting right of center.
 	            // Screen.width/2 is integer division, so a width of 801 gives 400.
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width/2 + pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width/2 + pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, screenDepth));
 	            break;			
 			
 			case(ScreenPosition.UpperRight): 
 	            // Right-hand anchors subtract x, so a positive offset moves the object left,
 	            // inward.
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, Screen.height - pixelsFromEdge.y, screenDepth));
 	            break;			
 			
 			
@@ -88,15 +88,15 @@ public static class ScreenPlacementExtension {
 
 	        case(ScreenPosition.Left):           
 	            // On the middle row a positive y offset moves down from center.
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, Screen.height/2 - pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, Screen.height/2 - pixelsFromEdge.y, screenDepth));
 	            break;			
 			
 			case(ScreenPosition.Middle):
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width/2 + pixelsFromEdge.x, Screen.height/2 - pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width/2 + pixelsFromEdge.x, Screen.height/2 - pixelsFromEdge.y, screenDepth));
 	            break;			
 			
 			case(ScreenPosition.Right):          
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, Screen.height/2 - pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, Screen.height/2 - pixelsFromEdge.y, screenDepth));
 	            break;			
 			
 			
@@ -105,21 +105,21 @@ public static class ScreenPlacementExtension {
 
 	        case(ScreenPosition.LowerLeft):          
 	            // Lower anchors add y, so a positive offset moves up from the bottom edge.
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(pixelsFromEdge.x, pixelsFromEdge.y, screenDepth));
 	            break;			
 			
 			case(ScreenPosition.LowerMiddle):
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width/2 + pixelsFromEdge.x, pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width/2 + pixelsFromEdge.x, pixelsFromEdge.y, screenDepth));
 	            break;			
 			
 			case(ScreenPosition.LowerRight): 
-	            newScreenPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, pixelsFromEdge.y, screenDepth));
+	            newWorldPosition = renderingCamera.ScreenToWorldPoint(new Vector3(Screen.width - pixelsFromEdge.x, pixelsFromEdge.y, screenDepth));
 	            break;					
 		}
 		
 		
 		// A ScreenPosition value not handled above leaves the result at zero, which puts the
 		// target at the world origin.
-		target.position = newScreenPosition;
+		target.position = newWorldPosition;
 	}
 }

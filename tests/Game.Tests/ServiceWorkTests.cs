@@ -6,7 +6,7 @@ public class ServiceWorkTests
 {
 	/// <summary>
 	/// A game past the tutorial takes its first order. One unit of the order that comes off without
-	/// tools and before any other is made red, the order's other units sound.
+	/// tools and before any other is made red, the order's other units healthy.
 	/// </summary>
 	static Unit TakeOrder()
 	{
@@ -96,9 +96,9 @@ public class ServiceWorkTests
 		int cash = Player.mCash;
 		int points = Player.mLevelProgress;
 
-		// A sound unit taken off and put back leaves the list with nothing picked, so Attach waits.
-		Unit sound = Player.mCar.mUnits.Find(u => u != red && u.mService != null && u.mRequired.Count == 0 && u.mWrench == EPartWrench.None);
-		foreach (Unit unit in new[] { sound, red })
+		// A healthy unit taken off and put back leaves the list with nothing picked, so Attach waits.
+		Unit healthy = Player.mCar.mUnits.Find(u => u != red && u.mService != null && u.mRequired.Count == 0 && u.mWrench == EPartWrench.None);
+		foreach (Unit unit in new[] { healthy, red })
 		{
 			Select(unit);
 			TestScene.Call("UI/CanvasInterface/PanelUnit", "OnDetach");
@@ -108,7 +108,7 @@ public class ServiceWorkTests
 		OpenDetached();
 		TestScene.Call("UI/CanvasInterface/PanelDetached", "OnAttach");
 		EngineHost.Wait(1);
-		Assert.False(sound.mDetached);
+		Assert.False(healthy.mDetached);
 		TestScene.Call("UI/CanvasInterface/PanelCar", "OnDetached");
 		Assert.Contains("disabled", Assert.Throws<System.InvalidOperationException>(() => TestScene.Call("UI/CanvasInterface/PanelDetached", "OnAttach")).Message);
 		TestScene.Call("UI/CanvasInterface/PanelDetached/Items/Viewport/Content/DetachedItem", "OnClick");
