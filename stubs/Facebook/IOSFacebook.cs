@@ -1,7 +1,7 @@
 // Stand-in for the Facebook SDK's platform layer (IFacebook, HttpMethod, FBComponentFactory, IOSFacebook).
 // No network: init completes, login signs one local player in, FB.API answers the queries the game sends
 // from what this run holds (the player's profile, the scores it posted, no friends), invitations answer
-// without error, logout signs out. Callbacks run on the next frame, as the SDK's answers arrive later.
+// without error once signed in, logout signs out. Callbacks run on the next frame, as the SDK's answers arrive later.
 using System;
 using System.Collections.Generic;
 using System.Text.Json;

@@ -1,7 +1,6 @@
 // The host's scene: the objects a scene file would hold and the game component each carries,
 // added by type name from the game's assembly as the scene names its scripts.
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -50,12 +49,11 @@ public static class Scene
 		return null;
 	}
 
-	/// <summary>Resets the engine, builds the scene and runs the first frame; returns the scene components not yet built.</summary>
-	public static List<string> Load()
+	/// <summary>Resets the engine, builds the scene and runs the first frame.</summary>
+	public static void Load()
 	{
 		EngineHost.Reset();
 		Commands.mQuit = false;
-		var pending = new List<string>();
 		Assembly game = null;
 		try { game = Assembly.Load("Game"); } catch (Exception) { }
 		// The camera stands back from the car's pivot and above it. The workshop keeps this start
@@ -70,8 +68,7 @@ public static class Scene
 			Type type = game?.GetType(typeName) ?? typeof(GameObject).Assembly.GetType(typeName);
 			if (type == null)
 			{
-				Console.WriteLine("pending: " + typeName);
-				pending.Add(typeName);
+				Console.WriteLine("missing: " + typeName);
 				continue;
 			}
 			if (type == typeof(Camera)) go.tag = "MainCamera";
@@ -86,6 +83,5 @@ public static class Scene
 			slider.wholeNumbers = true;
 		}
 		EngineHost.Frame();
-		return pending;
 	}
 }

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public delegate void AndroidJavaRunnable();
 
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
         protected string mClassName;
 
@@ -28,10 +28,6 @@ namespace UnityEngine
                 return (FieldType)(object)AndroidActivity.Current;
             }
             throw new Exception("java.lang.NoSuchFieldError: " + mClassName + "." + fieldName);
-        }
-
-        public void Dispose()
-        {
         }
     }
 

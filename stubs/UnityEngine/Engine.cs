@@ -69,10 +69,7 @@ namespace UnityEngine
 		static List<Coroutine> mCoroutines = new List<Coroutine>();
 		static List<Object> mDestroy = new List<Object>();
 		static List<KeyValuePair<GameObject, string>> mEvents = new List<KeyValuePair<GameObject, string>>();
-		static List<InvokeEntry> mInvokes = new List<InvokeEntry>();
-		internal static int mFrame;
-
-		class InvokeEntry { public MonoBehaviour mOwner; public string mMethod; public float mTime; public float mRepeat; }
+		static int mFrame;
 
 		internal static void Reset()
 		{
@@ -86,7 +83,6 @@ namespace UnityEngine
 			mCoroutines.Clear();
 			mDestroy.Clear();
 			mEvents.Clear();
-			mInvokes.Clear();
 			mFrame = 0;
 			Time.Reset();
 			Input.Clear();
@@ -98,7 +94,7 @@ namespace UnityEngine
 
 		internal static void AddRoot(GameObject g) { mRoots.Add(g); }
 
-		internal static List<Transform> RootList(Transform t)
+		internal static List<Transform> RootList()
 		{
 			var list = new List<Transform>();
 			foreach (GameObject g in mRoots) list.Add(g.transform);
@@ -232,7 +228,6 @@ namespace UnityEngine
 			var copy = new GameObject(g.name, true);
 			copy.mActiveSelf = g.mActiveSelf;
 			copy.tag = g.tag;
-			copy.layer = g.layer;
 			Transform t = copy.transform, from = g.transform;
 			t.localPosition = from.localPosition;
 			t.localRotation = from.localRotation;
@@ -261,7 +256,6 @@ namespace UnityEngine
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.mGameObject = g;
 			g.mComponents.Add(c);
-			c.OnAttached();
 			if (c is MonoBehaviour mb)
 			{
 				// The interface widgets have no messages: they are not scheduled.
@@ -362,7 +356,6 @@ namespace UnityEngine
 			if (c is MonoBehaviour mb)
 			{
 				StopCoroutines(mb);
-				CancelInvoke(mb, null);
 				if (mb.mAwoken) Message(mb, "OnDestroy");
 				mBehaviours.Remove(mb);
 			}
@@ -465,12 +458,12 @@ namespace UnityEngine
 			if (g.activeInHierarchy) mEvents.Add(new KeyValuePair<GameObject, string>(g, message));
 		}
 
-		// ---- coroutines and invokes ----
+		// ---- coroutines ----
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine == null) return null;
-			var co = new Coroutine { mOwner = owner, mRoot = routine };
+			var co = new Coroutine { mOwner = owner };
 			co.mStack.Push(routine);
 			mCoroutines.Add(co);
 			Step(co);
@@ -511,17 +504,6 @@ namespace UnityEngine
 			mCoroutines.Remove(co);
 		}
 
-		internal static void StopCoroutine(Coroutine co)
-		{
-			if (co != null) Finish(co);
-		}
-
-		internal static void StopCoroutine(MonoBehaviour owner, IEnumerator routine)
-		{
-			foreach (Coroutine co in mCoroutines.ToArray())
-				if (co.mOwner == owner && co.mRoot == routine) Finish(co);
-		}
-
 		internal static void StopCoroutines(MonoBehaviour owner)
 		{
 			foreach (Coroutine co in mCoroutines.ToArray())
@@ -541,27 +523,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void Invoke(MonoBehaviour owner, string method, float time, float repeat)
-		{
-			mInvokes.Add(new InvokeEntry { mOwner = owner, mMethod = method, mTime = Time.time + time, mRepeat = repeat });
-		}
-
-		internal static void CancelInvoke(MonoBehaviour owner, string method)
-		{
-			mInvokes.RemoveAll(i => ReferenceEquals(i.mOwner, owner) && (method == null || i.mMethod == method));
-		}
-
-		static void RunInvokes()
-		{
-			foreach (InvokeEntry i in mInvokes.ToArray())
-			{
-				if (i.mOwner.mDestroyed) { mInvokes.Remove(i); continue; }
-				if (Time.time < i.mTime) continue;
-				if (i.mRepeat > 0) i.mTime += i.mRepeat; else mInvokes.Remove(i);
-				Message(i.mOwner, i.mMethod);
-			}
-		}
-
 		// ---- the frame ----
 
 		static bool Runs(MonoBehaviour mb)
@@ -573,7 +534,6 @@ namespace UnityEngine
 		{
 			mFrame++;
 			Time.Advance();
-			Input.BeginFrame();
 
 			var events = mEvents.ToArray();
 			mEvents.Clear();
@@ -587,7 +547,6 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in Behaviours())
 				if (Runs(mb) && mb.mStarted) Message(mb, "Update");
 
-			RunInvokes();
 			RunCoroutines(false);
 
 			foreach (var ev in events)

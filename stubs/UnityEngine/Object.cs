@@ -36,30 +36,11 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original); }
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			Object o = Engine.Clone(original);
-			Transform t = o is GameObject g ? g.transform : (o as Component)?.transform;
-			if (t != null) { t.position = position; t.rotation = rotation; }
-			return o;
-		}
-
 		public static void Destroy(Object obj) { Engine.QueueDestroy(obj); }
-
-		public static void Destroy(Object obj, float t) { Engine.QueueDestroy(obj); }
 
 		public static void DestroyObject(Object obj) { Engine.QueueDestroy(obj); }
 
-		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
-
 		public static void DontDestroyOnLoad(Object target) { }
-
-		public static T FindObjectOfType<T>() where T : Object
-		{
-			foreach (Component c in Engine.AllComponents())
-				if (c is T t) return t;
-			return null;
-		}
 	}
 
 	public class Component : Object
@@ -72,28 +53,7 @@ namespace UnityEngine
 
 		public override string name { get { return mGameObject.name; } set { mGameObject.name = value; } }
 
-		public string tag { get { return mGameObject.tag; } set { mGameObject.tag = value; } }
-
 		public T GetComponent<T>() { return mGameObject.GetComponent<T>(); }
-
-		public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
-
-		public T[] GetComponents<T>() { return mGameObject.GetComponents<T>(); }
-
-		public T GetComponentInChildren<T>() { return mGameObject.GetComponentInChildren<T>(); }
-
-		public T[] GetComponentsInChildren<T>() { return mGameObject.GetComponentsInChildren<T>(); }
-
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return mGameObject.GetComponentsInChildren<T>(includeInactive); }
-
-		public void SendMessage(string methodName) { mGameObject.SendMessage(methodName); }
-
-		public void SendMessage(string methodName, object value) { mGameObject.SendMessage(methodName, value); }
-
-		public bool CompareTag(string tag) { return mGameObject.tag == tag; }
-
-		// Called once when the component is put on its object (Awake etc. are the scene's business).
-		internal virtual void OnAttached() { }
 	}
 
 	public class Behaviour : Component
@@ -126,27 +86,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
-		public Coroutine StartCoroutine(string methodName)
-		{
-			var m = Engine.FindMethod(GetType(), methodName, 0);
-			return m == null ? null : StartCoroutine((IEnumerator)m.Invoke(this, null));
-		}
-
-		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(routine); }
-
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
-
 		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
-
-		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time, -1); }
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Invoke(this, methodName, time, repeatRate); }
-
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-
-		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction { }
@@ -155,7 +95,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour mOwner;
 		internal Stack<IEnumerator> mStack = new Stack<IEnumerator>();
-		internal IEnumerator mRoot;
 		internal bool mDone;
 		internal int mWaitFrame;          // resume at a frame >= this
 		internal float mWaitTime = -1;    // resume when Time.time >= this
@@ -179,16 +118,8 @@ namespace UnityEngine
 		private Transform mTransform;
 
 		public string tag = "Untagged";
-		public int layer;
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name) : this(name, false) { }
-
-		public GameObject(string name, params Type[] components) : this(name, false)
-		{
-			foreach (Type t in components) AddComponent(t);
-		}
 
 		internal GameObject(string name, bool asset)
 		{
@@ -202,8 +133,6 @@ namespace UnityEngine
 
 		public Transform transform { get { return mTransform; } }
 
-		public GameObject gameObject { get { return this; } }
-
 		public bool activeSelf { get { return mActiveSelf; } }
 
 		public bool activeInHierarchy
@@ -216,8 +145,6 @@ namespace UnityEngine
 				return true;
 			}
 		}
-
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
 		public void SetActive(bool value) { Engine.SetActive(this, value); }
 
@@ -247,46 +174,16 @@ namespace UnityEngine
 			return list.ToArray();
 		}
 
-		public T GetComponentInChildren<T>()
-		{
-			T[] all = GetComponentsInChildren<T>();
-			return all.Length > 0 ? all[0] : GetComponent<T>();
-		}
-
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-
-		public T[] GetComponentsInChildren<T>(bool includeInactive)
-		{
-			var list = new List<T>();
-			foreach (GameObject g in Engine.Tree(this))
-				if (includeInactive || g.activeInHierarchy || g.mAsset)
-					foreach (Component c in g.mComponents)
-						if (!c.mDestroyed && c is T t) list.Add(t);
-			return list.ToArray();
-		}
-
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
 		public Component AddComponent(Type componentType) { return Engine.Add(this, componentType, false); }
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null, false); }
-
-		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, true); }
-		void SendMessage(string methodName, object value, bool hasValue)
+		public void SendMessage(string methodName, object value)
 		{
-			if (Engine.SendMessage(this, methodName, value, hasValue) == 0) Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
+			if (Engine.SendMessage(this, methodName, value, true) == 0) Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
 		}
-
-		public bool CompareTag(string tag) { return this.tag == tag; }
 
 		public static GameObject Find(string name) { return Engine.FindPath(name, true)?.mGameObject; }
-
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach (GameObject g in Engine.AllObjects())
-				if (g.tag == tag) return g;
-			return null;
-		}
 	}
 
 	public class Transform : Component, IEnumerable
@@ -298,12 +195,6 @@ namespace UnityEngine
 		private Vector3 mLocalScale = Vector3.one;
 
 		public Transform parent { get { return mParent; } set { SetParent(value, true); } }
-
-		public Transform root { get { Transform t = this; while (t.mParent != null) t = t.mParent; return t; } }
-
-		public int childCount { get { return mChildren.Count; } }
-
-		public Transform GetChild(int index) { return mChildren[index]; }
 
 		public Vector3 localPosition { get { return mLocalPosition; } set { mLocalPosition = value; } }
 
@@ -328,15 +219,8 @@ namespace UnityEngine
 			set { mLocalRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 
-		public Vector3 localEulerAngles { get { return mLocalRotation.eulerAngles; } set { mLocalRotation = Quaternion.Euler(value); } }
-
-		public Vector3 forward { get { return rotation * Vector3.forward; } }
-
-		public Vector3 up { get { return rotation * Vector3.up; } }
-
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 
@@ -363,8 +247,6 @@ namespace UnityEngine
 
 		public void SetAsFirstSibling() { SetSiblingIndex(0); }
 
-		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-
 		public int GetSiblingIndex() { return Siblings().IndexOf(this); }
 
 		public void SetSiblingIndex(int index)
@@ -374,23 +256,12 @@ namespace UnityEngine
 			list.Insert(Math.Max(0, Math.Min(index, list.Count)), this);
 		}
 
-		private List<Transform> Siblings() { return mParent != null ? mParent.mChildren : Engine.RootList(this); }
+		private List<Transform> Siblings() { return mParent != null ? mParent.mChildren : Engine.RootList(); }
 
 		/// <summary>Finds the child at a '/'-separated path, creating what is missing (the scene materialises on lookup).</summary>
 		public Transform Find(string name) { return Engine.FindChildPath(this, name, true); }
 
 		public Transform FindChild(string name) { return Find(name); }
-
-		public bool IsChildOf(Transform parent)
-		{
-			for (Transform t = this; t != null; t = t.mParent) if (t == parent) return true;
-			return false;
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform t in mChildren.ToArray()) t.SetParent(null);
-		}
 
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 
@@ -400,8 +271,6 @@ namespace UnityEngine
 			if (dir.sqrMagnitude > 0) rotation = Quaternion.LookRotation(dir, worldUp);
 		}
 
-		public void LookAt(Transform target) { LookAt(target.position); }
-
 		public void RotateAround(Vector3 point, Vector3 axis, float angle)
 		{
 			Quaternion q = Quaternion.AngleAxis(angle, axis);
@@ -409,13 +278,7 @@ namespace UnityEngine
 			rotation = q * rotation;
 		}
 
-		public void Rotate(Vector3 eulerAngles) { mLocalRotation = mLocalRotation * Quaternion.Euler(eulerAngles); }
-
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-
 		public void Translate(Vector3 translation) { position = position + rotation * translation; }
-
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 
 		public IEnumerator GetEnumerator() { return mChildren.ToArray().GetEnumerator(); }
 	}
@@ -424,11 +287,7 @@ namespace UnityEngine
 	{
 		public Vector2 anchoredPosition { get; set; }
 		public Vector2 sizeDelta { get; set; } = new Vector2(100, 100);
-		public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
-		public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
 		public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
-		public Vector2 offsetMin { get; set; }
-		public Vector2 offsetMax { get; set; }
 
 		public Rect rect
 		{

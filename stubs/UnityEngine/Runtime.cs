@@ -1,7 +1,7 @@
 // Stand-in for the engine's runtime services and simple components: Application, Screen, Time, Debug,
 // Input and Touch (fed by the host), Physics, Camera, Animator (instant: Show/Hide states send
-// Showed/Hided next frame), audio, CanvasGroup, Collider, assets (Resources hands out blank ones),
-// settings enums, and the few OnGUI-era helpers.
+// Showed/Hided next frame), audio, CanvasGroup, Collider, assets (Resources hands out blank ones)
+// and settings enums.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,17 +18,11 @@ namespace UnityEngine
 	{
 		Afrikaans = 0, Arabic = 1, Basque = 2, Belarusian = 3, Bulgarian = 4, Catalan = 5, Chinese = 6,
 		Czech = 7, Danish = 8, Dutch = 9, English = 10, Estonian = 11, Faroese = 12, Finnish = 13,
-		French = 14, German = 15, Greek = 16, Hebrew = 17, Hugarian = 18, Icelandic = 19, Indonesian = 20,
+		French = 14, German = 15, Greek = 16, Hebrew = 17, Hungarian = 18, Icelandic = 19, Indonesian = 20,
 		Italian = 21, Japanese = 22, Korean = 23, Latvian = 24, Lithuanian = 25, Norwegian = 26,
 		Polish = 27, Portuguese = 28, Romanian = 29, Russian = 30, SerboCroatian = 31, Slovak = 32,
 		Slovenian = 33, Spanish = 34, Swedish = 35, Thai = 36, Turkish = 37, Ukrainian = 38,
 		Vietnamese = 39, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42
-	}
-
-	public enum TextAnchor
-	{
-		UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5,
-		LowerLeft = 6, LowerCenter = 7, LowerRight = 8
 	}
 
 	public static class Application
@@ -41,8 +35,6 @@ namespace UnityEngine
 		{
 			get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; }
 		}
-
-		public static bool isEditor { get { return platform == RuntimePlatform.OSXEditor || platform == RuntimePlatform.WindowsEditor; } }
 
 		public static bool runInBackground { get; set; }
 
@@ -62,15 +54,12 @@ namespace UnityEngine
 		}
 
 		public static void OpenURL(string url) { Console.WriteLine("open url: " + url); }
-
-		public static void Quit() { }
 	}
 
 	public static class Screen
 	{
 		public static int width { get; set; } = 1280;
 		public static int height { get; set; } = 800;
-		public static float dpi { get; set; } = 160;
 	}
 
 	public static class Time
@@ -79,25 +68,17 @@ namespace UnityEngine
 
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledTime { get; private set; }
-		public static float unscaledDeltaTime { get; private set; }
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
-		public static int frameCount { get { return Engine.mFrame; } }
 		public static float timeScale { get { return mTimeScale; } set { mTimeScale = value; } }
 
 		internal static void Reset()
 		{
 			time = 0;
 			deltaTime = 0;
-			unscaledTime = 0;
-			unscaledDeltaTime = 0;
 			mTimeScale = 1f;
 		}
 
 		internal static void Advance()
 		{
-			unscaledDeltaTime = EngineHost.FrameTime;
-			unscaledTime += unscaledDeltaTime;
 			deltaTime = EngineHost.FrameTime * mTimeScale;
 			time += deltaTime;
 		}
@@ -113,8 +94,6 @@ namespace UnityEngine
 		public static void Log(object message) { Write("", message); }
 		public static void LogWarning(object message) { Write("warning: ", message); }
 		public static void LogError(object message) { Write("error: ", message); }
-		public static void LogException(Exception exception) { Engine.Report("Debug", "LogException", exception); }
-		public static void LogFormat(string format, params object[] args) { Write("", string.Format(format, args)); }
 	}
 
 	public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
@@ -126,7 +105,6 @@ namespace UnityEngine
 		public TouchPhase phase { get; set; }
 		public Vector2 deltaPosition { get; set; }
 		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 	}
 
 	/// <summary>Input as the host feeds it: EngineHost.Touch presses on one frame and releases on the next.</summary>
@@ -168,8 +146,6 @@ namespace UnityEngine
 			mPosition = Point;
 		}
 
-		internal static void BeginFrame() { }
-
 		static Vector2 Point { get { return new Vector2(Screen.width / 2f, Screen.height / 2f); } }
 
 		public static int touchCount { get { return mTouching ? 1 : 0; } }
@@ -177,10 +153,8 @@ namespace UnityEngine
 		public static Touch GetTouch(int index)
 		{
 			if (index >= touchCount) throw new ArgumentException("Index out of bounds.");
-			return new Touch { fingerId = 0, position = mPosition, phase = mPhase, deltaPosition = mDelta, deltaTime = Time.deltaTime, tapCount = 1 };
+			return new Touch { fingerId = 0, position = mPosition, phase = mPhase, deltaPosition = mDelta, deltaTime = Time.deltaTime };
 		}
-
-		public static Touch[] touches { get { return mTouching ? new[] { GetTouch(0) } : new Touch[0]; } }
 
 		public static Vector3 mousePosition { get { return mPosition; } }
 
@@ -191,13 +165,7 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button) { return button == 0 && mTouching && mPhase == TouchPhase.Ended; }
 
 		public static float GetAxis(string axisName) { return 0f; }
-
-		public static bool GetKeyDown(KeyCode key) { return false; }
-
-		public static bool GetKey(KeyCode key) { return false; }
 	}
-
-	public enum KeyCode { None = 0, Escape = 27, Menu = 319 }
 
 	public static class Physics
 	{
@@ -207,22 +175,12 @@ namespace UnityEngine
 			hitInfo = new RaycastHit();
 			if (!Object.Alive(Input.mTarget) || !Input.mTarget.activeInHierarchy) return false;
 			hitInfo.mCollider = Input.mTarget.GetComponent<Collider>();
-			hitInfo.mPoint = Input.mTarget.transform.position;
 			return hitInfo.mCollider.enabled;
 		}
-
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo); }
-
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Raycast(ray, out hitInfo); }
 	}
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView { get; set; } = 60f;
-		public float orthographicSize { get; set; } = 5f;
-		public bool orthographic { get; set; }
-		public Color backgroundColor { get; set; }
-
 		public static Camera main
 		{
 			get
@@ -238,7 +196,7 @@ namespace UnityEngine
 
 		public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
 
-		public Ray ScreenPointToRay(Vector3 position) { return new Ray(transform.position, transform.forward); }
+		public Ray ScreenPointToRay(Vector3 position) { return new Ray(); }
 	}
 
 	/// <summary>Animations are instant: entering the panels' Show/Hide states sends Showed/Hided on the next frame.</summary>
@@ -253,35 +211,11 @@ namespace UnityEngine
 			if (name == "state") Event(value ? "Showed" : "Hided");
 		}
 
-		public bool GetBool(string name) { return mParams.TryGetValue(name, out object v) && v is bool b && b; }
-
-		public void SetInteger(string name, int value) { mParams[name] = value; }
-
-		public int GetInteger(string name) { return mParams.TryGetValue(name, out object v) && v is int i ? i : 0; }
-
-		public void SetFloat(string name, float value) { mParams[name] = value; }
-
-		public float GetFloat(string name) { return mParams.TryGetValue(name, out object v) && v is float f ? f : 0f; }
-
-		public void SetTrigger(string name) { mParams[name] = true; }
-
-		public void ResetTrigger(string name) { mParams.Remove(name); }
-
 		public void Play(string stateName) { Enter(stateName); }
-
-		public void Play(string stateName, int layer) { Enter(stateName); }
-
-		public void Play(string stateName, int layer, float normalizedTime) { Enter(stateName); }
-
-		public void CrossFade(string stateName, float transitionDuration) { Enter(stateName); }
-
-		public void CrossFade(string stateName, float transitionDuration, int layer) { Enter(stateName); }
 
 		public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Enter(stateName); }
 
 		public void Stop() { }
-
-		public float speed { get; set; } = 1f;
 
 		void Enter(string stateName)
 		{
@@ -302,35 +236,20 @@ namespace UnityEngine
 		}
 	}
 
-	public class AudioClip : Object
-	{
-		public float length { get { return 1f; } }
-	}
+	public class AudioClip : Object { }
 
 	public class AudioSource : Behaviour
 	{
 		public float volume { get; set; } = 1f;
-		public bool mute { get; set; }
-		public bool loop { get; set; }
-		public AudioClip clip { get; set; }
-		public bool isPlaying { get; private set; }
+		public bool isPlaying { get; }
 
 		public void PlayOneShot(AudioClip clip) { }
-
-		public void PlayOneShot(AudioClip clip, float volumeScale) { }
-
-		public void Play() { isPlaying = clip != null; }
-
-		public void Stop() { isPlaying = false; }
-
-		public void Pause() { isPlaying = false; }
 	}
 
 	public class CanvasGroup : Component
 	{
 		public float alpha { get; set; } = 1f;
 		public bool interactable { get; set; } = true;
-		public bool blocksRaycasts { get; set; } = true;
 	}
 
 	public class Canvas : Behaviour { }
@@ -340,66 +259,37 @@ namespace UnityEngine
 		public bool enabled { get; set; } = true;
 	}
 
-	public class BoxCollider : Collider { }
-
 	public class Renderer : Component
 	{
-		public bool enabled { get; set; } = true;
 		public Material material { get; set; }
-		public Material sharedMaterial { get { return material; } set { material = value; } }
-		public Material[] materials { get; set; } = new Material[0];
-	}
-
-	public class MeshRenderer : Renderer { }
-
-	public class Light : Behaviour
-	{
-		public float intensity { get; set; } = 1f;
-		public Color color { get; set; } = Color.white;
 	}
 
 	public class Font : Object { }
 
-	public class Texture : Object
-	{
-		public virtual int width { get; set; } = 64;
-		public virtual int height { get; set; } = 64;
-	}
+	public class Texture : Object { }
 
 	public class Texture2D : Texture
 	{
-		public Texture2D() { }
-
-		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+		public Texture2D(int width, int height) { }
 	}
 
 	public class Material : Object
 	{
 		public Texture mainTexture { get; set; }
 		public Color color { get; set; } = Color.white;
-
-		public Material() { }
-
-		public Material(Material source) { mainTexture = source.mainTexture; color = source.color; name = source.name; }
 	}
 
 	public class Sprite : Object
 	{
-		public Texture2D texture { get; private set; }
 		public Rect rect { get; private set; }
-		public Vector2 pivot { get; private set; }
 
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
 		{
-			return new Sprite { texture = texture, rect = rect, pivot = pivot, name = texture != null ? texture.name : "" };
+			return new Sprite { rect = rect, name = texture != null ? texture.name : "" };
 		}
 	}
 
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get { return true; } }
-		public float progress { get { return 1f; } }
-	}
+	public class AsyncOperation : YieldInstruction { }
 
 	/// <summary>Assets are blank placeholders named after the path's last part, one per path and type.</summary>
 	public static class Resources
@@ -428,36 +318,11 @@ namespace UnityEngine
 			return asset;
 		}
 
-		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
-
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 	}
 
 	public static class QualitySettings
 	{
 		public static int pixelLightCount { get; set; } = 4;
-	}
-
-	public static class GUI
-	{
-		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
-
-		public static void BeginGroup(Rect position) { }
-
-		public static void EndGroup() { }
-	}
-
-	public static class GUIUtility
-	{
-		public static void ScaleAroundPivot(Vector2 scale, Vector2 pivotPoint) { }
-	}
-
-	public class SerializeField : Attribute { }
-
-	public class HideInInspector : Attribute { }
-
-	public class RequireComponent : Attribute
-	{
-		public RequireComponent(Type type) { }
 	}
 }

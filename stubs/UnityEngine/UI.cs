@@ -23,7 +23,6 @@ namespace UnityEngine.EventSystems
 		public static EventSystem current
 		{
 			get { return mCurrent ?? (mCurrent = new EventSystem()); }
-			set { mCurrent = value; }
 		}
 
 		/// <summary>True when the host's finger is on a part of the interface (under a Canvas or the "UI" root).</summary>
@@ -53,8 +52,6 @@ namespace UnityEngine.UI
 
 		public RectTransform rectTransform { get { return transform as RectTransform; } }
 
-		public bool raycastTarget { get; set; } = true;
-
 		public virtual void SetNativeSize() { }
 	}
 
@@ -62,23 +59,12 @@ namespace UnityEngine.UI
 
 	public class Image : MaskableGraphic
 	{
-		public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
-
 		public Sprite sprite { get; set; }
-		public Sprite overrideSprite { get { return sprite; } set { sprite = value; } }
-		public Type type { get; set; }
-		public float fillAmount { get; set; } = 1f;
-		public bool preserveAspect { get; set; }
 
 		public override void SetNativeSize()
 		{
 			if (sprite != null) rectTransform.sizeDelta = new Vector2(sprite.rect.width, sprite.rect.height);
 		}
-	}
-
-	public class RawImage : MaskableGraphic
-	{
-		public Texture texture { get; set; }
 	}
 
 	public class Text : MaskableGraphic
@@ -87,9 +73,7 @@ namespace UnityEngine.UI
 
 		public virtual string text { get { return mText; } set { mText = value ?? ""; } }
 
-		public Font font { get; set; }
 		public int fontSize { get; set; } = 14;
-		public TextAnchor alignment { get; set; }
 
 		/// <summary>A rough measure: half the font size per character of the longest line.</summary>
 		public virtual float preferredWidth
@@ -101,15 +85,11 @@ namespace UnityEngine.UI
 				return longest * fontSize * 0.5f;
 			}
 		}
-
-		public virtual float preferredHeight { get { return mText.Split('\n').Length * fontSize * 1.2f; } }
 	}
 
 	public struct SpriteState
 	{
-		public Sprite highlightedSprite { get; set; }
 		public Sprite pressedSprite { get; set; }
-		public Sprite disabledSprite { get; set; }
 	}
 
 	public class Selectable : UIBehaviour
@@ -121,14 +101,11 @@ namespace UnityEngine.UI
 		public Graphic targetGraphic
 		{
 			get { return mTargetGraphic ?? (mTargetGraphic = gameObject.GetComponent<Image>()); }
-			set { mTargetGraphic = value; }
 		}
 
-		public Image image { get { return targetGraphic as Image; } set { targetGraphic = value; } }
+		public Image image { get { return targetGraphic as Image; } }
 
 		public SpriteState spriteState { get; set; }
-
-		public virtual bool IsInteractable() { return interactable; }
 	}
 
 	public class Button : Selectable { }
@@ -151,14 +128,6 @@ namespace UnityEngine.UI
 			get { return mValue; }
 			set { mValue = Mathf.Clamp(wholeNumbers ? Mathf.Round(value) : value, minValue, maxValue); }
 		}
-
-		public float normalizedValue { get { return maxValue == minValue ? 0 : (mValue - minValue) / (maxValue - minValue); } }
-	}
-
-	public class Scrollbar : Selectable
-	{
-		public float value { get; set; }
-		public float size { get; set; }
 	}
 
 	public class ScrollRect : UIBehaviour
@@ -167,18 +136,5 @@ namespace UnityEngine.UI
 
 		public MovementType movementType { get; set; } = MovementType.Elastic;
 		public bool horizontal { get; set; } = true;
-		public bool vertical { get; set; } = true;
-		public RectTransform content { get; set; }
-		public Vector2 normalizedPosition { get; set; }
-		public float horizontalNormalizedPosition { get; set; }
-		public float verticalNormalizedPosition { get; set; } = 1f;
-		public Vector2 velocity { get; set; }
-	}
-
-	public class LayoutElement : UIBehaviour
-	{
-		public float preferredWidth { get; set; } = -1;
-		public float preferredHeight { get; set; } = -1;
-		public bool ignoreLayout { get; set; }
 	}
 }
