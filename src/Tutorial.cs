@@ -140,9 +140,9 @@ public class Tutorial : MonoBehaviour {
 	/// Unlike SetNext, this advances on a substring match. For example, the token "Kolo" matches the
 	/// name of any wheel unit.
 	/// </summary>
-	public static void SelectUnit (string eventName) {
+	public static void SelectUnit (string unitName) {
 		
-		if (eventName.IndexOf (mContinue) != -1) {
+		if (unitName.IndexOf (mContinue) != -1) {
 			mState++;
 			SetData ();
 		}
